@@ -1,0 +1,1887 @@
+using System;
+using System.IO;
+using System.Windows;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
+using System.Net.Security;
+using System.Net.NetworkInformation;
+using System.Collections;
+using System.Xml;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Net.Mail;
+using System.Web.Services;
+using System.Web;
+
+
+namespace NFSe_Util
+{
+    /// <summary>
+    /// COM-visible class. ClassInterfaceType.None means no class interface is generated, so COM
+    /// clients reach members only through NFSe_Util_Interface, and events are raised through
+    /// NFSe_Util_Events. The Guid is the CLSID that clients are registered against. Changing it
+    /// breaks every existing registration and every late-bound creation by ProgID or CLSID.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComSourceInterfaces(typeof(NFSe_Util_Events))]
+    [Guid("eaabbbfa-6d3a-4aa5-a0cf-2eb093ddd3c9")]
+    public class Util : NFSe_Util_Interface
+    {
+        #region Constantes
+
+        internal const string EncodingMarkerOne = "ȹƇƑ";
+        internal const string EncodingMarkerTwo = "ɔɕ";
+        internal const string EncodingMarkerThree = "ɕɔ";
+        /// <summary>
+        /// This is EncodingMarkerTwo with two NUL characters in front. Any prefix test for
+        /// EncodingMarkerTwo does not match text that starts with this marker, and a test for this
+        /// marker must come first if both are tried.
+        /// </summary>
+        internal const string EncodingMarkerFour = "\0\0ɔɕ";
+        /// <summary>
+        /// Returned as plain text by Versao2G. Dates in this block are day-month-year strings
+        /// joined by hyphens, not parsed DateTime values.
+        /// </summary>
+        internal const string VersionLabel = "v2.1 beta";
+        internal const string BuildDate = "01-06-2012";
+        internal const string ProductName = "NFSe_Util";
+        internal const string ExpiryDate = "31-12-9999";
+
+        /// <summary>
+        /// Three placeholders filled in order. HomologationNoticeText ends with the same layout, so
+        /// both need at least three arguments, or String.Format throws FormatException.
+        /// </summary>
+        internal const string CopyrightBanner = "{0} {1} {2} - © 2012 - www.tellerio.example - Todos os direitos reservados";
+        /// <summary>
+        /// Takes four arguments in this order: key, key length, CNPJ, CNPJ length. Line breaks are
+        /// a bare carriage return (0x0D), not CR LF.
+        /// </summary>
+        internal const string InvalidKeyErrorText = "Prezado Usuário:" + "\x0D" + "\x0D" +
+                       "A chave informada:" + "\x0D" + "\x0D" +
+                       " [{0:0}]" + "\x0D" + "\x0D" +
+                       "Tamanho da chave informada: [{1:0}]" + "\x0D" + "\x0D" +
+                       " é inválida para o CNPJ informado:[{2:0}]" + "\x0D" + "\x0D" +
+                       "Tamanho do CNPJ informado: [{3:0}]" + "\x0D" + "\x0D" +
+                       "As principais causas de ocorrência deste erro estão disponíveis em: www.tellerio.example/licenca, contate o seu provedor de solução se não conseguir identificar o problema, o envio desta tela de erro facilita a resolução do problema." + "\x0D" + "\x0D" + "\x0D";
+        internal const string HomologationNoticeText = "Prezado Usuário:" + "\x0D" + "\x0D" +
+                       "A DLL pode ser utilizada para testes no ambiente de homologação sem qualquer restrição." + "\x0D" + "\x0D" +
+                       "Em caso de problemas, reporte o caso com os detalhes da ocorrência, com o código e a mensagem do erro, conteúdo dos parâmetros e printscreen da tela para www.tellerio.example/suporte." + "\x0D" + "\x0D" +
+                       "O uso da DLL em ambiente de produção requer o prévio licenciamento da DLL, veja as condições de uso em http://www.tellerio.example/portal/nfse_util.htm." + "\x0D" + "\x0D" + "\x0D" +
+                       "{0} {1} {2} - © 2012 - www.tellerio.example - Todos os direitos reservados";
+        /// <summary>
+        /// Each entry is "[", a seven-digit IBGE municipality code, "-", the city name (usually
+        /// followed by "/UF"), then "]". Entries are joined with no other separator, and names keep
+        /// their accents, so the code is the part to match on.
+        /// </summary>
+        internal const string MunicipalityUrlsBatch1 = "[2507507-João Pessoa/PB]" +
+                                                        "[2704302-Maceió/AL]" +
+                                                        "[3115300-Cataguases/MG]" +
+                                                        "[3503208-Araraquara/SP]" +
+                                                        "[3516200-Franca/SP]" +
+                                                        "[2304400-Fortaleza/CE]" +
+                                                        "[3518800-Guarulhos/SP]" +
+                                                        "[3519071-Hortolândia/SP]" +
+                                                        "[3533908-Olímpia/SP]" +
+                                                        "[3543402-Ribeirão Preto]" +
+                                                        "[3547809-Santo André/SP]" +
+                                                        "[3549805-São José do Rio Preto/SP]" +
+                                                        "[3554003-Tatuí/SP]" +
+                                                        "[3300456-Belford Roxo/RJ]" +
+                                                        "[4125506-São José dos Pinhais/PR]" +
+                                                        "[4128104-Umuarama/PR]" +
+                                                        "[3513009-Cotia/SP]" +
+                                                        "[3548708-São Bernardo do Campo/SP]" +
+                                                        "[3523909-Itu/SP]" +
+                                                        "[3147105-Pará de Minas]" +
+                                                        "[3557105-Votuporanga/SP]" +
+                                                        "[3548906-São Carlos/SP]" +
+                                                        "[3525904-Jundiaí/SP]" +
+                                                        "[3137601-Lagoa Santa/MG]" +
+                                                        "[1500800-Ananindeua/PA]" +
+                                                        "[3548500-Santos/SP]" +
+                                                        "[3506359-Bertioga/SP]" +
+                                                        "[2604106-Caruaru/PE]" +
+                                                        "[3301009-Campos dos Goytacazes/RJ]" +
+                                                        "[3511300-Cedral/SP]" +
+                                                        "[3513801-Diadema/SP]" +
+                                                        "[4309308-Guaíba/RS]" +
+                                                        "[3524709-Jaguariúna/SP]" +
+                                                        "[2704708-Marechal Deodoro/AL]" +
+                                                        "[3302700-Maricá/RJ]" +
+                                                        "[4118204-Paranaguá/PR]" +
+                                                        "[[1505536-Parauapebas/PA]" +
+                                                        "[3542602-Registro/SP]" +
+                                                        "[3154606-Ribeirão das Neves/MG]" +
+                                                        "[3548500-Santos/SP]" +
+                                                        "[3170701-Varginha/MG]" +
+                                                        "[4314407-Pelotas/RS]" +
+                                                        "[3169901-Ubá/MG]" +
+                                                        "[3548807-São Caetano do Sul/SP]" +
+                                                        "[3530508-Mococa/SP]" +
+                                                        "[3549904-São José dos Campos/SP]" +
+                                                        "[3518701-Guarujá/SP]" +
+                                                        "[1302603-Manaus/AM]" +
+                                                        "[3143906-Muriaé/MG]" +
+                                                        "[3525300-Jaú/SP]" +
+                                                        "[3529401-Mauá/SP]" +
+                                                        "[3549409-São Joaquim da Barra/SP]" +
+                                                        "[3536505-Paulínia/SP]" +
+                                                        "[3543907-Rio Claro/SP]" +
+                                                        "[3301900-Itaboraí/RJ]";
+        internal const string MunicipalityUrlsBatch2 = "[4219507-Xanxerê/SC]" +
+                                                        "[5103403-Cuiabá/MT]" +
+                                                        "[5201405-Aparecida de Goiânia/GO]" +
+                                                        "[5201108-Anápolis/GO]" +
+                                                        "[5100250-Alta Floresta/MT]" +
+                                                        "[3502101-Andradina/SP]" +
+                                                        "[5002209-Bonito/MS]" +
+                                                        "[4306106-Cruz Alta/RS]" +
+                                                        "[5003702-Dourados/MS]" +
+                                                        "[3524402-Jacareí/SP]" +
+                                                        "[3530607-Mogi das Cruzes/SP]" +
+                                                        "[5005707-Naviraí/MS]" +
+                                                        "[5006002-Nova Alvorada do Sul/MS]" +
+                                                        "[5106232Nova Olímpia/MT]" +
+                                                        "[3541000-Praia Grande/SP]" +
+                                                        "[5007208-Rio Brilhante/MS]" +
+                                                        "[3551504-Serrana/SP]" +
+                                                        "[5007901Sidrolândia/MS]" +
+                                                        "[5107925-Sorriso/MT]" +
+                                                        "[3169307-Três Corações/MG]" +
+                                                        "[5108402-Varzea Grande/MT]" +
+                                                        "[4316907-Santa Maria/RS]" +
+                                                        "[4104808-Cascavel/PR]" +
+                                                        "[3551009-São Vicente/SP]" +
+                                                        "[1702109-Araguaína/TO]";
+        internal const string MunicipalityUrlsBatch3 = "[3136207-João Monlevade/MG]" +
+                                                        "[3156700-Sabará/MG]" +
+                                                        "[3303401-Nova Friburgo/RJ]" +
+                                                        "[3305802-Teresópolis/RJ]" +
+                                                        "[3170107-Uberaba/MG]" +
+                                                        "[3105608-Barbacena/MG]" +
+                                                        "[2800308-Aracaju/SE]" +
+                                                        "[5214507-Nerópolis/GO]" +
+                                                        "[3127107-Frutal/MG]" +
+                                                        "[300209-Araruama/RJ]" +
+                                                        "[303302-Niterói/RJ]" +
+                                                        "[3305802-Teresópolis/RJ]" +
+                                                        "[2907509-Catu/BA]" +
+                                                        "[3304144-Queimados/RJ]" +
+                                                        "[4301602-Bagé/RS]" +
+                                                        "[3133808-Itaúna/MG]" +
+                                                        "[3126109-Formiga/MG]" +
+                                                        "[2910800-Feira de Santana/BA]" +
+                                                        "[5107909-Sinop/MT]" +
+                                                        "[3104205-Arcos/MG]" +
+                                                        "[5204508-Caldas Novas/GO]" +
+                                                        "[5105259-Lucas do Rio Verde/MT]";
+        internal const string MunicipalityUrlsBatch4 = "[2211001-Teresina/PI]" +
+                                                        "[2111300-São Luís/MA]" +
+                                                        "[5002704-Campo Grande/MS]" +
+                                                        "[3509502-Campinas/SP]" +
+                                                        "[3170206-Uberlândia/MG]" +
+                                                        "[3303500-Nova Iguaçú/RJ]" +
+                                                        "[1501402-Belém/PA]" +
+                                                        "[3552205-Sorocaba/SP]";
+        /// <summary>
+        /// A one-entry list keeps the brackets, so it is read the same way as the longer lists.
+        /// </summary>
+        internal const string MunicipalityUrlsBatch5 = "[5003207-Corumbá/MS]";
+        internal const string MunicipalityUrlsBatch6 = "[5107040-Primavera do Leste/MT]" +
+                                                        "[4304606-Canoas/RS]";
+        internal const string MunicipalityUrlsBatch7 = "[3300100-Angra dos Reis/RJ]" +
+                                                        "[3300407-Barra Mansa/RJ]" +
+                                                        "[3301702-Duque de Caxias/RJ]" +
+                                                        "[3302007-Itaguai/RJ]" +
+                                                        "[3302403-Macaé/RJ]" +
+                                                        "[3304524-Rio das Ostras/RJ]" +
+                                                        "[3304201-Resende/RJ]" +
+                                                        "[3501608-Americana/SP]" +
+                                                        "[3302601-Mangaratiba/RJ]";
+        internal const string MunicipalityUrlsBatch8 = "[4214805-Rio do Sul/SC]" +
+                                                        "[4128203-União da Vitória/PR]" +
+                                                        "[4106407-Cornélio Procópio/PR]" +
+                                                        "[4107652-Fazenda Rio Grande/PR]" +
+                                                        "[4202909-Brusque/SC]" +
+                                                        "[4207502-Indaial/SC]" +
+                                                        "[4215000-Rio Negrinho/SC]" +
+                                                        "[4217204-São Miguel do Oeste/SC]" +
+                                                        "[4216909-São Lourenço do Oeste/SC]" +
+                                                        "[4318002-São Borja/RS]" +
+                                                        "[4209300-Lages/SC]" +
+                                                        "[4204608-Criciúma/SC]" +
+                                                        "[4209003-Joaçaba/SC]" +
+                                                        "[4302105-Bento Gonçalves/RS]" +
+                                                        "[4208302-Itapema/SC]" +
+                                                        "[4118402-Paranavaí/PR]" +
+                                                        "[4211900-Palhoça/SC]" +
+                                                        "[4208500-Ituporanga/SC]" +
+                                                        "[4204202-Chapecó/SC]" +
+                                                        "[4212908-Pinhalzinho/SC]" +
+                                                        "[4216602-São José/SC]" +
+                                                        "[4215802-São Bento do Sul/SC]" +
+                                                        "[5006200-Nova Andradina/MS]";
+        internal const string MunicipalityUrlsBatch9 = "[2925303-Porto Seguro/BA]" +
+                                                        "[2208007-Picos/PI]" +
+                                                        "[2304202-Crato/CE]" +
+                                                        "[2312403-São Gonçalo do Amarante/CE]" +
+                                                        "[4110052-Iguatu/PR]" +
+                                                        "[2402501-Carnaubais/RN]" +
+                                                        "[2313302-Tauá/CE]" +
+                                                        "[2300309-Acopiara/CE]" +
+                                                        "[2301901-Barbalha/CE]" +
+                                                        "[3147907-Passos/MG]" +
+                                                        "[2914703-Itaberaba/BA]" +
+                                                        "[2207009-Oeiras/PI]" +
+                                                        "[3200102-Afonso Cláudio/ES]" +
+                                                        "[3144003-Mutum/MG]" +
+                                                        "[2302701-Campos Sales/CE]" +
+                                                        "[3148004-Patos de Minas/MG]" +
+                                                        "[3112307-Capelinha/MG]" +
+                                                        "[3204708-Sao Gabriel da Palha/ES]" +
+                                                        "[4109609-Guaratuba/PR]" +
+                                                        "[2304103-Crateús/CE]" +
+                                                        "[2307304-Juazeiro do Norte/CE]" +
+                                                        "[5107602-Rondonópolis/MT]" +
+                                                        "[4300406-Alegrete/RS]" +
+                                                        "[3131307-Ipatinga/MG]" +
+                                                        "[2112209-Timon/MA]" +
+                                                        "[3157807-Santa Luzia/MG]";
+        internal const string MunicipalityUrlsBatch10 = "[4107207-Dois Vizinhos/PR]" +
+                                                        "[4109807-Ibiporã/PR]" +
+                                                        "[4127700-Toledo/PR]" +
+                                                        "[4108403-Francisco Beltrão/PR]" +
+                                                        "[4102307-Balsa Nova/PR]" +
+                                                        "[4104659-Carambeí/PR]" +
+                                                        "[4127700-Toledo/PR]" +
+                                                        "[4120606-Prudentópolis/PR]";
+        internal const string MunicipalityUrlsBatch11 = "[3202405-Guarapari/ES]" +
+                                                        "[3118601-Contagem/MG]" +
+                                                        "[3143302-Montes Claros/MG]" +
+                                                        "[3113404-Caratinga/MG]" +
+                                                        "[3511102-Catanduva/SP]" +
+                                                        "[3525201-Jarinu/SP]";
+        internal const string MunicipalityUrlsBatch12 = "[5102504-Cáceres/MT]" +
+                                                        "[5107248-Santa Carmem/MT]" +
+                                                        "[1100304-Vilhena/RO]" +
+                                                        "[5107958-Tangará da Serra/MT]";
+        internal const string MunicipalityUrlsBatch13 = "[3127701-Governador Valadares/MG]";
+        internal const string MunicipalityUrlsBatch14 = "[3513504-Cubatão/SP]" +
+                                                        "[3205002-Serra/ES]";
+        internal const string MunicipalityUrlsBatch15 = "[3538709-Piracicaba/SP]" +
+                                                        "[3503307-Araras/SP]";
+        internal const string MunicipalityUrlsBatch16 = "[4108304-Foz do Iguaçu/PR]";
+        internal const string MunicipalityUrlsBatch17 = "[5102678-Campo Verde/MT]";
+        internal const string MunicipalityUrlsBatch18 = "[4119905-Ponta Grossa/PR]";
+        internal const string MunicipalityUrlsBatch19 = "[2911709-Guanambi/BA]";
+        internal const string MunicipalityUrlsBatch20 = "[4208203-Itajaí/SC]";
+        internal const string MunicipalityUrlsBatch21 = "[4318705-São Leopoldo/RS]" +
+                                                        "[4312401-Montenegro/RS]";
+        internal const string MunicipalityUrlsBatch22 = "[3106705-Betim/MG]";
+        internal const string MunicipalityUrlsBatch23 = "[5208707-Goiânia/GO]";
+        internal const string MunicipalityUrlsBatch24 = "[4308508-Frederico Westphalen/RS]";
+
+        /// <summary>
+        /// Every message begins with a four-digit code and " - "; failures add "Erro:" right after
+        /// it, so the code can be read by splitting on the first hyphen. A placeholder written
+        /// {0:0} leaves a string argument as it is, because strings ignore the format, but rounds a
+        /// numeric argument to a whole number: 1234.7 prints as 1235.
+        /// </summary>
+        internal const string WsCallSucceededMessage = "5000 - Web Service consumido com sucesso, analise a mensagem de resposta do Web Service.";
+        internal const string WsConnectionCertificateErrorMessage = "5001 - Erro: Falha na conexão: [{0:0}] (Causa provável: o certificado cliente: 1.não é ICP-Brasil (o certificado da associação não serve para consumir os WS); 2.fora do prazo de validade; 3.revogado; 4.certificado cliente não confiável para o Web Service acessado, contatar a SEFAZ)";
+        internal const string WsCertificateChainErrorMessage = "5002 - Erro: Falha na conexão: [{0:0}] (Causa provável: a cadeia de certificação do Web Service acessado ou do certificado cliente inexistente no repositório de certificados do usuário corrente do Windows)";
+        internal const string WsServiceNotFoundErrorMessage = "5003 - Erro: Falha na conexão: [{0:0}] (Causa provável: serviço inexistente, verifique se o nome do serviço da url acessada está correto no arquivo wsNFSe.xml)";
+        internal const string WsMethodNotAllowedErrorMessage = "5004 - Erro: Falha na conexão: [{0:0}] (Causa provável: método não permitido)";
+        internal const string WsUrlNotFoundErrorMessage = "5005 - Erro: Falha na conexão: [{0:0}] (Causa provável: a url não encontrada, verifique se o nome do domínio da url acessada está correto no arquivo wsNFSe.xml)";
+        /// <summary>
+        /// Two arguments: the failure text, then the time limit that was exceeded.
+        /// </summary>
+        internal const string WsTimeoutErrorMessage = "5006 - Erro: Falha na conexão: [{0:0}] (Causa provável: Time-Out, o WS não respondeu a solicitação no tempo estabelecido: [{1:0}])";
+        internal const string WsMessageTooLargeErrorMessage = "5007 - Erro: Falha na conexão: [{0:0}] (Causa provável: mensagem maior que a permitida)";
+        internal const string WsServerProblemErrorMessage = "5008 - Erro: Falha na conexão: [{0:0}] (Causa provável: Servidor com problemas)";
+        internal const string WsServiceNotImplementedErrorMessage = "5009 - Erro: Falha na conexão: [{0:0}] (Causa provável: Serviço não implementado)";
+        internal const string WsServiceUnavailableErrorMessage = "5010 - Erro: Falha na conexão: [{0:0}] (Causa provável: Serviço temporariamente indisponível, servidor sem recursos para atender a solicitação)";
+        internal const string WsNetworkUnavailableErrorMessage = "5011 - Erro: Falha na conexão: [{0:0}] (Causa provável: Causa provável da falha na conexão: Rede indisponível)";
+        internal const string WsSoapVersionErrorMessage = "5012 - Erro: Falha na conexão: [{0:0}] (Causa provável: Versão do SOAP não suportada)";
+        internal const string WsNoResponseErrorMessage = "5013 - Erro: Falha na conexão: [{0:0}] (Causa provável: Web Service não consumido, não houve nenhum retorno ou resposta)";
+        internal const string WsUnknownFailureErrorMessage = "5014 - Erro: Falha na conexão: [{0:0}] (Causa provável: Web Service não consumido, falha desconhecida, veja a mensagem de erro)";
+        /// <summary>
+        /// {0} is the limit in milliseconds, and the text already appends "ms". A limit of 30000
+        /// prints "[30000 ms]"; a limit of one and a half seconds must be passed as 1500, not 1.5,
+        /// which would print "[2 ms]".
+        /// </summary>
+        internal const string WsTimeoutLimitErrorMessage = "5015 - Erro: Falha na conexão: Tempo limite de time-out alcançado [{0:0} ms] - [{1:0}]";
+        internal const string WsCryptoLibraryErrorMessage = "5016 - Erro: Falha na conexão: Falha da Biblioteca Criptografica: [{0:0}]";
+        internal const string WsReturnXmlErrorMessage = "5017 - Erro: Falha ao tratar o XML de retorno do WS: [{0:0}]";
+        internal const string WsNoStandardReplyErrorMessage = "5018 - Erro: Web Service não devolveu nehuma mensagem de resposta no padrão estabelecido pelo WS, retorno do WS [{0:0}].";
+        /// <summary>
+        /// {0} is the municipality code and {1} the service it does not offer.
+        /// </summary>
+        internal const string WsMunicipalityNotOfferedErrorMessage = "5019 - Erro: O município: [{0:0}] não oferece o WS: [{1:0}].";
+        internal const string WsInvalidXmlErrorMessage = "5020 - Erro: A mensagem XML é inválida - [{0:0}].";
+        /// <summary>
+        /// tipoAmbiente accepts only 1 (production) and 2 (homologation).
+        /// </summary>
+        internal const string EnvironmentTypeErrorMessage = "5201 - Erro: O código do tipo de ambiente [{0:0}]  informado diferente de 1 - produção e 2 - homologação";
+        internal const string XmlValidationWsNFSeErrorMessage = "5202 - Erro: Ocorreu um erro de validação do XML do arquivo wsNFSE.xml: [{0:0}]";
+        /// <summary>
+        /// Codes 5202–5205 belong to wsNFSE.xml and 5206–5208 to wsNFSe_v2.xml. The same kind of
+        /// failure takes a different code depending on which file was read.
+        /// </summary>
+        internal const string NoUrlForMunicipalityErrorMessage = "5203 - Erro: Inexiste url para o município [{0:0}] informada no ambiente [{1:0}]  desejado, verifique se existe atualização do arquivo wsNFSE.xml disponível.";
+        internal const string WsNFSeFileNotFoundErrorMessage = "5204 - Erro: Arquivo wsNFSE.XML com a URL do WS não localizado em {0:0}";
+        internal const string UrlProcessingErrorMessage = "5205 - Erro: Ocorreu um erro inesperado no processamento da URL do município [{0:0}] : [{1:0}]";
+        internal const string XmlValidationWsNFSeV2ErrorMessage = "5206 - Erro: Ocorreu um erro de validação do XML do arquivo wsNFSe_v2.xml: [{0:0}]";
+        internal const string NoUrlForMunicipalityV2ErrorMessage = "5207 - Erro: Inexiste url para o município [{0:0}] informada no ambiente [{1:0}]  desejado, verifique se existe atualização do arquivo wsNFSe_v2.xml disponível.";
+        internal const string WsNFSeV2FileNotFoundErrorMessage = "5208 - Erro: Arquivo wsNFSe_v2.XML com a URL do WS não localizado em {0:0}";
+        internal const string SignatureSuccessMessage = "5300 - Assinatura realizada com sucesso";
+        internal const string CertificateNotFoundErrorMessage = "5301 - Erro: Certificado digital inexistente no Repositório [MY do CurrentUser] com Assunto [{0:0}], verifique se o Assunto (subject name) está correto, ou talvez o certificado digital esteja fora do prazo de validade ou não esteja instalado para o usuário.";
+        /// <summary>
+        /// The signed element is named without a prefix or path, as in the "infRps" example the
+        /// message gives.
+        /// </summary>
+        internal const string SignatureTagMissingErrorMessage = "5302 - Erro: A tag de assinatura [{0:0}] inexiste, verifique o nome da tag informada, Ex. de tag válida: infRps";
+        /// <summary>
+        /// States the signing rule: the signed tag must occur exactly once. Each RPS is therefore
+        /// signed on its own before it goes into the batch; signing a batch that already holds
+        /// several RPS hits this message.
+        /// </summary>
+        internal const string SignatureTagNotUniqueErrorMessage = "5303 - Erro: A tag de assinatura [{0:0}] não é unica, a assinatura deve ser realizada em um RPS, o RPS deve ser inserida no lote somente após o processo de assinatura.";
+        internal const string AttributeMissingErrorMessage = "5304 - Erro: O atributo [{0:0}] inexistente na tag [{1:0}].";
+        internal const string XmlAccessErrorMessage = "5305 - Erro: Falha no acesso ao XML (XML mal formado, XML vazio ou XML não informado): [{0:0}]";
+        internal const string CertificateAccessErrorMessage = "5306 - Erro: Falha no acesso do certificado digital: [{0:0}]";
+        /// <summary>
+        /// Signing by tag needs both the tag name and the name of its identifying attribute (5304
+        /// reports the attribute missing on the tag). Signing by URI needs the URI instead (5309).
+        /// </summary>
+        internal const string AttributeParameterRequiredMessage = "5307 - Erro: O parâmetro atributo deve ser informado.";
+        internal const string SigningFailedErrorMessage = "5308 - Erro: O processo de assinatura falhou, certificado digital com problemas: [{0:0}] - vide guia de uso da DLL - http://www.tellerio.example/guiaNFSe/funcao.assinar.html";
+        internal const string UriParameterRequiredMessage = "5309 - Erro: O parâmetro URI deve ser informado.";
+        internal const string CertificateSelectedMessage = "5401 - " + "Foi selecionado um Certificado com o nome informado";
+        internal const string CertificateDialogSelectedMessage = "5402 - " + "Foi Selecionado o certificado de [{0:0}] na caixa de diálogo de escolha do certificado digital";
+        internal const string CertificateAccessFailedMessage = "5403 - Erro: Falha ao acessar certificado digital [{0:0}]";
+        internal const string NoCertificateSelectedErrorMessage = "5404 - Erro: Nenhum certificado digital selecionado";
+        internal const string NoValidCertificateErrorMessage = "5405 - Erro: Nenhum certificado válido foi encontrado com o nome [{0:0}] informado no repositório [MY do CurrentUser]";
+        internal const string NameParameterErrorMessage = "5406 - Erro: Falha no tratamento do parâmetro nome: [{0:0}]";
+        internal const string ParameterCountErrorMessage = "5407 - Erro: Quantidade de parâmetos inválido: [{0:0}]";
+        internal const string CertificateObjectErrorMessage = "5408 - Erro: Falha na criação do objeto certificate: [{0:0}]";
+        /// <summary>
+        /// The user parameter is pipe-separated with a fixed field order: the kind ("CPF" or
+        /// "CNPJ"), the number, then the password. 5411 adds a fourth field naming the certificate.
+        /// </summary>
+        internal const string CpfUserPasswordFormatErrorMessage = "5409 - Erro: O WS exige usuário e senha no formato: [CPF|numeroCNPJ|senha], valor informado: [{0:0}]";
+        internal const string CnpjUserPasswordFormatErrorMessage = "5410 - Erro: O WS exige usuário e senha no formato: [CNPJ|numeroCNPJ|senha], valor informado: [{0:0}]";
+        internal const string CnpjUserPasswordCertificateErrorMessage = "5411 - Erro: O WS exige usuário, senha e certificado digital no formato: [CNPJ|numeroCNPJ|senha|certificado digital], valor informado: [{0:0}]";
+        internal const string XmlValidMessage = "5501 - " + "Mensagem XML é válida";
+        internal const string MunicipioSchemaUnsupportedErrorMessage = "5502 - Erro: cMunicipio [{0:0}] inválido ou a DLL não tem suporte para validar o schema XML deste município";
+        internal const string MalformedXmlErrorMessage = "5503 - Erro: XML mal formado [{0:0}]";
+        internal const string SchemaFileNotFoundErrorMessage = "5504 - Erro: Arquivo Schemal XML [{0:0}] não localizado na pasta [{1:0}].";
+        internal const string SchemaSpecErrorMessage = "5505 - Erro: XML não atende a especificação do Schema XML";
+        /// <summary>
+        /// Carries "Erro:" like other failures, but its text tells the user that a missing
+        /// signature on an RPS validated before signing may be disregarded.
+        /// </summary>
+        internal const string RpsWithoutSignatureWarningMessage = "5506 - Erro: A validação de RPS sem assinatura causa um erro de falta de assinatura que pode ser desprezado [{0:0}]";
+        internal const string Utf8DeclarationErrorMessage = "5507 - Erro: XML com caracteres de identificação de codificação UTF-8 (ȹƇƑ) no início do arquivo";
+        internal const string Utf16BeDeclarationErrorMessage = "5508 - Erro: XML com caracteres de identificação de codificação UTF-16 (BE) (ɔɕ) no início do arquivo";
+        internal const string Utf16LeDeclarationErrorMessage = "5509 - Erro: XML com caracteres de identificação de codificação UTF-16 (LE) (ɕɔ) no início do arquivo";
+        /// <summary>
+        /// This message and the next carry embedded NUL characters. A consumer that treats the text
+        /// as NUL-terminated sees it cut short at that point.
+        /// </summary>
+        internal const string Utf32BeDeclarationErrorMessage = "5510 - Erro: XML com caracteres de identificação de codificação UTF-32 (BE) (" + "\0\0" + "ɔɕ)  no início do arquivo";
+        internal const string Utf32LeDeclarationErrorMessage = "5511 - Erro: XML com caracteres de identificação de codificação UTF-32 (LE) (ɕɔ" + "\0\0" + ")  no início do arquivo";
+        internal const string Utf7DeclarationErrorMessage = "5512 - Erro: XML com caracteres de identificação de codificação UTF-7 ((CG)  no início do arquivo";
+        internal const string MunicipioParameterMissingErrorMessage = "5601 - Erro: O parâmetro cMunicipio não foi informado";
+        internal const string MunicipioNotCustomizedErrorMessage = "5602 - Erro: A DLL ainda não foi customizada para o município: [{0:0}], contate a TelleRio para verificar a possibilidade de customizar a DLL para o município desejado pelo canal www.tellerio.example/suporte";
+        /// <summary>
+        /// The first two digits of cMunicipio are the state code: 35 in 3548500, which sits next to
+        /// "Santos/SP" in the lists above.
+        /// </summary>
+        internal const string UfCodeInvalidErrorMessage = "5603 - Erro: O código da UF do parâmetro cMunicipio: [{0:0}] é inválido.";
+        /// <summary>
+        /// The seventh digit of cMunicipio is the check digit over the first six.
+        /// </summary>
+        internal const string CheckDigitInvalidErrorMessage = "5604 - Erro: O DV do parâmetro cMunicipio: [{0:0}] é inválido.";
+        internal const string PrestadorCnpjMissingErrorMessage = "5605 - Erro: O parâmetro CNPJPrestador não foi informado.";
+        internal const string PrestadorCnpjInvalidErrorMessage = "5606 - Erro: O parâmetro CNPJPrestador: [{0:0}] não é um CNPJ válido.";
+        /// <summary>
+        /// Plain {0}/{1}: the value, then its length. cMunicipio must have exactly seven
+        /// characters, so "354850" gets this message with [6].
+        /// </summary>
+        internal const string MunicipioCodeLengthErrorMessage = "5607 - Erro: O parâmetro cMunicipio [{0}] com tamanho diferente de 7: [{1}]";
+        internal const string MunicipioValidationExceptionErrorMessage = "5608 - Erro: Ocorreu uma exceção: [{0}] na validação do parâmetro cMunicipio [{1}]";
+        internal const string ConsulenteCnpjMissingErrorMessage = "5609 - Erro: O parâmetro CNPJConsulente não foi informado.";
+        internal const string ConsulenteCnpjInvalidErrorMessage = "5610 - Erro: O parâmetro CNPJConsulente: [{0:0}] não é um CNPJ válido.";
+        internal const string GeraRpsXmlErrorMessage = "5611 - Erro: Falha ao tratar o XML do GeraRPS: [{0:0}].";
+        internal const string PrestadorTagMissingErrorMessage = "5612 - Erro: A tag Prestador não foi informado no XML do GeraRPS.";
+        internal const string PrestadorCnpjTagMissingErrorMessage = "5613 - Erro: A tag Cnpj do Prestador não foi informado no XML do GeraRPS.";
+        internal const string PrestadorCnpjTagInvalidErrorMessage = "5614 - Erro: A tag Cnpj do Prestador não foi informado com um CNPJ válido: [{0:0}].";
+        internal const string CancelNumberMissingErrorMessage = "5615 - Erro: O parâmetro Numero da NFS-e a ser cancelada não foi informado.";
+        internal const string CodigoMunicipioMissingErrorMessage = "5616 - Erro: O parâmetro CodigoMunicipio não foi informado.";
+        internal const string SubstituteRpsMissingErrorMessage = "5617 - Erro: O parâmetro Rps substituto não foi informado.";
+        internal const string LoteNotValidXmlErrorMessage = "5701 - Erro: O lote não é um XML válido: [{0:0}]";
+        internal const string LoteCnpjTagNotFoundErrorMessage = "5702 - Erro: A tag Cnpj do lote não localizado: [{0:0}]";
+        internal const string CnpjTagAccessErrorMessage = "5703 - Erro: Falha ao acessar o conteúdo da tag Cnpj";
+        internal const string LoteGeneratedMessage = "5800 - Lote de RPS gerado com sucesso!";
+        internal const string LoteRpsTxtEmptyErrorMessage = "5801 - Erro: O parâmetro LoteRPSTXT sem conteúdo";
+        internal const string NroLoteNotNumericErrorMessage = "5802 - Erro: O parâmetro nroLote não contém um valor numérico: [{0:0}]";
+        /// <summary>
+        /// Fifteen nines is 999,999,999,999,999. That is far above int.MaxValue (2,147,483,647) but
+        /// below long.MaxValue, so nroLote only fits in a long.
+        /// </summary>
+        internal const string NroLoteOutOfRangeErrorMessage = "5803 - Erro: O parâmetro nroLote contém um valor fora do intervalo válido (1-999999999999999): [{0:0}]";
+        internal const string NomeCertificadoEmptyErrorMessage = "5804 - Erro: O parâmetro nomeCertificado sem conteúdo";
+        internal const string LoteRpsTxtInvalidErrorMessage = "5805 - Erro: O parâmetro LoteRPSTXT com conteúdo inválido, veja os erros: [{0:0}]";
+        internal const string LoteRpsTxtFormatErrorMessage = "5806 - Erro: O parâmetro LoteRPSTXT informado com erro de preenchimento, analise o log de erros";
+        internal const string LoteRpsTxtReadErrorMessage = "5807 - Erro: Erro inesperado no tratamento da leitura do LoteRPSTXT:  [{0:0}]";
+        /// <summary>
+        /// A batch holds from 1 to 100 RPS; 0 and 101 are both outside the range.
+        /// </summary>
+        internal const string LoteRpsCountErrorMessage = "5808 - Erro: A quantidade de RPS existente no lote:  [{0:0}] fora do intervalo válido (1-100)";
+        internal const string LoteRpsTxtFormatLogErrorMessage = "5809 - Erro: O parâmetro LoteRPSTXT informado com erro de preenchimento, analise o log de erros";
+        internal const string LoteRpsNotCustomizedErrorMessage = "5810 - Erro: A DLL ainda não foi customizada para gerar o LoteRPS para o Município: [{0:0}], contate o suporte (www.tellerio.example/suporte) para outras informações";
+        internal const string LoteSignatureFailedErrorMessage = "5811 - Erro: Falha na assinatura do lote";
+        internal const string CnpjRemetenteEmptyErrorMessage = "5812 - Erro: O parâmetro CNPJRemetente sem conteúdo";
+        internal const string CnpjRemetenteInvalidErrorMessage = "5813 - Erro: O parâmetro CNPJRemetente conteúdo inválido: [{0:0}]";
+        internal const string RazaoSocialRemetenteEmptyErrorMessage = "5814 - Erro: O parâmetro RazaoSocialRemetente sem conteúdo";
+        internal const string UseGeraRpsTxtErrorMessage = "5815 - Erro: Utilize a funcionalidade geraRPSTXT";
+        internal const string UseGeraRpsTxtDsfErrorMessage = "5816 - Erro: Utilize a funcionalidade geraRPSTXTDSF";
+        internal const string UseGeraRpsTxtSpErrorMessage = "5817 - Erro: Utilize a funcionalidade geraRPSTXTSP";
+        /// <summary>
+        /// tipoLote is a single letter: G (GerarNFSe), E (EnviaRPS) or S (synchronous EnviaRPS).
+        /// </summary>
+        internal const string TipoLoteInvalidErrorMessage = "5818 - Erro: O parâmetro tipoLote contém um valor: [{0:0}] diferente do esperado [G]erarNFSe ou [E]nviaRPS ou EnviaRPS[S]incrono";
+        /// <summary>
+        /// G also requires exactly one RPS, while E and S follow the 1–100 range of 5808.
+        /// </summary>
+        internal const string LoteRpsCountNotOneErrorMessage = "5819 - Erro: A quantidade de RPS existente no lote: [{0}] é inválida para [G]erarNFSe por ser diferente de 1";
+        internal const string CertificatePjSelectedMessage = "6001 - " + "Foi selecinado um Certificado de PJ";
+        internal const string CertificatePfSelectedMessage = "6002 - " + "Foi selecionado um Certificado de PF";
+        internal const string CertificatePjNameExistsMessage = "6003 - " + "Existe um Certificado PJ com o nome informado";
+        internal const string CertificateNoCnpjCpfErrorMessage = "6004 - Erro: Certificado selecionado não tem CNPJ/CPF";
+        internal const string CertificateNoPrivateKeyErrorMessage = "6005 - Erro: Certificado digital não tem chave privada";
+        internal const string CertificateUnexpectedErrorMessage = "6006 - Erro: Certificado Digital - Erro Inesperado:[{0:0}]";
+        internal const string CertificateNoneSelectedErrorMessage = "6007 - Erro: Nenhum certificado digital selecionado";
+        internal const string CertificateNameNotFoundErrorMessage = "6008 - Erro: Nenhum certificado válido foi encontrado com o nome [{0:0}] informado no repositório [MY do CurrentUser]";
+        internal const string CnpjMissingErrorMessage = "7001 - Erro: O CNPJ não fo informado.";
+        /// <summary>
+        /// A CNPJ must be exactly 14 characters. The message shows the value and its length, so a
+        /// 13-digit value prints [13].
+        /// </summary>
+        internal const string CnpjLengthErrorMessage = "7002 - Erro: O CNPJ informado: [{0:0}] tem tamanho diferente de 14 [{1:0}]";
+        internal const string LicenseMissingErrorMessage = "7003 - Erro: A liceça não foi informada ou tem tamanho = 0.";
+        /// <summary>
+        /// A license must be exactly 128 characters. 7005 ties each license to a single CNPJ, so a
+        /// valid-looking license for another CNPJ is still rejected.
+        /// </summary>
+        internal const string LicenseLengthErrorMessage = "7004 - Erro: A licença informada: [{0:0}] tem tamanho diferentede 128:[{1:0}]";
+        internal const string LicenseCnpjMismatchErrorMessage = "7005 - Erro: A licença informada: [{0:0}] não pertence ao CNPJ:[{1:0}]";
+        internal const string EnvironmentTypeInvalidErrorMessage = "7006 - Erro: O tipo de ambiente informado: [{0:0}] é inválido.";
+        internal const string EmailSentMessage = "7100 - Email enviado";
+        internal const string EmailFailedErrorMessage = "7101 - Erro: Tentativa de enviar e-mail falhou: [{0:0}]";
+        internal const string SenderEmailMissingErrorMessage = "7102 - Erro: O e-mail do remetente deve ser informado.";
+        internal const string RecipientEmailMissingErrorMessage = "7103 - Erro: O e-mail do destinatário deve ser informado.";
+        internal const string EmailSubjectMissingErrorMessage = "7104 - Erro: O assunto do e-mail deve ser informado.";
+        internal const string EmailBodyMissingErrorMessage = "7105 - Erro: A mensagem do e-mail deve ser informado.";
+        internal const string AttachmentErrorMessage = "7106 - Erro: falha no processo de anexar os arquivos:  [{0:0}]";
+        internal const string SmtpClientMissingErrorMessage = "7107 - Erro: O smtp cliente remetente deve ser informado.";
+        internal const string SmtpPortMissingErrorMessage = "7108 - Erro: A porta smtp deve ser informado.";
+        internal const string SmtpUserMissingErrorMessage = "7109 - Erro: O usuario do smtp deve ser informado.";
+        internal const string SmtpPasswordMissingErrorMessage = "7110 - Erro: A senha do smtp deve ser informado.";
+        internal const string FilesNotFoundErrorMessage = "7111 - Erro: Arquivo(s) inexistente(s): [{0:0}]";
+        /// <summary>
+        /// smtpSSL, HTML and confirmacao arrive as strings, and only "0" or "1" is accepted for
+        /// each.
+        /// </summary>
+        internal const string SmtpSslParameterErrorMessage = "7112 - Erro: O parâmetro smtpSSL deve ser informado com 0 ou 1 - valor informado: [{0:0}]";
+        internal const string HtmlParameterErrorMessage = "7113 - Erro: O parâmetro HTML deve ser informado com 0 ou 1 - valor informado: [{0:0}]";
+        internal const string ConfirmationParameterErrorMessage = "7114 - Erro: O parâmetro confirmacao deve ser informado com 0 ou 1 - valor informado: [{0:0}]";
+        internal const string Base64SuccessMessage = "7300 - Conversão do arquivo em base64 realizada com sucesso.";
+        internal const string Base64ErrorMessage = "7301 - Erro: Falha na conversão do arquivo em base 64:[{0:0}]";
+        internal const string IndentSuccessMessage = "7310 - Identação do XML realizada com sucesso.";
+        internal const string IndentErrorMessage = "7311 - Erro: Falha na Identação do XML :[{0:0}]";
+        internal const string UnindentSuccessMessage = "7320 - Eliminação da identação do XML realizada com sucesso.";
+        internal const string UnindentErrorMessage = "7321 - Erro: Falha na Eliminação da Identação do XML :[{0:0}]";
+        internal const string FileReadSuccessMessage = "7330 - Leitura do arquivo realizada com sucesso.";
+        internal const string FileReadErrorMessage = "7331 - Erro: Falha na leitura do arquivo XML :[{0:0}]";
+        internal const string AnsiToBase64SuccessMessage = "7340 - conversão de ANSI para base64 realizada com sucesso.";
+        internal const string AnsiToBase64ErrorMessage = "7341 - Erro: Falha na conversão de ANSI para base64 :[{0:0}]";
+        internal const string Base64ToAnsiSuccessMessage = "7350 - conversão de Base64 para ANSI realizada com sucesso.";
+        internal const string Base64ToAnsiErrorMessage = "7351 - Erro: Falha na conversão de Base64 para ANSI :[{0:0}]";
+        internal const string ExtractSuccessMessage = "7400 - NFSe extraídas com sucesso!";
+        internal const string ExtractErrorMessage = "7401 - Erro: Falha na extração da NFSe, motivo do erro:[{0}]";
+        internal const string ExtractNoInvoiceErrorMessage = "7402 - Erro: Falha na extração da NFSe, nenhuma nota fiscal encontrada na entrad: [{0}]";
+
+        #endregion Constantes
+
+        /// <summary>
+        /// Instance state: two validations running at the same time on the same object would share
+        /// this count and text.
+        /// </summary>
+        private int validationErrorCount;
+        private string validationErrorText;
+        /// <summary>
+        /// Per-instance and public, so .NET code holding the object can replace it directly. It is
+        /// not reachable from COM, which sees only the interface members.
+        /// </summary>
+        public RemoteCertificateValidationCallback ignoreCertCallback;
+        /// <summary>
+        /// Static, so a single value is shared by every Util instance in the AppDomain. Assigning
+        /// it through one object changes what all the others see.
+        /// </summary>
+        private static RemoteCertificateValidationCallback certificateValidationCallback;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string Versao()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Every value comes from a literal in this class; nothing is read from the assembly or
+        /// from a URL file. URL_versao and URL_data are literals written here, not the constants
+        /// above, so they do not follow a change to VersionLabel or BuildDate.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string Versao2G(out string DLL_nome, out string DLL_versao, out string DLL_data, out string DLL_dataValidade, out string URL_versao, out string URL_data)
+        {
+            DLL_nome = ProductName;
+            DLL_versao = VersionLabel;
+            DLL_data = BuildDate;
+
+            DLL_dataValidade = ExpiryDate;
+            URL_versao = "1.4";
+            URL_data = "31-12-9999";
+            // The result is VersionLabel, a hyphen, then BuildDate. For example, it starts with
+            // "v2.1 beta-" and ends with the build date text.
+            return VersionLabel + "-" + BuildDate;
+        }
+
+        /// <summary>
+        /// tagAssinatura names the element to sign and Atributo its identifying attribute
+        /// (5302–5304, 5307). The tag must occur once in XMLString (5303).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string Assinar(string XMLString, string tagAssinatura, string Atributo, string NomeCertificado, out int cResultado, out string msgResultado)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string CalcSHA1(string Txt)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string CalcRSASP(string chave, string nomeCertificado)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// All SMTP settings arrive as strings. The sender, recipient, subject, body, client, port,
+        /// user and password must each be given (7102–7110). Attachments that do not exist are
+        /// listed in 7111.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int EnvEmail(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, out string msgResultado)
+        {
+            msgResultado = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string StripFormatting(string text)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ConverteArquivoBase64(string NomeArquivo, out int cResultado, out string msgResultado)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static byte[] GetBytesFromBase64(string base64)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string IdentaXML(string txtXML, out int cResultado, out string msgResultado)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string EliminaIdentacaoXML(string txtXML, out int cResultado, out string msgResultado)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string LeArquivoANSI(string nomeArquivo, out int cResultado, out string msgResultado)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string encodeBase64(string txtANSI, out int cResultado, out string msgResultado)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string decodeBase64(string txtBase64, out int cResultado, out string msgResultado)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            return null;
+        }
+
+        /// <summary>
+        /// Returns the code from SelectCertificateByName unchanged. Nome is ref and can come back
+        /// rewritten. The certificate object is dropped because a COM caller receives only the
+        /// strings.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int PegaNomeCertificado(ref string Nome, out string MsgResultado)
+        {
+            MsgResultado = "";
+            X509Certificate2 X509Cert;
+            return SelectCertificateByName(ref Nome, out MsgResultado, out X509Cert);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static int FindCertificate(ref string name, out string message, ref X509Certificate2 certificate)
+        {
+            message = null;
+            return 0;
+        }
+
+        /// <summary>
+        /// Every out string is preset to empty. When the lookup fails, the COM caller gets empty
+        /// strings rather than null, and only the return code and MsgResultado describe the
+        /// failure.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int PegaDadosCertificado(ref string Nome, out string MsgResultado, out string Titular, out string CNPJ, out string NroSerie, out string Emissor, out string InicioValidade, out string FimValidade)
+        {
+            MsgResultado = "";
+            Titular = "";
+            CNPJ = "";
+            NroSerie = "";
+            Emissor = "";
+            InicioValidade = "";
+            FimValidade = "";
+            X509Certificate2 X509Cert;
+            int retorno = SelectCertificateByName(ref Nome, out MsgResultado, out X509Cert);
+
+            // Both checks are needed. A zero code alone is not taken as proof that a certificate
+            // came back, and reading members of a null X509Cert would throw
+            // NullReferenceException.
+            if (retorno == 0 && X509Cert != null)
+            {
+                // Nome is ref, so the name the caller searched with comes back replaced by the
+                // certificate's complete subject distinguished name (all RDNs, comma separated),
+                // even if only part of it was passed in.
+                Nome = X509Cert.Subject;
+                // false selects the subject and true (for Emissor) the issuer. SimpleName is the
+                // CN when there is one, and otherwise falls back to another name field.
+                Titular = X509Cert.GetNameInfo(X509NameType.SimpleName, false);
+                // A hexadecimal string, most significant byte first, not a decimal number.
+                NroSerie = X509Cert.SerialNumber;
+                Emissor = X509Cert.GetNameInfo(X509NameType.SimpleName, true);
+                // Both dates are local-time values formatted with the current culture. Their
+                // layout follows the Windows regional settings, so a caller that parses them must
+                // use the same culture.
+                InicioValidade = X509Cert.GetEffectiveDateString();
+                FimValidade = X509Cert.GetExpirationDateString();
+            }
+            return retorno;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string NormalizeCnpj(string cnpj)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int ValidaXML(string XML, string cMunicipio, out string msgResultado, out int qtdeErros, out string erroXML)
+        {
+            msgResultado = null;
+            qtdeErros = 0;
+            erroXML = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int ValidateWithSchema(StringReader reader, string schemaFile, out string errors)
+        {
+            errors = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnValidationEvent(object sender, ValidationEventArgs args)
+        {
+        }
+
+        /// <summary>
+        /// msgDados is ref: the caller's XML goes in, and the method may hand a different text back
+        /// in the same variable. tipoAmbiente is 1 for production or 2 for homologation (5201).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string EnviaLoteRPS(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                     string versao, ref string msgDados,
+                     out int cResultado, out string msgResultado, string CNPJPrestador,
+                     out string numeroLote, out string dataRecebimento,
+                     out string protocolo, out string listaMensagemRetorno, string proxy,
+                     string usuario, string senha, string licenca)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            numeroLote = null;
+            dataRecebimento = null;
+            protocolo = null;
+            listaMensagemRetorno = null;
+            return null;
+        }
+
+        /// <summary>
+        /// msgDados is ref, as in EnviaLoteRPS. protocolo identifies the batch being queried.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ConsultaSituacaoLoteRPS(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, ref string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        string IMPrestador, string protocolo, out string numeroLote, out string situacao,
+                        out string listaMensagemRetorno, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            numeroLote = null;
+            situacao = null;
+            listaMensagemRetorno = null;
+            return null;
+        }
+
+        /// <summary>
+        /// numeroRPS, serieRPS and tipoRPS together identify the RPS whose invoice is looked up.
+        /// msgDados is ref.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ConsultaNFSeRPS(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, ref string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        string IMPrestador, string numeroRPS, string serieRPS, string tipoRPS,
+                        out string listaMensagemRetorno, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            listaMensagemRetorno = null;
+            return null;
+        }
+
+        /// <summary>
+        /// Looks up a batch by protocolo. msgDados is ref, so the caller's variable can come back
+        /// changed.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ConsultaLoteRPS(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, ref string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        string IMPrestador, string protocolo,
+                        out string listaMensagemRetorno, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            listaMensagemRetorno = null;
+            return null;
+        }
+
+        /// <summary>
+        /// The filter arguments are all strings. msgDados is ref.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ConsultaNFSe(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, ref string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        string IMPrestador, string NumeroNfse, string DataInicial, string DataFinal,
+                        string CNPJTomador, string CPFTomador, string IMTomador,
+                        string RSIntermediario, string CNPJIntermediario, string CPFIntermediario, string IMIntermediario,
+                        out string listaMensagemRetorno, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            listaMensagemRetorno = null;
+            return null;
+        }
+
+        /// <summary>
+        /// The invoice number (5615) and CodigoMunicipio (5616) must be given. msgDados is ref.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string CancelaNFSe(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, ref string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        string IMPrestador, string numeroNFSe, string codigoMunicipio,
+                        string codigoCancelamento, string motivoCancelamento, out string sucesso,
+                        out string dataHoraCancelamento, out string listaMensagemRetorno, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            sucesso = null;
+            dataHoraCancelamento = null;
+            listaMensagemRetorno = null;
+            return null;
+        }
+
+        /// <summary>
+        /// qtdeNFSe is the number of invoices found. 7402 covers input that contains none.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ExtraiNFSe(string XML, out int cResultado, out int qtdeNFSe, out string msgResultado)
+        {
+            cResultado = 0;
+            qtdeNFSe = 0;
+            msgResultado = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractNfseXml(string xml)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string Converte_Remove_Acentuacao(string strToCleanUp)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string txt2Base64(string txt)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string Base642txt(string Base64)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Input rules come from the 58xx messages. LoteRPSTXT and nomeCertificado must not be
+        /// empty. nroLote must be numeric and within 1–999999999999999. The batch holds 1 to 100
+        /// RPS.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string geraLoteRPS(string LoteRPSTXT, string nroLote, string nomeCertificado,
+            string cMunicipio, out int resultado, out string msgResultado, out string erros,
+            string licenca)
+        {
+            resultado = 0;
+            msgResultado = null;
+            erros = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int PrepareLoteRps(string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio, out string cabecalho, out string rps, out string msgResultado, out string erros)
+        {
+            cabecalho = null;
+            rps = null;
+            msgResultado = null;
+            erros = null;
+            return 0;
+        }
+
+        /// <summary>
+        /// Same rules as geraLoteRPS, plus tipoLote, which must be G, E or S. G allows only one RPS
+        /// (5819).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string geraLoteRPS_v2(string tipoLote, string LoteRPSTXT, string nroLote, string nomeCertificado,
+            string cMunicipio, out int resultado, out string msgResultado, out string erros,
+            string licenca)
+        {
+            resultado = 0;
+            msgResultado = null;
+            erros = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int PrepareLoteRpsV2(string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio, out string cabecalho, out string rps, out string msgResultado, out string erros)
+        {
+            cabecalho = null;
+            rps = null;
+            msgResultado = null;
+            erros = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildLoteRpsXml(string nroLote, string cnpj, string inscricaoMunicipal, string listaRps)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int ParseNfseRetorno(string xml, string tagName, out string numero, out string codigoVerificacao, out int quantidade, out string mensagens, out string erro)
+        {
+            numero = null;
+            codigoVerificacao = null;
+            quantidade = 0;
+            mensagens = null;
+            erro = null;
+            return 0;
+        }
+
+        /// <summary>
+        /// msgCabec is out and msgDados ref: the data XML goes in and may come back changed, while
+        /// the header is produced by the method.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int GerarNFSe(string cMunicipio, string nomeCertificado, int tipoAmbiente, out string msgCabec, ref string msgDados, out string msgRetWS, out string msgResultado, string proxy, string usuario, string senha, string licenca)
+        {
+            msgCabec = null;
+            msgRetWS = null;
+            msgResultado = null;
+            return 0;
+        }
+
+        /// <summary>
+        /// Adds CNPJRemetente, which must be present and a valid CNPJ (5812, 5813).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string geraLoteRPSSP(string LoteRPSTXT, string nroLote, string CNPJRemetente, string nomeCertificado,
+            string cMunicipio, out int resultado, out string msgResultado, out string erros,
+            string licenca)
+        {
+            resultado = 0;
+            msgResultado = null;
+            erros = null;
+            return null;
+        }
+
+        /// <summary>
+        /// Adds CNPJRemetente (5812, 5813) and RazaoSocialRemetente, which must not be empty
+        /// (5814).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string geraLoteRPSDSF(string LoteRPSTXT, string nroLote, string CNPJRemetente, string RazaoSocialRemetente, string nomeCertificado,
+            string cMunicipio, out int resultado, out string msgResultado, out string erros,
+            string licenca)
+        {
+            resultado = 0;
+            msgResultado = null;
+            erros = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int FillNamesList(string text, ref ArrayList names, out string msgResultado, out string erros)
+        {
+            msgResultado = null;
+            erros = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string FormatNumericRange(string value, string fieldName, string message, long minimum, long maximum)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string EscapeXmlText(string text)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string UnescapeXmlText(string text)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string SubstringByPosition(string text, long start, long end)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ReplaceFirstOccurrence(string text, string value)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string RemoveTag(string xml, string tagName)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string TrimLeadingZeros(string text)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string RemoveAccents(string text)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractCertificateField(string field, X509Certificate2 certificate)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ParseLongValue(string text, out long value)
+        {
+            value = 0;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ParseTimestamp(string text, out long value)
+        {
+            value = 0;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool TryGetErrorDescription(int code, string text, out string description)
+        {
+            description = null;
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool TryGetWarningDescription(int code, string text, out string description)
+        {
+            description = null;
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool TryGetStatusDescription(int code, string text, out string description)
+        {
+            description = null;
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string CombineValues(string first, string second)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string SignXmlWithCertificate(string xml, string tagName, string attributeName, string uri, X509Certificate2 certificate, string signatureTag, string prefix, string namespaceUri, out int resultCode, out string resultMessage)
+        {
+            resultCode = 0;
+            resultMessage = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool ValidateSigningServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        {
+            // Accepts the server certificate only when SslPolicyErrors is None. Because it is a
+            // flags enum, any flag or combination of flags (name mismatch, chain errors, no
+            // certificate) compares unequal and the TLS handshake is refused.
+            return sslPolicyErrors == SslPolicyErrors.None;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string GetNodeValue(string xml, string nodeName)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string GetAttributeValue(string xml, string attributeName)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string CallServiceWithCertificate(string url, string action, string message, string certificateName, string proxy, string user, string password, out int resultCode, out string resultMessage)
+        {
+            resultCode = 0;
+            resultMessage = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool ValidateCertificateServiceServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        {
+            // Same rule as the signing callback: the connection goes on only when the platform
+            // reported no SSL policy error at all.
+            return sslPolicyErrors == SslPolicyErrors.None;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string CallServiceWithCredentials(string url, string action, string message, string certificateName, string proxy, string user, string password, out int resultCode, out string resultMessage)
+        {
+            resultCode = 0;
+            resultMessage = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool ValidateCredentialsServiceServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        {
+            // Same rule again: any chain, name or missing-certificate flag rejects the server.
+            return sslPolicyErrors == SslPolicyErrors.None;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool TryGetTimeoutValue(int tipoAmbiente, string cMunicipio, string service, out string message, out long timeout)
+        {
+            message = null;
+            timeout = 0;
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int ParseRpsStatus(string xml, string tagName, out string numero, out string codigoVerificacao, out int quantidade, out string mensagens, out string erro)
+        {
+            numero = null;
+            codigoVerificacao = null;
+            quantidade = 0;
+            mensagens = null;
+            erro = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string DecodeHtmlEntities(string text)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildTipoRpsTag(bool required, string tagName, string value, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildNfseTag(bool required, string tagName, string value, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildNumeroTag(bool required, string tagName, string value, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildValorTag(bool required, string tagName, string value, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildAliquotaTag(bool required, string tagName, double value, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double ParseDecimalValue(string text)
+        {
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildDataTag(bool required, string tagName, string value, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildCodigoTag(bool required, string tagName, string value, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildDescricaoTag(bool required, string tagName, string value, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildSituacaoTag(bool required, string tagName, string value, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildCnpjTag(string tagName, string value, string fieldName, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildCpfTag(string tagName, string value, string fieldName, string errors)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildEnderecoTag(string endereco, string numero, string complemento, string bairro, string cep)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildContactTag(string first, string second, string third, string fourth, string fifth)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildInscricaoTag(string tagName, string value)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string BuildIdentificacaoTag(string cnpj, string cpf, string inscricaoMunicipal)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string GetCertificateSubject(X509Certificate2 certificate)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string GetSoapFaultCode(string response, out int code)
+        {
+            code = 0;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsValidCnpj(string cnpj)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsValidCpf(string cpf, string fieldName)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsValidIbgeCode(string code, string fieldName)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsValidLicense(string cnpj, string license)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ReplaceTagValue(string xml, string tagName)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string AppendTagValue(string xml, string tagName)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractTagValue(string xml, string tagName)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetMunicipioWsUrl(string cMunicipio, int tipoAmbiente, string service, out string url, out string action, out string soapNamespace, out string message, out bool soap12)
+        {
+            url = null;
+            action = null;
+            soapNamespace = null;
+            message = null;
+            soap12 = false;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int SendSoapRequest(int timeout, string url, string request, out string response, string certificateName, bool soap12)
+        {
+            response = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int SendSoapRequestWithTimeout(int timeout, string url, string request, out string response, string certificateName, bool soap12)
+        {
+            response = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int SplitUrlParts(string url, out string host, out string path)
+        {
+            host = null;
+            path = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int SplitCertificateName(string name, out string subject, out string type)
+        {
+            subject = null;
+            type = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int SplitLicenseParts(string license, out string cnpj, out string key)
+        {
+            cnpj = null;
+            key = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal int ValidateXmlDocument(XmlDocument document, string schemaFile, out string errors)
+        {
+            errors = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetXmlElementText(string xml, out string text)
+        {
+            text = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int CountOccurrences(string text)
+        {
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal int ParseNfseXmlFields(string xml, out string nfse, out string message)
+        {
+            nfse = null;
+            message = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int ParseNfseCount(string xml, out int count, out string nfse, out string message)
+        {
+            count = 0;
+            nfse = null;
+            message = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ToUpperAsciiOnly(string text)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ToLowerAsciiOnly(string text)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string TrimXmlWhitespace(string xml)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractCertificateSubjectPart(string subject, out string value)
+        {
+            value = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractCertificateIssuer(string subject, out string issuer)
+        {
+            issuer = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractCertificateHolder(string subject, out string holder, out string document)
+        {
+            holder = null;
+            document = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractCertificateValidity(string subject, out string start, out string end)
+        {
+            start = null;
+            end = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractCertificateCnpj(string subject, out string cnpj)
+        {
+            cnpj = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string NormalizeCertificateName(string name)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ResolveCertificateFile(string name)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int SelectCertificateByName(ref string name, out string message, out X509Certificate2 certificate)
+        {
+            message = null;
+            certificate = null;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string NormalizeSpaces(string text)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Same parameters as EnvEmail, plus HTML and confirmacao, each "0" or "1" (7113, 7114).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int EnvEmail2(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, string HTML, string confirmacao, out string msgResultado)
+        {
+            msgResultado = null;
+            return 0;
+        }
+
+        /// <summary>
+        /// Same inputs as EnviaLoteRPS, with msgDados still ref, plus SoapMsgTx and SoapMsgRx as
+        /// additional out strings.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string EnviaLoteRPS_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, ref string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        out string numeroLote, out string dataRecebimento,
+                        out string protocolo, out string listaMensagemRetorno,
+                        out string SoapMsgTx, out string SoapMsgRx, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            numeroLote = null;
+            dataRecebimento = null;
+            protocolo = null;
+            listaMensagemRetorno = null;
+            SoapMsgTx = null;
+            SoapMsgRx = null;
+            return null;
+        }
+
+        /// <summary>
+        /// Same inputs as EnviaLoteRPS_v2. It has separate out lists for invoices, alerts, messages
+        /// and batch messages.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string EnviaLoteRPSSincrono_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, ref string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        out string numeroLote, out string dataRecebimento,
+                        out string protocolo, out string listaNFSe,
+                        out string listaMensagemAlertaRetorno, out string listaMensagemRetorno,
+                        out string listaMensagemRetornoLote, out string SoapMsgTx, out string SoapMsgRx, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            numeroLote = null;
+            dataRecebimento = null;
+            protocolo = null;
+            listaNFSe = null;
+            listaMensagemAlertaRetorno = null;
+            listaMensagemRetorno = null;
+            listaMensagemRetornoLote = null;
+            SoapMsgTx = null;
+            SoapMsgRx = null;
+            return null;
+        }
+
+        /// <summary>
+        /// msgDados is ref, and there is no CNPJPrestador parameter, unlike the batch calls.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string GerarNFSeEnvio_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, ref string msgDados,
+                        out int cResultado, out string msgResultado, out string listaNFSe,
+                        out string listaMensagemAlertaRetorno, out string listaMensagemRetorno,
+                        out string SoapMsgTx, out string SoapMsgRx, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            listaNFSe = null;
+            listaMensagemAlertaRetorno = null;
+            listaMensagemRetorno = null;
+            SoapMsgTx = null;
+            SoapMsgRx = null;
+            return null;
+        }
+
+        /// <summary>
+        /// Unlike the first-generation calls, msgDados is out here. Whatever the caller passes is
+        /// never read, and the value returned is produced by the method.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string CancelaNFSe_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, out string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        string IMPrestador, string numeroNFSe, string codigoMunicipio,
+                        string codigoCancelamento, out string nfseCancelamento,
+                        out string dataHoraCancelamento, out string listaMensagemRetorno,
+                        out string SoapMsgTx, out string SoapMsgRx, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            msgDados = null;
+            cResultado = 0;
+            msgResultado = null;
+            nfseCancelamento = null;
+            dataHoraCancelamento = null;
+            listaMensagemRetorno = null;
+            SoapMsgTx = null;
+            SoapMsgRx = null;
+            return null;
+        }
+
+        /// <summary>
+        /// msgDados is out, so any input value is ignored. novoRPS must be given (5617), and the
+        /// replaced and replacing invoices come back in separate out strings.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string SubstituirNFSe_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, out string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        string IMPrestador, string numeroNFSe, string codigoMunicipio,
+                        string codigoCancelamento, string novoRPS,
+                        out string NfseSubstituidora, out string novoNumeroNfse, out string codigoVerificacao,
+                        out string NfseSubstituida, out string listaMensagemAlertaRetorno,
+                        out string listaMensagemRetorno,
+                        out string SoapMsgTx, out string SoapMsgRx, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            msgDados = null;
+            cResultado = 0;
+            msgResultado = null;
+            NfseSubstituidora = null;
+            novoNumeroNfse = null;
+            codigoVerificacao = null;
+            NfseSubstituida = null;
+            listaMensagemAlertaRetorno = null;
+            listaMensagemRetorno = null;
+            SoapMsgTx = null;
+            SoapMsgRx = null;
+            return null;
+        }
+
+        /// <summary>
+        /// msgDados is out, so any input value is ignored. protocolo selects the batch.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ConsultaLoteRPS_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, out string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        string IMPrestador, string protocolo, out string situacao,
+                        out string listaNFSe, out string listaMensagemAlertaRetorno,
+                        out string listaMensagemRetorno, out string listaMensagemRetornoLote,
+                        out string SoapMsgTx, out string SoapMsgRx, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            msgDados = null;
+            cResultado = 0;
+            msgResultado = null;
+            situacao = null;
+            listaNFSe = null;
+            listaMensagemAlertaRetorno = null;
+            listaMensagemRetorno = null;
+            listaMensagemRetornoLote = null;
+            SoapMsgTx = null;
+            SoapMsgRx = null;
+            return null;
+        }
+
+        /// <summary>
+        /// msgDados is out, so any input value is ignored. The RPS is identified by number, series
+        /// and type.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ConsultaNFSeRPS_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, out string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        string IMPrestador, string numeroRPS, string serieRPS, string tipoRPS,
+                        out string listaNFSe, out string listaMensagemRetorno,
+                        out string SoapMsgTx, out string SoapMsgRx, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            msgDados = null;
+            cResultado = 0;
+            msgResultado = null;
+            listaNFSe = null;
+            listaMensagemRetorno = null;
+            SoapMsgTx = null;
+            SoapMsgRx = null;
+            return null;
+        }
+
+        /// <summary>
+        /// msgDados is out, so any input value is ignored. pagina is passed as a string.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ConsultaNFSeServicoPrestado_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, out string msgDados,
+                        out int cResultado, out string msgResultado, string CNPJPrestador,
+                        string IMPrestador, string NumeroNfse,
+                        string DataInicialEmissao, string DataFinalEmissao,
+                        string DataInicialCompetencia, string DataFinalCompetencia,
+                        string CNPJTomador, string CPFTomador, string IMTomador,
+                        string CNPJIntermediario, string CPFIntermediario, string IMIntermediario,
+                        string pagina,
+                        out string listaNFSe, out string proximaPagina,
+                        out string listaMensagemRetorno,
+                        out string SoapMsgTx, out string SoapMsgRx, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            msgDados = null;
+            cResultado = 0;
+            msgResultado = null;
+            listaNFSe = null;
+            proximaPagina = null;
+            listaMensagemRetorno = null;
+            SoapMsgTx = null;
+            SoapMsgRx = null;
+            return null;
+        }
+
+        /// <summary>
+        /// msgDados is out, so any input value is ignored. CNPJConsulente must be present and valid
+        /// (5609, 5610).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ConsultaNFSeServicoTomado_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, out string msgDados,
+                        out int cResultado, out string msgResultado,
+                        string CNPJConsulente, string CPFConsulente, string IMConsulente,
+                        string CNPJPrestador, string CPFPrestador, string IMPrestador,
+                        string NumeroNfse,
+                        string DataInicialEmissao, string DataFinalEmissao,
+                        string DataInicialCompetencia, string DataFinalCompetencia,
+                        string CNPJTomador, string CPFTomador, string IMTomador,
+                        string CNPJIntermediario, string CPFIntermediario, string IMIntermediario,
+                        string pagina,
+                        out string listaNFSe, out string proximaPagina,
+                        out string listaMensagemRetorno,
+                        out string SoapMsgTx, out string SoapMsgRx, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            msgDados = null;
+            cResultado = 0;
+            msgResultado = null;
+            listaNFSe = null;
+            proximaPagina = null;
+            listaMensagemRetorno = null;
+            SoapMsgTx = null;
+            SoapMsgRx = null;
+            return null;
+        }
+
+        /// <summary>
+        /// msgDados is out, so any input value is ignored. The invoice range runs from
+        /// NumeroNfseInicial to NumeroNfseFinal.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string ConsultaNFSeFaixa_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
+                        string versao, out string msgDados,
+                        out int cResultado, out string msgResultado,
+                        string CNPJPrestador, string IMPrestador,
+                        string NumeroNfseInicial, string NumeroNfseFinal,
+                        string pagina,
+                        out string listaNFSe, out string proximaPagina,
+                        out string listaMensagemRetorno,
+                        out string SoapMsgTx, out string SoapMsgRx, string proxy,
+                        string usuario, string senha, string licenca)
+        {
+            msgDados = null;
+            cResultado = 0;
+            msgResultado = null;
+            listaNFSe = null;
+            proximaPagina = null;
+            listaMensagemRetorno = null;
+            SoapMsgTx = null;
+            SoapMsgRx = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int ParseNfseListResult(string xml, int mode, string tagName, out string listaNFSe, out string listaMensagemAlertaRetorno, out string listaMensagemRetorno, out string listaMensagemRetornoLote, out string situacao, out bool proximaPagina)
+        {
+            listaNFSe = null;
+            listaMensagemAlertaRetorno = null;
+            listaMensagemRetorno = null;
+            listaMensagemRetornoLote = null;
+            situacao = null;
+            proximaPagina = false;
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractSoapBody(string soap)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractSoapFault(string soap)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractSoapHeader(string soap)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractXmlDeclaration(string xml)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string ExtractMessageParts(string xml, out string header, out string body)
+        {
+            header = null;
+            body = null;
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string FormatXml(string xml)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string CompressXmlWhitespace(string xml)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string EscapeXmlAttribute(string text)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string UnescapeXmlAttribute(string text)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Signs by a reference URI instead of a tag and attribute. The URI must be given (5309).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string AssinarURI(string XMLString, string URI, string NomeCertificado, out int cResultado, out string msgResultado)
+        {
+            cResultado = 0;
+            msgResultado = null;
+            return null;
+        }
+
+        /// <summary>
+        /// COM activation needs a public parameterless constructor. Removing it, or giving it
+        /// required parameters, makes the class impossible to create from COM.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Util()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool ValidateDefaultServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        {
+            // Same rule: only a result of exactly SslPolicyErrors.None lets the handshake
+            // continue.
+            return sslPolicyErrors == SslPolicyErrors.None;
+        }
+    }
+}
