@@ -234,4 +234,13 @@ namespace NFSe_Util
     String ConsultaNFSeFaixa_v2(String cMunicipio, String nomeCertificado, Int32 tipoAmbiente, String versao, out String msgDados, out Int32 cResultado, out String msgResultado, String CNPJPrestador, String IMPrestador, String NumeroNfseInicial, String NumeroNfseFinal, String pagina, out String listaNFSe, out String proximaPagina, out String listaMensagemRetorno, out String SoapMsgTx, out String SoapMsgRx, String proxy, String usuario, String senha, String licenca);
 
   }
+
+  /// <summary>
+  /// The COM source interface of Util. Util raises no event, so it declares no member.
+  /// </summary>
+  [Guid("5b0f7d2e-3c41-4a8e-9d6b-2f1e8c7a9b40")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+  public interface NFSe_Util_Events
+  {
+  }
 }
