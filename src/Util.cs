@@ -1307,25 +1307,144 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsValidCnpj(string cnpj)
         {
+            return HasCheckDigits(cnpj, 14, new int[] { 6, 5, 4, 3, 2, 9, 8, 7, 6, 5, 4, 3, 2 });
+        }
+
+        /// <summary>
+        /// Modulo 11 check digits of a CNPJ or CPF: the last two digits, each over the digits
+        /// before it, with the last weights of the list.
+        /// </summary>
+        private static bool HasCheckDigits(string number, int length, int[] weights)
+        {
+            if (number == null || number.Length != length)
+                return false;
+            foreach (char c in number)
+                if (c < '0' || c > '9')
+                    return false;
+            for (int n = length - 2; n < length; n++)
+            {
+                int sum = 0;
+                for (int i = 0; i < n; i++)
+                    sum += (number[i] - '0') * weights[i + weights.Length - n];
+                int dv = sum % 11 < 2 ? 0 : 11 - sum % 11;
+                if (number[n] - '0' != dv)
+                    return false;
+            }
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsValidCpf(string cpf, string fieldName)
         {
-            return true;
+            return HasCheckDigits(cpf, 11, new int[] { 11, 10, 9, 8, 7, 6, 5, 4, 3, 2 });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsValidIbgeCode(string code, string fieldName)
         {
-            return true;
+            // The seventh digit over the first six: weights 1,2,1,2,1,2, the digits of each
+            // product summed.
+            int sum = 0;
+            for (int i = 0; i < 6; i++)
+            {
+                int p = (code[i] - '0') * (i % 2 == 0 ? 1 : 2);
+                sum += p / 10 + p % 10;
+            }
+            return code[6] - '0' == (10 - sum % 10) % 10;
+        }
+
+        /// <summary>
+        /// The cMunicipio rules of 5601, 5607, 5603, 5604 and 5608. Returns 0 or the code, with
+        /// its message.
+        /// </summary>
+        private static int CheckMunicipio(string cMunicipio, out string msgResultado)
+        {
+            msgResultado = null;
+            try
+            {
+                if (String.IsNullOrEmpty(cMunicipio))
+                {
+                    msgResultado = MunicipioParameterMissingErrorMessage;
+                    return 5601;
+                }
+                if (cMunicipio.Length != 7)
+                {
+                    msgResultado = String.Format(MunicipioCodeLengthErrorMessage, cMunicipio, cMunicipio.Length);
+                    return 5607;
+                }
+                if (Array.IndexOf(new string[] { "11", "12", "13", "14", "15", "16", "17", "21", "22", "23", "24", "25", "26", "27", "28", "29", "31", "32", "33", "35", "41", "42", "43", "50", "51", "52", "53" }, cMunicipio.Substring(0, 2)) < 0)
+                {
+                    msgResultado = String.Format(UfCodeInvalidErrorMessage, cMunicipio);
+                    return 5603;
+                }
+                if (!IsValidIbgeCode(cMunicipio, "cMunicipio"))
+                {
+                    msgResultado = String.Format(CheckDigitInvalidErrorMessage, cMunicipio);
+                    return 5604;
+                }
+            }
+            catch (Exception ex)
+            {
+                msgResultado = String.Format(MunicipioValidationExceptionErrorMessage, ex.Message, cMunicipio);
+                return 5608;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// The licence rules of 7001-7005: returns 0 when licenca belongs to cnpj, else the code
+        /// with its message (a refused key reports InvalidKeyErrorText under 7005).
+        /// </summary>
+        private static int CheckLicense(string cnpj, string licenca, out string msgResultado)
+        {
+            msgResultado = null;
+            if (String.IsNullOrEmpty(cnpj))
+            {
+                msgResultado = CnpjMissingErrorMessage;
+                return 7001;
+            }
+            if (cnpj.Length != 14)
+            {
+                msgResultado = String.Format(CnpjLengthErrorMessage, cnpj, cnpj.Length);
+                return 7002;
+            }
+            if (String.IsNullOrEmpty(licenca))
+            {
+                msgResultado = LicenseMissingErrorMessage;
+                return 7003;
+            }
+            string cnpjLicenca, chave;
+            if (SplitLicenseParts(licenca, out cnpjLicenca, out chave) != 0)
+            {
+                msgResultado = String.Format(LicenseLengthErrorMessage, licenca, licenca.Length);
+                return 7004;
+            }
+            if (cnpjLicenca != cnpj)
+            {
+                msgResultado = String.Format(LicenseCnpjMismatchErrorMessage, licenca, cnpj);
+                return 7005;
+            }
+            if (!IsValidLicense(cnpj, licenca))
+            {
+                msgResultado = String.Format(InvalidKeyErrorText, chave, chave.Length, cnpj, cnpj.Length);
+                return 7005;
+            }
+            return 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsValidLicense(string cnpj, string license)
         {
-            return true;
+            string cnpjLicenca, chave;
+            if (String.IsNullOrEmpty(cnpj) || SplitLicenseParts(license, out cnpjLicenca, out chave) != 0 || cnpjLicenca != cnpj)
+                return false;
+            // The key is the one-way digest of its CNPJ: SHA-512 in upper-case hexadecimal, cut to
+            // the key's 114 characters.
+            using (SHA512 sha = SHA512.Create())
+            {
+                string digest = BitConverter.ToString(sha.ComputeHash(System.Text.Encoding.ASCII.GetBytes(cnpj))).Replace("-", "");
+                return String.Equals(digest.Substring(0, 114), chave, StringComparison.Ordinal);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1392,6 +1511,11 @@ namespace NFSe_Util
         {
             cnpj = null;
             key = null;
+            // 128 characters: the 14-digit CNPJ, then the 114-character key.
+            if (license == null || license.Length != 128)
+                return 7004;
+            cnpj = license.Substring(0, 14);
+            key = license.Substring(14);
             return 0;
         }
 
