@@ -15,6 +15,9 @@ using System.Xml.Schema;
 using System.Net.Mail;
 using System.Web.Services;
 using System.Web;
+using System.Net;
+using System.Threading.Tasks;
+using System.Web.Services.Protocols;
 
 
 namespace NFSe_Util
@@ -764,7 +767,233 @@ namespace NFSe_Util
             dataRecebimento = null;
             protocolo = null;
             listaMensagemRetorno = null;
-            return null;
+            string ns, resposta = null, soapTx, soapRx, numero, codigo, erro;
+            int quantidade;
+            cResultado = CheckWsCall(tipoAmbiente, licenca, CNPJPrestador, cMunicipio, "RecepcionarLoteRps", out msgResultado);
+            if (cResultado == 0)
+                cResultado = CallWebService(cMunicipio, tipoAmbiente, "RecepcionarLoteRps", nomeCertificado, BuildCabecalho("RecepcionarLoteRps", versao, out ns), msgDados, proxy, usuario, senha, out resposta, out soapTx, out soapRx, out msgResultado);
+            if (cResultado == 5000)
+            {
+                numeroLote = GetNodeValue(resposta, "NumeroLote");
+                dataRecebimento = GetNodeValue(resposta, "DataRecebimento");
+                protocolo = GetNodeValue(resposta, "Protocolo");
+                ParseNfseRetorno(resposta, "CompNfse", out numero, out codigo, out quantidade, out listaMensagemRetorno, out erro);
+            }
+            return resposta;
+        }
+
+        /// <summary>
+        /// The checks of every web-service call, in this order: tipoAmbiente (5201), the licence in
+        /// production (7001-7005), CNPJPrestador (5605, 5606), the caller's own parameter check
+        /// (codigoParametro with msgParametro, when not 0), cMunicipio (CheckMunicipio) and the entry
+        /// of service in the URL file (GetMunicipioWsUrl). Returns 0 or the code, with its message.
+        /// </summary>
+        private static int CheckWsCall(int tipoAmbiente, string licenca, string CNPJPrestador, string cMunicipio, string service, out string msgResultado, int codigoParametro = 0, string msgParametro = null)
+        {
+            string url, action, ns;
+            bool soap12;
+            msgResultado = String.Format(EnvironmentTypeErrorMessage, tipoAmbiente);
+            if (tipoAmbiente != 1 && tipoAmbiente != 2)
+                return 5201;
+            int codigo = tipoAmbiente == 1 ? CheckLicense(CNPJPrestador, licenca, out msgResultado) : 0;
+            if (codigo != 0)
+                return codigo;
+            msgResultado = String.IsNullOrEmpty(CNPJPrestador) ? PrestadorCnpjMissingErrorMessage : String.Format(PrestadorCnpjInvalidErrorMessage, CNPJPrestador);
+            if (!IsValidCnpj(CNPJPrestador))
+                return String.IsNullOrEmpty(CNPJPrestador) ? 5605 : 5606;
+            msgResultado = msgParametro;
+            if (codigoParametro != 0 || (codigoParametro = CheckMunicipio(cMunicipio, out msgResultado)) != 0)
+                return codigoParametro;
+            return GetMunicipioWsUrl(cMunicipio, tipoAmbiente, service, out url, out action, out ns, out msgResultado, out soap12);
+        }
+
+        /// <summary>
+        /// The ABRASF header of service's layout: 1.0 for the calls of wsNFSe.xml, 2.0 for a service
+        /// ending in "_v2" (wsNFSe_v2.xml), with versao as versaoDados; ns is that layout's namespace.
+        /// </summary>
+        private static string BuildCabecalho(string service, string versao, out string ns)
+        {
+            bool v2 = service.EndsWith("_v2");
+            ns = v2 ? "http://www.abrasf.org.br/nfse.xsd" : "http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd";
+            return String.Format("<cabecalho versao=\"{0}\" xmlns=\"{1}\"><versaoDados>{2}</versaoDados></cabecalho>", v2 ? "2.02" : "1", ns, System.Security.SecurityElement.Escape(versao));
+        }
+
+        /// <summary>
+        /// The one way every web-service member sends. The entry of service for cMunicipio and
+        /// tipoAmbiente (a service ending in "_v2" is read from wsNFSe_v2.xml) gives the url, the
+        /// time-out and the namespace that picks the way: WSCarioca.Nfse, WSCuritiba.nfse.RecepcionarXml,
+        /// the e-nfs ConsultarSituacaoLoteRps.Execute, or else the plain SOAP 1.1/1.2 envelope.
+        /// Returns 5000 with the reply XML (and, on the plain way, the envelopes sent and received), or
+        /// the failure code with its message: 5015 past the time-out, 5018 without a reply, 5017 when
+        /// the reply is not XML.
+        /// </summary>
+        private static int CallWebService(string cMunicipio, int tipoAmbiente, string service, string nomeCertificado, string cabecalho, string dados, string proxy, string usuario, string senha, out string reply, out string soapTx, out string soapRx, out string msgResultado)
+        {
+            string url, action, ns, msg, tx = null, rx = null, resposta = null;
+            bool soap12;
+            long timeout;
+            reply = soapTx = soapRx = null;
+            int codigo = GetMunicipioWsUrl(cMunicipio, tipoAmbiente, service, out url, out action, out ns, out msgResultado, out soap12);
+            if (codigo != 0)
+                return codigo;
+            TryGetTimeoutValue(tipoAmbiente, cMunicipio, service, out msg, out timeout);
+            string operacao = service.Replace("_v2", "");
+            Task<int> chamada = Task.Run(() =>
+            {
+                try
+                {
+                    SoapHttpClientProtocol ws = null;
+                    switch (ns)
+                    {
+                        case "http://notacarioca.rio.gov.br/": ws = new WSCarioca.Nfse(); break;
+                        case "http://www.e-governeapps2.com.br/": ws = new WSCuritiba.nfse(); break;
+                        case "http://www.e-nfs.com.br": ws = new WSAbacoConsultaSitucaoLote.ConsultarSituacaoLoteRps(); break;
+                    }
+                    if (ws == null)
+                    {
+                        tx = String.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"{0}\"><soap:Body><{1} xmlns=\"{2}\"><nfseCabecMsg>{3}</nfseCabecMsg><nfseDadosMsg>{4}</nfseDadosMsg></{1}></soap:Body></soap:Envelope>",
+                            soap12 ? "http://www.w3.org/2003/05/soap-envelope" : "http://schemas.xmlsoap.org/soap/envelope/", operacao, ns, System.Security.SecurityElement.Escape(cabecalho), System.Security.SecurityElement.Escape(dados));
+                        int c;
+                        rx = CallServiceWithCertificate(url, action, tx, nomeCertificado, proxy, usuario, senha, out c, out msg);
+                        XmlNode saida = FindNode(ExtractSoapBody(rx), "/*/*");
+                        resposta = saida == null ? null : saida.InnerText;
+                        return c;
+                    }
+                    X509Certificate2 cert;
+                    IWebProxy webProxy;
+                    ICredentials cred;
+                    int t = GetTransport(nomeCertificado, proxy, usuario, senha, out cert, out webProxy, out cred, out msg);
+                    if (t != 0)
+                        return t;
+                    ws.Url = url;
+                    ws.Credentials = cred;
+                    if (webProxy != null)
+                        ws.Proxy = webProxy;
+                    if (cert != null)
+                        ws.ClientCertificates.Add(cert);
+                    resposta = ws is WSCarioca.Nfse ? (string)ws.GetType().GetMethod(operacao).Invoke(ws, new object[] { dados })
+                        : ws is WSCuritiba.nfse ? ((WSCuritiba.nfse)ws).RecepcionarXml(operacao, dados)
+                        : ((WSAbacoConsultaSitucaoLote.ConsultarSituacaoLoteRps)ws).Execute(cabecalho, dados);
+                    return 5000;
+                }
+                catch (Exception ex)
+                {
+                    return MapWebError(ex, timeout, out msg);
+                }
+            });
+            if (!chamada.Wait((int)timeout))
+            {
+                msgResultado = String.Format(WsTimeoutLimitErrorMessage, timeout, url);
+                return 5015;
+            }
+            codigo = chamada.Result;
+            soapTx = tx;
+            soapRx = rx;
+            reply = resposta;
+            msgResultado = msg;
+            if (codigo != 5000)
+                return codigo;
+            if (resposta == null)
+            {
+                msgResultado = String.Format(WsNoStandardReplyErrorMessage, rx);
+                return 5018;
+            }
+            if (FindNode(resposta, "/*") == null)
+            {
+                msgResultado = String.Format(WsReturnXmlErrorMessage, resposta);
+                return 5017;
+            }
+            msgResultado = WsCallSucceededMessage;
+            return 5000;
+        }
+
+        /// <summary>
+        /// The first node of xpath in xml; null when there is none or xml is no XML.
+        /// </summary>
+        private static XmlNode FindNode(string xml, string xpath)
+        {
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(xml);
+                return doc.SelectSingleNode(xpath);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The client certificate named by nomeCertificado (none when the name is empty or finds
+        /// none), the proxy at the address proxy, and the credentials for the web service and the
+        /// proxy: usuario with senha, or usuario in the form CPF|number|password (5409),
+        /// CNPJ|number|password (5410) or CNPJ|number|password|certificate (5411, naming the
+        /// certificate), with that code when the form is wrong.
+        /// </summary>
+        private static int GetTransport(string nomeCertificado, string proxy, string usuario, string senha, out X509Certificate2 cert, out IWebProxy webProxy, out ICredentials cred, out string msg)
+        {
+            string[] campos = (usuario ?? "").Split('|');
+            cert = null;
+            webProxy = null;
+            cred = null;
+            msg = null;
+            if (campos.Length > 1)
+            {
+                int codigo = campos[0] == "CPF" ? 5409 : campos.Length == 4 ? 5411 : 5410;
+                if (campos.Length != (codigo == 5411 ? 4 : 3) || Array.IndexOf(campos, "") >= 0 || !(codigo == 5409 ? IsValidCpf(campos[1], "usuario") : campos[0] == "CNPJ" && IsValidCnpj(campos[1])))
+                {
+                    msg = String.Format(new string[] { CpfUserPasswordFormatErrorMessage, CnpjUserPasswordFormatErrorMessage, CnpjUserPasswordCertificateErrorMessage }[codigo - 5409], usuario);
+                    return codigo;
+                }
+                usuario = campos[1];
+                senha = campos[2];
+                nomeCertificado = campos.Length == 4 ? campos[3] : nomeCertificado;
+            }
+            if (!String.IsNullOrEmpty(usuario))
+                cred = new NetworkCredential(usuario, senha);
+            if (!String.IsNullOrEmpty(proxy))
+                webProxy = new WebProxy(proxy) { Credentials = cred };
+            if (!String.IsNullOrEmpty(nomeCertificado))
+                SelectCertificateByName(ref nomeCertificado, out msg, out cert);
+            return 0;
+        }
+
+        /// <summary>
+        /// The 50xx code and message of a failed call. A SOAP fault (its text in the message) gives
+        /// 5012 for VersionMismatch; else the HTTP status: 403 5001, 404 5003, 405 5004, 413 5007,
+        /// 501 5009, 503 5010, any other 5xx 5008; else, with no network 5011, the WebException
+        /// status; an answer that is no SOAP 5018, a CryptographicException 5016, anything else 5014.
+        /// </summary>
+        private static int MapWebError(Exception ex, long timeout, out string msg)
+        {
+            ex = ex is System.Reflection.TargetInvocationException ? ex.InnerException : ex;
+            WebException we = ex as WebException;
+            HttpWebResponse resposta = we == null ? null : we.Response as HttpWebResponse;
+            string texto = ex.Message;
+            int codigo = 0, status = resposta == null ? 0 : (int)resposta.StatusCode;
+            if (ex is SoapException)
+                codigo = ((SoapException)ex).Code.Name == "VersionMismatch" ? 5012 : 5008;
+            else if (resposta != null)
+                using (StreamReader leitor = new StreamReader(resposta.GetResponseStream()))
+                {
+                    string corpo = leitor.ReadToEnd();
+                    texto = ExtractSoapFault(corpo) ?? texto;
+                    GetSoapFaultCode(corpo, out codigo);
+                }
+            int i = Array.IndexOf(new int[] { 403, 404, 405, 413, 501, 503 }, status);
+            if (codigo != 5012 && status != 0)
+                codigo = i >= 0 ? new int[] { 5001, 5003, 5004, 5007, 5009, 5010 }[i] : status >= 500 ? 5008 : 5014;
+            else if (codigo == 0 && we != null)
+            {
+                i = Array.IndexOf(new WebExceptionStatus[] { WebExceptionStatus.SecureChannelFailure, WebExceptionStatus.TrustFailure, WebExceptionStatus.NameResolutionFailure, WebExceptionStatus.Timeout, WebExceptionStatus.MessageLengthLimitExceeded, WebExceptionStatus.ConnectFailure, WebExceptionStatus.ReceiveFailure, WebExceptionStatus.ConnectionClosed }, we.Status);
+                codigo = !NetworkInterface.GetIsNetworkAvailable() ? 5011 : i >= 0 ? new int[] { 5001, 5002, 5005, 5006, 5007, 5013, 5013, 5013 }[i] : 5014;
+            }
+            else if (codigo == 0)
+                codigo = ex is CryptographicException ? 5016 : ex is InvalidOperationException ? 5018 : 5014;
+            string[] textos = { WsConnectionCertificateErrorMessage, WsCertificateChainErrorMessage, WsServiceNotFoundErrorMessage, WsMethodNotAllowedErrorMessage, WsUrlNotFoundErrorMessage, WsTimeoutErrorMessage, WsMessageTooLargeErrorMessage, WsServerProblemErrorMessage, WsServiceNotImplementedErrorMessage, WsServiceUnavailableErrorMessage, WsNetworkUnavailableErrorMessage, WsSoapVersionErrorMessage, WsNoResponseErrorMessage, WsUnknownFailureErrorMessage };
+            msg = String.Format(codigo == 5016 ? WsCryptoLibraryErrorMessage : codigo == 5018 ? WsNoStandardReplyErrorMessage : textos[codigo - 5001], texto, timeout);
+            return codigo;
         }
 
         /// <summary>
@@ -783,7 +1012,21 @@ namespace NFSe_Util
             numeroLote = null;
             situacao = null;
             listaMensagemRetorno = null;
-            return null;
+            string ns, resposta = null, soapTx, soapRx, numero, codigo, erro, cabecalho = BuildCabecalho("ConsultarSituacaoLoteRps", versao, out ns);
+            int quantidade;
+            cResultado = CheckWsCall(tipoAmbiente, licenca, CNPJPrestador, cMunicipio, "ConsultarSituacaoLoteRps", out msgResultado);
+            if (cResultado != 0)
+                return null;
+            msgDados = String.Format("<ConsultarSituacaoLoteRpsEnvio xmlns=\"{0}\"><Prestador><Cnpj>{1}</Cnpj>{2}</Prestador><Protocolo>{3}</Protocolo></ConsultarSituacaoLoteRpsEnvio>",
+                ns, CNPJPrestador, String.IsNullOrEmpty(IMPrestador) ? "" : "<InscricaoMunicipal>" + System.Security.SecurityElement.Escape(IMPrestador) + "</InscricaoMunicipal>", System.Security.SecurityElement.Escape(protocolo));
+            cResultado = CallWebService(cMunicipio, tipoAmbiente, "ConsultarSituacaoLoteRps", nomeCertificado, cabecalho, msgDados, proxy, usuario, senha, out resposta, out soapTx, out soapRx, out msgResultado);
+            if (cResultado == 5000)
+            {
+                numeroLote = GetNodeValue(resposta, "NumeroLote");
+                situacao = GetNodeValue(resposta, "Situacao");
+                ParseNfseRetorno(resposta, "CompNfse", out numero, out codigo, out quantidade, out listaMensagemRetorno, out erro);
+            }
+            return resposta;
         }
 
         /// <summary>
@@ -954,6 +1197,10 @@ namespace NFSe_Util
             return null;
         }
 
+        /// <summary>
+        /// Reads an ABRASF reply: quantidade elements tagName, the Numero and CodigoVerificacao of
+        /// the first, and the ListaMensagemRetorno as mensagens. 5017 when xml is no XML.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int ParseNfseRetorno(string xml, string tagName, out string numero, out string codigoVerificacao, out int quantidade, out string mensagens, out string erro)
         {
@@ -962,6 +1209,34 @@ namespace NFSe_Util
             quantidade = 0;
             mensagens = null;
             erro = null;
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(xml);
+                XmlNodeList nfse = doc.SelectNodes("//*[local-name()='" + tagName + "']");
+                quantidade = nfse.Count;
+                if (quantidade > 0)
+                {
+                    numero = GetNodeValue(nfse[0].OuterXml, "Numero");
+                    codigoVerificacao = GetNodeValue(nfse[0].OuterXml, "CodigoVerificacao");
+                }
+                // One line per MensagemRetorno: "Codigo - Mensagem - Correcao", lines joined by CR LF.
+                foreach (XmlNode mensagem in doc.SelectNodes("//*[local-name()='ListaMensagemRetorno']/*"))
+                {
+                    string linha = null;
+                    foreach (string campo in new string[] { "Codigo", "Mensagem", "Correcao" })
+                    {
+                        XmlNode valor = mensagem.SelectSingleNode("*[local-name()='" + campo + "']");
+                        linha = (linha == null ? "" : linha + " - ") + (valor == null ? "" : valor.InnerText);
+                    }
+                    mensagens = mensagens == null ? linha : mensagens + "\r\n" + linha;
+                }
+            }
+            catch (Exception ex)
+            {
+                erro = String.Format(WsReturnXmlErrorMessage, ex.Message);
+                return 5017;
+            }
             return 0;
         }
 
@@ -1130,7 +1405,8 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string GetNodeValue(string xml, string nodeName)
         {
-            return null;
+            XmlNode node = FindNode(xml, "//*[local-name()='" + nodeName + "']");
+            return node == null ? null : node.InnerText;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1139,12 +1415,51 @@ namespace NFSe_Util
             return null;
         }
 
+        /// <summary>
+        /// POSTs the SOAP envelope message to url with the client certificate, proxy and credentials
+        /// of GetTransport; returns the envelope received (resultCode 5000) or null with the 50xx code.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string CallServiceWithCertificate(string url, string action, string message, string certificateName, string proxy, string user, string password, out int resultCode, out string resultMessage)
         {
             resultCode = 0;
             resultMessage = null;
-            return null;
+            X509Certificate2 cert;
+            IWebProxy webProxy;
+            ICredentials cred;
+            if ((resultCode = GetTransport(certificateName, proxy, user, password, out cert, out webProxy, out cred, out resultMessage)) != 0)
+                return null;
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            try
+            {
+                // The envelope's own namespace says SOAP 1.2 (action in the Content-Type) or 1.1 (SOAPAction).
+                XmlNode envelope = FindNode(message, "/*");
+                bool soap12 = envelope != null && envelope.NamespaceURI == "http://www.w3.org/2003/05/soap-envelope";
+                request.Method = "POST";
+                request.ContentType = soap12 ? "application/soap+xml; charset=utf-8; action=\"" + action + "\"" : "text/xml; charset=utf-8";
+                if (!soap12)
+                    request.Headers.Add("SOAPAction", "\"" + action + "\"");
+                request.Credentials = cred;
+                if (webProxy != null)
+                    request.Proxy = webProxy;
+                if (cert != null)
+                    request.ClientCertificates.Add(cert);
+                request.ServerCertificateValidationCallback = ValidateCertificateServiceServerCertificate;
+                byte[] corpo = System.Text.Encoding.UTF8.GetBytes(message);
+                using (Stream saida = request.GetRequestStream())
+                    saida.Write(corpo, 0, corpo.Length);
+                using (StreamReader leitor = new StreamReader(request.GetResponse().GetResponseStream()))
+                {
+                    resultCode = 5000;
+                    resultMessage = WsCallSucceededMessage;
+                    return leitor.ReadToEnd();
+                }
+            }
+            catch (Exception ex)
+            {
+                resultCode = MapWebError(ex, request.Timeout, out resultMessage);
+                return null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1175,6 +1490,10 @@ namespace NFSe_Util
         {
             message = null;
             timeout = 0;
+            string[] valores;
+            if (ReadWsEntry(cMunicipio, tipoAmbiente, service, out valores, out message) != 0)
+                return false;
+            timeout = long.Parse(valores[4]);
             return true;
         }
 
@@ -1301,7 +1620,9 @@ namespace NFSe_Util
         internal static string GetSoapFaultCode(string response, out int code)
         {
             code = 0;
-            return null;
+            XmlNode falha = FindNode(response, "//*[local-name()='Fault']/*[local-name()='faultcode' or local-name()='Code']");
+            code = falha == null ? 0 : falha.InnerText.EndsWith("VersionMismatch") ? 5012 : 5008;
+            return falha == null ? null : falha.InnerText;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1473,7 +1794,68 @@ namespace NFSe_Util
             soapNamespace = null;
             message = null;
             soap12 = false;
+            string[] valores;
+            int codigo = ReadWsEntry(cMunicipio, tipoAmbiente, service, out valores, out message);
+            if (codigo != 0)
+                return codigo;
+            url = valores[0];
+            soapNamespace = valores[1];
+            action = valores[2] ?? soapNamespace.TrimEnd('/') + "/" + service.Replace("_v2", "");
+            soap12 = valores[3] == "1.2";
             return 0;
+        }
+
+        /// <summary>
+        /// The entry of service for cMunicipio and tipoAmbiente in the URL file beside the DLL: a
+        /// service ending in "_v2" is read from wsNFSe_v2.xml (5206-5208), any other from wsNFSe.xml
+        /// (5202-5204); 5019 when the municipality has no such servico. valores: url, namespace,
+        /// action, soap and timeout, each from the servico or else from its ambiente.
+        /// </summary>
+        private static int ReadWsEntry(string cMunicipio, int tipoAmbiente, string service, out string[] valores, out string message)
+        {
+            bool v2 = service.EndsWith("_v2");
+            string[] textos = v2 ? new string[] { XmlValidationWsNFSeV2ErrorMessage, NoUrlForMunicipalityV2ErrorMessage, WsNFSeV2FileNotFoundErrorMessage } : new string[] { XmlValidationWsNFSeErrorMessage, NoUrlForMunicipalityErrorMessage, WsNFSeFileNotFoundErrorMessage };
+            string pasta = Path.GetDirectoryName(typeof(Util).Assembly.Location), arquivo = Path.Combine(pasta, v2 ? "wsNFSe_v2.xml" : "wsNFSe.xml"), host, path;
+            int d = v2 ? 4 : 0;
+            long timeout;
+            valores = null;
+            service = service.Replace("_v2", "");
+            try
+            {
+                if (!File.Exists(arquivo))
+                {
+                    message = String.Format(textos[2], pasta);
+                    return 5204 + d;
+                }
+                XmlDocument doc = new XmlDocument();
+                doc.Load(arquivo);
+                if (doc.DocumentElement.Name != "wsNFSe")
+                    throw new XmlException(doc.DocumentElement.Name);
+                XmlNode ambiente = doc.SelectSingleNode(String.Format("/wsNFSe/municipio[@codigo='{0}']/ambiente[@tipo='{1}']", cMunicipio, tipoAmbiente));
+                XmlNode servico = ambiente == null ? null : ambiente.SelectSingleNode("servico[@nome='" + service + "']");
+                message = ambiente == null ? String.Format(textos[1], cMunicipio, tipoAmbiente) : String.Format(WsMunicipalityNotOfferedErrorMessage, cMunicipio, service);
+                if (servico == null)
+                    return ambiente == null ? 5203 + d : 5019;
+                valores = Array.ConvertAll(new string[] { "url", "namespace", "action", "soap", "timeout" }, nome =>
+                {
+                    XmlNode valor = servico.SelectSingleNode("ancestor-or-self::*[@" + nome + "][1]/@" + nome);
+                    return valor == null ? null : valor.Value;
+                });
+                if (SplitUrlParts(valores[0], out host, out path) != 0 || valores[1] == null || !long.TryParse(valores[4], out timeout))
+                    throw new XmlException(servico.OuterXml);
+                message = null;
+                return 0;
+            }
+            catch (XmlException ex)
+            {
+                message = String.Format(textos[0], ex.Message);
+                return 5202 + d;
+            }
+            catch (Exception ex)
+            {
+                message = String.Format(UrlProcessingErrorMessage, cMunicipio, ex.Message);
+                return 5205;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1495,6 +1877,11 @@ namespace NFSe_Util
         {
             host = null;
             path = null;
+            Uri uri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri) || (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps))
+                return -1;
+            host = uri.Authority;
+            path = uri.PathAndQuery;
             return 0;
         }
 
@@ -1927,13 +2314,15 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ExtractSoapBody(string soap)
         {
-            return null;
+            XmlNode body = FindNode(soap, "/*[local-name()='Envelope']/*[local-name()='Body']");
+            return body == null ? null : body.InnerXml;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ExtractSoapFault(string soap)
         {
-            return null;
+            XmlNode texto = FindNode(soap, "//*[local-name()='Fault']/*[local-name()='faultstring' or local-name()='Reason']");
+            return texto == null ? null : texto.InnerText;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -40,79 +40,105 @@ namespace NFSe_Util.WSCarioca {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Nfse() {
+            this.Url = "http://notacarioca.rio.gov.br/Nfse.asmx";
+            if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
+                this.UseDefaultCredentials = true;
+                this.useDefaultCredentialsSetExplicitly = false;
+            }
+            else {
+                this.useDefaultCredentialsSetExplicitly = true;
+            }
         }
         
         public string Url {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(string);
+                return base.Url;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                if ((((this.IsLocalFileSystemWebService(base.Url) == true) && (this.useDefaultCredentialsSetExplicitly == false)) && (this.IsLocalFileSystemWebService(value) == false))) {
+                    base.UseDefaultCredentials = false;
+                }
+                base.Url = value;
             }
         }
         
         public bool UseDefaultCredentials {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return true;
+                return base.UseDefaultCredentials;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                base.UseDefaultCredentials = value;
+                this.useDefaultCredentialsSetExplicitly = true;
             }
         }
         
         public event ConsultarNfseCompletedEventHandler ConsultarNfseCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
+                this.consultarNfseCompletedHandler += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
+                this.consultarNfseCompletedHandler -= value;
             }
         }
         
         public event ConsultarNfsePorRpsCompletedEventHandler ConsultarNfsePorRpsCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
+                this.consultarNfsePorRpsCompletedHandler += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
+                this.consultarNfsePorRpsCompletedHandler -= value;
             }
         }
 
         public event ConsultarLoteRpsCompletedEventHandler ConsultarLoteRpsCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
+                this.consultarLoteRpsCompletedHandler += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
+                this.consultarLoteRpsCompletedHandler -= value;
             }
         }
         
         public event ConsultarSituacaoLoteRpsCompletedEventHandler ConsultarSituacaoLoteRpsCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
+                this.consultarSituacaoLoteRpsCompletedHandler += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
+                this.consultarSituacaoLoteRpsCompletedHandler -= value;
             }
         }
         
         public event RecepcionarLoteRpsCompletedEventHandler RecepcionarLoteRpsCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
+                this.recepcionarLoteRpsCompletedHandler += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
+                this.recepcionarLoteRpsCompletedHandler -= value;
             }
         }
         
         public event CancelarNfseCompletedEventHandler CancelarNfseCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
+                this.cancelarNfseCompletedHandler += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
+                this.cancelarNfseCompletedHandler -= value;
             }
         }
         
@@ -120,123 +146,191 @@ namespace NFSe_Util.WSCarioca {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/ConsultarNfse", RequestElementName="ConsultarNfseRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string ConsultarNfse(string inputXML) {
-            return default(string);
+            object[] results = this.Invoke("ConsultarNfse", new object[] {inputXML});
+            return ((string)(results[0]));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarNfseAsync(string inputXML) {
+            this.ConsultarNfseAsync(inputXML, null);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarNfseAsync(string inputXML, object userState) {
+            if ((this.consultarNfseOperationCompleted == null)) {
+                this.consultarNfseOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarNfseOperationCompleted);
+            }
+            this.InvokeAsync("ConsultarNfse", new object[] {inputXML}, this.consultarNfseOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConsultarNfseOperationCompleted(object arg) {
+            if ((this.consultarNfseCompletedHandler != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.consultarNfseCompletedHandler(this, new ConsultarNfseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/ConsultarNfsePorRps", RequestElementName="ConsultarNfsePorRpsRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string ConsultarNfsePorRps(string inputXML) {
-            return default(string);
+            object[] results = this.Invoke("ConsultarNfsePorRps", new object[] {inputXML});
+            return ((string)(results[0]));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarNfsePorRpsAsync(string inputXML) {
+            this.ConsultarNfsePorRpsAsync(inputXML, null);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarNfsePorRpsAsync(string inputXML, object userState) {
+            if ((this.consultarNfsePorRpsOperationCompleted == null)) {
+                this.consultarNfsePorRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarNfsePorRpsOperationCompleted);
+            }
+            this.InvokeAsync("ConsultarNfsePorRps", new object[] {inputXML}, this.consultarNfsePorRpsOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConsultarNfsePorRpsOperationCompleted(object arg) {
+            if ((this.consultarNfsePorRpsCompletedHandler != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.consultarNfsePorRpsCompletedHandler(this, new ConsultarNfsePorRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/ConsultarLoteRps", RequestElementName="ConsultarLoteRpsRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string ConsultarLoteRps(string inputXML) {
-            return default(string);
+            object[] results = this.Invoke("ConsultarLoteRps", new object[] {inputXML});
+            return ((string)(results[0]));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarLoteRpsAsync(string inputXML) {
+            this.ConsultarLoteRpsAsync(inputXML, null);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarLoteRpsAsync(string inputXML, object userState) {
+            if ((this.consultarLoteRpsOperationCompleted == null)) {
+                this.consultarLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarLoteRpsOperationCompleted);
+            }
+            this.InvokeAsync("ConsultarLoteRps", new object[] {inputXML}, this.consultarLoteRpsOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConsultarLoteRpsOperationCompleted(object arg) {
+            if ((this.consultarLoteRpsCompletedHandler != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.consultarLoteRpsCompletedHandler(this, new ConsultarLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/ConsultarSituacaoLoteRps", RequestElementName="ConsultarSituacaoLoteRpsRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string ConsultarSituacaoLoteRps(string inputXML) {
-            return default(string);
+            object[] results = this.Invoke("ConsultarSituacaoLoteRps", new object[] {inputXML});
+            return ((string)(results[0]));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarSituacaoLoteRpsAsync(string inputXML) {
+            this.ConsultarSituacaoLoteRpsAsync(inputXML, null);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarSituacaoLoteRpsAsync(string inputXML, object userState) {
+            if ((this.consultarSituacaoLoteRpsOperationCompleted == null)) {
+                this.consultarSituacaoLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarSituacaoLoteRpsOperationCompleted);
+            }
+            this.InvokeAsync("ConsultarSituacaoLoteRps", new object[] {inputXML}, this.consultarSituacaoLoteRpsOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConsultarSituacaoLoteRpsOperationCompleted(object arg) {
+            if ((this.consultarSituacaoLoteRpsCompletedHandler != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.consultarSituacaoLoteRpsCompletedHandler(this, new ConsultarSituacaoLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/RecepcionarLoteRps", RequestElementName="RecepcionarLoteRpsRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string RecepcionarLoteRps(string inputXML) {
-            return default(string);
+            object[] results = this.Invoke("RecepcionarLoteRps", new object[] {inputXML});
+            return ((string)(results[0]));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RecepcionarLoteRpsAsync(string inputXML) {
+            this.RecepcionarLoteRpsAsync(inputXML, null);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RecepcionarLoteRpsAsync(string inputXML, object userState) {
+            if ((this.recepcionarLoteRpsOperationCompleted == null)) {
+                this.recepcionarLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRecepcionarLoteRpsOperationCompleted);
+            }
+            this.InvokeAsync("RecepcionarLoteRps", new object[] {inputXML}, this.recepcionarLoteRpsOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRecepcionarLoteRpsOperationCompleted(object arg) {
+            if ((this.recepcionarLoteRpsCompletedHandler != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.recepcionarLoteRpsCompletedHandler(this, new RecepcionarLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/CancelarNfse", RequestElementName="CancelarNfseRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string CancelarNfse(string inputXML) {
-            return default(string);
+            object[] results = this.Invoke("CancelarNfse", new object[] {inputXML});
+            return ((string)(results[0]));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CancelarNfseAsync(string inputXML) {
+            this.CancelarNfseAsync(inputXML, null);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CancelarNfseAsync(string inputXML, object userState) {
+            if ((this.cancelarNfseOperationCompleted == null)) {
+                this.cancelarNfseOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCancelarNfseOperationCompleted);
+            }
+            this.InvokeAsync("CancelarNfse", new object[] {inputXML}, this.cancelarNfseOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCancelarNfseOperationCompleted(object arg) {
+            if ((this.cancelarNfseCompletedHandler != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cancelarNfseCompletedHandler(this, new CancelarNfseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public new void CancelAsync(object userState) {
+            base.CancelAsync(userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool IsLocalFileSystemWebService(string url) {
-            return true;
+            if (((url == null) || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
         }
     }
     
@@ -255,7 +349,8 @@ namespace NFSe_Util.WSCarioca {
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(string);
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
             }
         }
     }
@@ -275,7 +370,8 @@ namespace NFSe_Util.WSCarioca {
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(string);
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
             }
         }
     }
@@ -295,7 +391,8 @@ namespace NFSe_Util.WSCarioca {
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(string);
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
             }
         }
     }
@@ -315,7 +412,8 @@ namespace NFSe_Util.WSCarioca {
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(string);
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
             }
         }
     }
@@ -335,7 +433,8 @@ namespace NFSe_Util.WSCarioca {
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(string);
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
             }
         }
     }
@@ -355,7 +454,8 @@ namespace NFSe_Util.WSCarioca {
         public string Result {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return default(string);
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
             }
         }
     }

@@ -32,19 +32,36 @@ namespace NFSe_Util.WSCuritiba {
         
         private bool useDefaultCredentialsSetExplicitly;
 
+        public nfse() {
+            this.Url = "http://www.e-governeapps2.com.br/nfse.asmx";
+            if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
+                this.UseDefaultCredentials = true;
+                this.useDefaultCredentialsSetExplicitly = false;
+            }
+            else {
+                this.useDefaultCredentialsSetExplicitly = true;
+            }
+        }
+
         public new string Url {
             get {
-                return null;
+                return base.Url;
             }
             set {
+                if ((((this.IsLocalFileSystemWebService(base.Url) == true) && (this.useDefaultCredentialsSetExplicitly == false)) && (this.IsLocalFileSystemWebService(value) == false))) {
+                    base.UseDefaultCredentials = false;
+                }
+                base.Url = value;
             }
         }
         
         public new bool UseDefaultCredentials {
             get {
-                return true;
+                return base.UseDefaultCredentials;
             }
             set {
+                base.UseDefaultCredentials = value;
+                this.useDefaultCredentialsSetExplicitly = true;
             }
         }
         
@@ -66,121 +83,209 @@ namespace NFSe_Util.WSCuritiba {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/RecepcionarLoteRps", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public EnviarLoteRpsResposta RecepcionarLoteRps(EnviarLoteRpsEnvio EnviarLoteRpsEnvio) {
-            return null;
+            object[] results = this.Invoke("RecepcionarLoteRps", new object[] {EnviarLoteRpsEnvio});
+            return ((EnviarLoteRpsResposta)(results[0]));
         }
 
         public void RecepcionarLoteRpsAsync(EnviarLoteRpsEnvio EnviarLoteRpsEnvio) {
+            this.RecepcionarLoteRpsAsync(EnviarLoteRpsEnvio, null);
         }
         
         public void RecepcionarLoteRpsAsync(EnviarLoteRpsEnvio EnviarLoteRpsEnvio, object userState) {
+            if ((this.RecepcionarLoteRpsOperationCompleted == null)) {
+                this.RecepcionarLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRecepcionarLoteRpsOperationCompleted);
+            }
+            this.InvokeAsync("RecepcionarLoteRps", new object[] {EnviarLoteRpsEnvio}, this.RecepcionarLoteRpsOperationCompleted, userState);
         }
         
         private void OnRecepcionarLoteRpsOperationCompleted(object e) {
+            if ((this.RecepcionarLoteRpsCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
+                this.RecepcionarLoteRpsCompleted(this, new RecepcionarLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/ConsultarSituacaoLoteRps", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ConsultarSituacaoLoteRpsResposta ConsultarSituacaoLoteRps(ConsultarSituacaoLoteRpsEnvio ConsultarSituacaoLoteRpsEnvio) {
-            return null;
+            object[] results = this.Invoke("ConsultarSituacaoLoteRps", new object[] {ConsultarSituacaoLoteRpsEnvio});
+            return ((ConsultarSituacaoLoteRpsResposta)(results[0]));
         }
 
         public void ConsultarSituacaoLoteRpsAsync(ConsultarSituacaoLoteRpsEnvio ConsultarSituacaoLoteRpsEnvio) {
+            this.ConsultarSituacaoLoteRpsAsync(ConsultarSituacaoLoteRpsEnvio, null);
         }
         
         public void ConsultarSituacaoLoteRpsAsync(ConsultarSituacaoLoteRpsEnvio ConsultarSituacaoLoteRpsEnvio, object userState) {
+            if ((this.ConsultarSituacaoLoteRpsOperationCompleted == null)) {
+                this.ConsultarSituacaoLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarSituacaoLoteRpsOperationCompleted);
+            }
+            this.InvokeAsync("ConsultarSituacaoLoteRps", new object[] {ConsultarSituacaoLoteRpsEnvio}, this.ConsultarSituacaoLoteRpsOperationCompleted, userState);
         }
         
         private void OnConsultarSituacaoLoteRpsOperationCompleted(object e) {
+            if ((this.ConsultarSituacaoLoteRpsCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
+                this.ConsultarSituacaoLoteRpsCompleted(this, new ConsultarSituacaoLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/ConsultarNfsePorRps", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ConsultarNfseRpsResposta ConsultarNfsePorRps(ConsultarNfseRpsEnvio ConsultarNfseRpsEnvio) {
-            return null;
+            object[] results = this.Invoke("ConsultarNfsePorRps", new object[] {ConsultarNfseRpsEnvio});
+            return ((ConsultarNfseRpsResposta)(results[0]));
         }
 
         public void ConsultarNfsePorRpsAsync(ConsultarNfseRpsEnvio ConsultarNfseRpsEnvio) {
+            this.ConsultarNfsePorRpsAsync(ConsultarNfseRpsEnvio, null);
         }
         
         public void ConsultarNfsePorRpsAsync(ConsultarNfseRpsEnvio ConsultarNfseRpsEnvio, object userState) {
+            if ((this.ConsultarNfsePorRpsOperationCompleted == null)) {
+                this.ConsultarNfsePorRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarNfsePorRpsOperationCompleted);
+            }
+            this.InvokeAsync("ConsultarNfsePorRps", new object[] {ConsultarNfseRpsEnvio}, this.ConsultarNfsePorRpsOperationCompleted, userState);
         }
         
         private void OnConsultarNfsePorRpsOperationCompleted(object e) {
+            if ((this.ConsultarNfsePorRpsCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
+                this.ConsultarNfsePorRpsCompleted(this, new ConsultarNfsePorRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/ConsultarNfse", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ConsultarNfseResposta ConsultarNfse(ConsultarNfseEnvio ConsultarNfseEnvio) {
-            return null;
+            object[] results = this.Invoke("ConsultarNfse", new object[] {ConsultarNfseEnvio});
+            return ((ConsultarNfseResposta)(results[0]));
         }
 
         public void ConsultarNfseAsync(ConsultarNfseEnvio ConsultarNfseEnvio) {
+            this.ConsultarNfseAsync(ConsultarNfseEnvio, null);
         }
         
         public void ConsultarNfseAsync(ConsultarNfseEnvio ConsultarNfseEnvio, object userState) {
+            if ((this.ConsultarNfseOperationCompleted == null)) {
+                this.ConsultarNfseOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarNfseOperationCompleted);
+            }
+            this.InvokeAsync("ConsultarNfse", new object[] {ConsultarNfseEnvio}, this.ConsultarNfseOperationCompleted, userState);
         }
         
         private void OnConsultarNfseOperationCompleted(object e) {
+            if ((this.ConsultarNfseCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
+                this.ConsultarNfseCompleted(this, new ConsultarNfseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/ConsultarLoteRps", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ConsultarLoteRpsResposta ConsultarLoteRps(ConsultarLoteRpsEnvio ConsultarLoteRpsEnvio) {
-            return null;
+            object[] results = this.Invoke("ConsultarLoteRps", new object[] {ConsultarLoteRpsEnvio});
+            return ((ConsultarLoteRpsResposta)(results[0]));
         }
 
         public void ConsultarLoteRpsAsync(ConsultarLoteRpsEnvio ConsultarLoteRpsEnvio) {
+            this.ConsultarLoteRpsAsync(ConsultarLoteRpsEnvio, null);
         }
         
         public void ConsultarLoteRpsAsync(ConsultarLoteRpsEnvio ConsultarLoteRpsEnvio, object userState) {
+            if ((this.ConsultarLoteRpsOperationCompleted == null)) {
+                this.ConsultarLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarLoteRpsOperationCompleted);
+            }
+            this.InvokeAsync("ConsultarLoteRps", new object[] {ConsultarLoteRpsEnvio}, this.ConsultarLoteRpsOperationCompleted, userState);
         }
         
         private void OnConsultarLoteRpsOperationCompleted(object e) {
+            if ((this.ConsultarLoteRpsCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
+                this.ConsultarLoteRpsCompleted(this, new ConsultarLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/CancelarNfse", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public CancelarNfseResposta CancelarNfse(CancelarNfseEnvio CancelarNfseEnvio) {
-            return null;
+            object[] results = this.Invoke("CancelarNfse", new object[] {CancelarNfseEnvio});
+            return ((CancelarNfseResposta)(results[0]));
         }
 
         public void CancelarNfseAsync(CancelarNfseEnvio CancelarNfseEnvio) {
+            this.CancelarNfseAsync(CancelarNfseEnvio, null);
         }
         
         public void CancelarNfseAsync(CancelarNfseEnvio CancelarNfseEnvio, object userState) {
+            if ((this.CancelarNfseOperationCompleted == null)) {
+                this.CancelarNfseOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCancelarNfseOperationCompleted);
+            }
+            this.InvokeAsync("CancelarNfse", new object[] {CancelarNfseEnvio}, this.CancelarNfseOperationCompleted, userState);
         }
         
         private void OnCancelarNfseOperationCompleted(object e) {
+            if ((this.CancelarNfseCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
+                this.CancelarNfseCompleted(this, new CancelarNfseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/ValidarXml", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ListaMensagemRetorno ValidarXml(string xml) {
-            return null;
+            object[] results = this.Invoke("ValidarXml", new object[] {xml});
+            return ((ListaMensagemRetorno)(results[0]));
         }
 
         public void ValidarXmlAsync(string xml) {
+            this.ValidarXmlAsync(xml, null);
         }
         
         public void ValidarXmlAsync(string xml, object userState) {
+            if ((this.ValidarXmlOperationCompleted == null)) {
+                this.ValidarXmlOperationCompleted = new System.Threading.SendOrPostCallback(this.OnValidarXmlOperationCompleted);
+            }
+            this.InvokeAsync("ValidarXml", new object[] {xml}, this.ValidarXmlOperationCompleted, userState);
         }
         
         private void OnValidarXmlOperationCompleted(object e) {
+            if ((this.ValidarXmlCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
+                this.ValidarXmlCompleted(this, new ValidarXmlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/RecepcionarXml", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string RecepcionarXml(string metodo, string xml) {
-            return null;
+            object[] results = this.Invoke("RecepcionarXml", new object[] {metodo, xml});
+            return ((string)(results[0]));
         }
 
         public void RecepcionarXmlAsync(string metodo, string xml) {
+            this.RecepcionarXmlAsync(metodo, xml, null);
         }
         
         public void RecepcionarXmlAsync(string metodo, string xml, object userState) {
+            if ((this.RecepcionarXmlOperationCompleted == null)) {
+                this.RecepcionarXmlOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRecepcionarXmlOperationCompleted);
+            }
+            this.InvokeAsync("RecepcionarXml", new object[] {metodo, xml}, this.RecepcionarXmlOperationCompleted, userState);
         }
         
         private void OnRecepcionarXmlOperationCompleted(object e) {
+            if ((this.RecepcionarXmlCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
+                this.RecepcionarXmlCompleted(this, new RecepcionarXmlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         public new void CancelAsync(object userState) {
+            base.CancelAsync(userState);
         }
         
         private bool IsLocalFileSystemWebService(string url) {
-            return true;
+            if (((url == null) || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
         }
     }
 
@@ -197,17 +302,19 @@ namespace NFSe_Util.WSCuritiba {
         
         public tcLoteRps LoteRps {
             get {
-                return null;
+                return this.loteRpsField;
             }
             set {
+                this.loteRpsField = value;
             }
         }
         
         public SignatureType Signature {
             get {
-                return null;
+                return this.signatureField;
             }
             set {
+                this.signatureField = value;
             }
         }
     }
@@ -231,41 +338,46 @@ namespace NFSe_Util.WSCuritiba {
         
         public ulong NumeroLote {
             get {
-                return 0ul;
+                return this.numeroLoteField;
             }
             set {
+                this.numeroLoteField = value;
             }
         }
         
         public string Cnpj {
             get {
-                return null;
+                return this.cnpjField;
             }
             set {
+                this.cnpjField = value;
             }
         }
         
         public string InscricaoMunicipal {
             get {
-                return null;
+                return this.inscricaoMunicipalField;
             }
             set {
+                this.inscricaoMunicipalField = value;
             }
         }
         
         public int QuantidadeRps {
             get {
-                return 0;
+                return this.quantidadeRpsField;
             }
             set {
+                this.quantidadeRpsField = value;
             }
         }
         
         public Rps[] ListaRps {
             get {
-                return null;
+                return this.listaRpsField;
             }
             set {
+                this.listaRpsField = value;
             }
         }
     }
@@ -284,17 +396,19 @@ namespace NFSe_Util.WSCuritiba {
         
         public tcInfRps InfRps {
             get {
-                return null;
+                return this.infRpsField;
             }
             set {
+                this.infRpsField = value;
             }
         }
         
         public SignatureType Signature {
             get {
-                return null;
+                return this.signatureField;
             }
             set {
+                this.signatureField = value;
             }
         }
     }
@@ -342,9 +456,10 @@ namespace NFSe_Util.WSCuritiba {
 
         public tcIdentificacaoRps IdentificacaoRps {
             get {
-                return null;
+                return this.identificacaoRpsField;
             }
             set {
+                this.identificacaoRpsField = value;
             }
         }
         
@@ -353,92 +468,107 @@ namespace NFSe_Util.WSCuritiba {
                 return this.dataEmissaoField;
             }
             set {
+                this.dataEmissaoField = value;
             }
         }
         
         public byte NaturezaOperacao {
             get {
-                return 0;
+                return this.naturezaOperacaoField;
             }
             set {
+                this.naturezaOperacaoField = value;
             }
         }
         
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<byte> RegimeEspecialTributacao {
-            get;
-            set;
+            get {
+                return this.regimeEspecialTributacaoField;
+            }
+            set {
+                this.regimeEspecialTributacaoField = value;
+            }
         }
         
         public byte OptanteSimplesNacional {
             get {
-                return 0;
+                return this.optanteSimplesNacionalField;
             }
             set {
+                this.optanteSimplesNacionalField = value;
             }
         }
         
         public byte IncentivadorCultural {
             get {
-                return 0;
+                return this.incentivadorCulturalField;
             }
             set {
+                this.incentivadorCulturalField = value;
             }
         }
         
         public byte Status {
             get {
-                return 0;
+                return this.statusField;
             }
             set {
+                this.statusField = value;
             }
         }
         
         public tcIdentificacaoRps RpsSubstituido {
             get {
-                return null;
+                return this.rpsSubstituidoField;
             }
             set {
+                this.rpsSubstituidoField = value;
             }
         }
         
         public tcDadosServico Servico {
             get {
-                return null;
+                return this.servicoField;
             }
             set {
+                this.servicoField = value;
             }
         }
         
         public tcIdentificacaoPrestador Prestador {
             get {
-                return null;
+                return this.prestadorField;
             }
             set {
+                this.prestadorField = value;
             }
         }
 
         public tcDadosTomador Tomador {
             get {
-                return null;
+                return this.tomadorField;
             }
             set {
+                this.tomadorField = value;
             }
         }
         
         public tcIdentificacaoIntermediarioServico IntermediarioServico {
             get {
-                return null;
+                return this.intermediarioServicoField;
             }
             set {
+                this.intermediarioServicoField = value;
             }
         }
         
         public tcDadosConstrucaoCivil ContrucaoCivil {
             get {
-                return null;
+                return this.construcaoCivilField;
             }
             set {
+                this.construcaoCivilField = value;
             }
         }
     }
@@ -458,25 +588,28 @@ namespace NFSe_Util.WSCuritiba {
         
         public ulong Numero {
             get {
-                return 0ul;
+                return this.numeroField;
             }
             set {
+                this.numeroField = value;
             }
         }
         
         public string Serie {
             get {
-                return null;
+                return this.serieField;
             }
             set {
+                this.serieField = value;
             }
         }
         
         public byte Tipo {
             get {
-                return 0;
+                return this.tipoField;
             }
             set {
+                this.tipoField = value;
             }
         }
     }
