@@ -910,7 +910,59 @@ namespace NFSe_Util
             resultado = 0;
             msgResultado = null;
             erros = null;
-            return null;
+            string lote = null;
+            int codigo;
+            try
+            {
+                string cnpj, rps;
+                codigo = PrepareLoteRps(LoteRPSTXT, nroLote, nomeCertificado, cMunicipio, out cnpj, out rps, out msgResultado, out erros);
+                // No environment here: a licence that is given must belong to the batch's
+                // Prestador; an empty one still gives the batch.
+                if (codigo == 0 && !String.IsNullOrEmpty(licenca))
+                    codigo = CheckLicense(cnpj, licenca, out msgResultado);
+                if (codigo == 0)
+                    lote = SignLoteRps(rps, nroLote, cnpj, nomeCertificado, out codigo, out msgResultado);
+            }
+            catch (Exception ex)
+            {
+                codigo = 5807;
+                msgResultado = String.Format(LoteRpsTxtReadErrorMessage, ex.Message);
+            }
+            resultado = LoteResultado(codigo);
+            return lote;
+        }
+
+        /// <summary>
+        /// Signs each RPS of listaRps on its own (the 5303 rule), puts them into the batch of
+        /// BuildLoteRpsXml and signs its LoteRps (5811). codigo is 5800 when the batch is signed.
+        /// </summary>
+        private string SignLoteRps(string listaRps, string nroLote, string cnpj, string nomeCertificado, out int codigo, out string msgResultado)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<ListaRps>" + listaRps + "</ListaRps>");
+            string assinados = "";
+            foreach (XmlNode rps in doc.DocumentElement.ChildNodes)
+            {
+                assinados += Assinar(rps.OuterXml, "InfRps", "Id", nomeCertificado, out codigo, out msgResultado);
+                if (codigo != 5300)
+                    return null;
+            }
+            XmlElement im = ((XmlElement)doc.GetElementsByTagName("Prestador")[0])["InscricaoMunicipal"];
+            string lote = Assinar(BuildLoteRpsXml(nroLote, cnpj, im == null ? "" : im.InnerText, assinados), "LoteRps", "Id", nomeCertificado, out codigo, out msgResultado);
+            codigo = codigo == 5300 ? 5800 : 5811;
+            msgResultado = codigo == 5800 ? LoteGeneratedMessage : LoteSignatureFailedErrorMessage;
+            return codigo == 5800 ? lote : null;
+        }
+
+        /// <summary>
+        /// resultado of the geraLoteRPS family for a code: 0 for 5800, 3 for an error in the TXT
+        /// (5612-5614, 5805-5809, 5819), 2 for the method's other errors.
+        /// </summary>
+        private static int LoteResultado(int codigo)
+        {
+            if (codigo == 5800)
+                return 0;
+            return (codigo >= 5612 && codigo <= 5614) || (codigo >= 5805 && codigo <= 5809) || codigo == 5819 ? 3 : 2;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -920,7 +972,240 @@ namespace NFSe_Util
             rps = null;
             msgResultado = null;
             erros = null;
+            ArrayList lista = null;
+            int codigo = CheckLoteRpsParams(loteRpsTxt, nroLote, nomeCertificado, cMunicipio, 5815, out msgResultado);
+            if (codigo == 0)
+                codigo = FillNamesList(loteRpsTxt, ref lista, out msgResultado, out erros);
+            if (codigo == 0 || codigo == 5805)
+                codigo = BuildRpsList(lista, LayoutRpsAbrasf1, "<Rps xmlns=\"" + NamespaceAbrasf1 + "\"><InfRps Id=\"rps{0}\">{1}</InfRps></Rps>", out rps, ref erros, out msgResultado);
+            if (codigo != 0)
+                return codigo;
+            // cabecalho: the Cnpj of the batch, the first RPS's Prestador.
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<ListaRps>" + rps + "</ListaRps>");
+            foreach (XmlElement infRps in doc.GetElementsByTagName("InfRps"))
+            {
+                string cnpj;
+                codigo = CheckPrestadorRps(infRps, out cnpj, out msgResultado);
+                if (codigo != 0)
+                    return codigo;
+                cabecalho = cabecalho ?? cnpj;
+            }
             return 0;
+        }
+
+        private const string NamespaceAbrasf1 = "http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd";
+
+        /// <summary>
+        /// The parameter rules of the geraLoteRPS family: 5801, 5802/5803, 5804, cMunicipio (56xx)
+        /// and the job that serves it (layout: 5815 ABRASF, 5816 DSF, 5817 São Paulo; another
+        /// job's municipality gets that job's code, one that none serves 5810).
+        /// </summary>
+        private static int CheckLoteRpsParams(string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio, int layout, out string msgResultado)
+        {
+            long numero;
+            msgResultado = null;
+            if (String.IsNullOrWhiteSpace(loteRpsTxt))
+            {
+                msgResultado = LoteRpsTxtEmptyErrorMessage;
+                return 5801;
+            }
+            if (ParseLongValue(nroLote, out numero) == null)
+            {
+                msgResultado = String.Format(NroLoteNotNumericErrorMessage, nroLote);
+                return 5802;
+            }
+            msgResultado = FormatNumericRange(nroLote, "nroLote", NroLoteOutOfRangeErrorMessage, 1, 999999999999999);
+            if (msgResultado != null)
+                return 5803;
+            if (String.IsNullOrEmpty(nomeCertificado))
+            {
+                msgResultado = NomeCertificadoEmptyErrorMessage;
+                return 5804;
+            }
+            int codigo = CheckMunicipio(cMunicipio, out msgResultado);
+            if (codigo != 0)
+                return codigo;
+            codigo = LoteRpsLayout(cMunicipio);
+            if (codigo == layout)
+                return 0;
+            msgResultado = codigo == 5810 ? String.Format(LoteRpsNotCustomizedErrorMessage, cMunicipio) : new string[] { UseGeraRpsTxtErrorMessage, UseGeraRpsTxtDsfErrorMessage, UseGeraRpsTxtSpErrorMessage }[codigo - 5815];
+            return codigo;
+        }
+
+        /// <summary>
+        /// The code of the job that makes batches for cMunicipio: 5817 São Paulo, 5816 the DSF
+        /// municipalities (MunicipalityUrlsBatch4), 5815 the ABRASF ones (the other
+        /// MunicipalityUrlsBatch lists, and Rio de Janeiro and Curitiba, whose own web services the
+        /// DLL calls), 5810 any other.
+        /// </summary>
+        private static int LoteRpsLayout(string cMunicipio)
+        {
+            string codigo = "[" + cMunicipio;
+            if (cMunicipio == "3550308")
+                return 5817;
+            if (MunicipalityUrlsBatch4.Contains(codigo))
+                return 5816;
+            return String.Concat(new string[] { MunicipalityUrlsBatch1, MunicipalityUrlsBatch2, MunicipalityUrlsBatch3, MunicipalityUrlsBatch5,
+                MunicipalityUrlsBatch6, MunicipalityUrlsBatch7, MunicipalityUrlsBatch8, MunicipalityUrlsBatch9, MunicipalityUrlsBatch10,
+                MunicipalityUrlsBatch11, MunicipalityUrlsBatch12, MunicipalityUrlsBatch13, MunicipalityUrlsBatch14, MunicipalityUrlsBatch15,
+                MunicipalityUrlsBatch16, MunicipalityUrlsBatch17, MunicipalityUrlsBatch18, MunicipalityUrlsBatch19, MunicipalityUrlsBatch20,
+                MunicipalityUrlsBatch21, MunicipalityUrlsBatch22, MunicipalityUrlsBatch23, MunicipalityUrlsBatch24,
+                "[3304557-Rio de Janeiro/RJ][4106902-Curitiba/PR]" }).Contains(codigo) ? 5815 : 5810;
+        }
+
+        /// <summary>
+        /// The ABRASF 1.0 InfRps as a field table. "Nome[=Tag] K" is a field: Nome in the TXT, Tag in
+        /// the XML (Nome when left out), K its kind (see BuildLayoutTag), "!" after K when the
+        /// field is required in its group. "Tag(" opens a group, "Tag?(" one that is left out with
+        /// no value given, ")" closes it.
+        /// </summary>
+        private static readonly string[] LayoutRpsAbrasf1 = {
+            "IdentificacaoRps(", "Numero N!", "Serie X!", "Tipo T!", ")",
+            "DataEmissao D!", "NaturezaOperacao N!", "RegimeEspecialTributacao N", "OptanteSimplesNacional S!",
+            "IncentivadorCultural S!", "Status S!",
+            "RpsSubstituido?(", "RpsSubstituidoNumero=Numero N!", "RpsSubstituidoSerie=Serie X!", "RpsSubstituidoTipo=Tipo T!", ")",
+            "Servico(", "Valores(", "ValorServicos V!", "ValorDeducoes V", "ValorPis V", "ValorCofins V", "ValorInss V",
+            "ValorIr V", "ValorCsll V", "IssRetido S!", "ValorIss V", "ValorIssRetido V", "OutrasRetencoes V", "BaseCalculo V",
+            "Aliquota A", "ValorLiquidoNfse V", "DescontoIncondicionado V", "DescontoCondicionado V", ")",
+            "ItemListaServico X!", "CodigoCnae N", "CodigoTributacaoMunicipio X", "Discriminacao X!", "CodigoMunicipio C!", ")",
+            "Prestador?(", "PrestadorCnpj=Cnpj X", "PrestadorInscricaoMunicipal=InscricaoMunicipal I", ")",
+            "Tomador?(", "IdentificacaoTomador?(", "CpfCnpj?(", "TomadorCpf=Cpf F", "TomadorCnpj=Cnpj J", ")",
+            "TomadorInscricaoMunicipal=InscricaoMunicipal I", ")", "TomadorRazaoSocial=RazaoSocial X",
+            "Endereco?(", "TomadorEndereco=Endereco X!", "TomadorNumero=Numero X!", "Complemento X", "Bairro X!",
+            "TomadorCodigoMunicipio=CodigoMunicipio C!", "Uf X!", "Cep N!", ")", "Contato?(", "Telefone X", "Email X", ")", ")",
+            "IntermediarioServico?(", "IntermediarioRazaoSocial=RazaoSocial X!", "CpfCnpj(", "IntermediarioCpf=Cpf F",
+            "IntermediarioCnpj=Cnpj J", ")", "IntermediarioInscricaoMunicipal=InscricaoMunicipal I", ")",
+            "ConstrucaoCivil?(", "CodigoObra X!", "Art X!", ")"
+        };
+
+        /// <summary>
+        /// Builds each RPS that FillNamesList read, from the field table of its layout, as formato
+        /// ({0} its Numero, {1} its tags). erros comes with the lines FillNamesList refused; names
+        /// the table lacks join them (5805 with the list), wrong values follow them (5806).
+        /// </summary>
+        private static int BuildRpsList(ArrayList lista, string[] layout, string formato, out string rps, ref string erros, out string msgResultado)
+        {
+            rps = "";
+            string errosCampos = "";
+            for (int n = 0; n < lista.Count; n++)
+            {
+                Hashtable campos = (Hashtable)lista[n];
+                string rotulo = String.Format("[RPS {0}] ", n + 1);
+                string numero = (string)campos["Numero"];
+                int i = 0;
+                bool dado;
+                rps += String.Format(formato, numero, BuildLayoutTags(layout, ref i, campos, rotulo, ref errosCampos, out dado));
+                foreach (DictionaryEntry campo in campos)
+                    erros += String.Format("{0}{1}={2}\r\n", rotulo, campo.Key, campo.Value);
+            }
+            int codigo = erros.Length > 0 ? 5805 : errosCampos.Length > 0 ? 5806 : 0;
+            msgResultado = codigo == 5805 ? String.Format(LoteRpsTxtInvalidErrorMessage, erros) : codigo == 5806 ? LoteRpsTxtFormatErrorMessage : null;
+            erros += errosCampos;
+            return codigo;
+        }
+
+        /// <summary>
+        /// The tags of layout from item i to the ")" that closes its group, taking the values out of
+        /// campos; each wrong value adds its line (rotulo Nome=valor) to erros. dado: a value was
+        /// given in the group.
+        /// </summary>
+        private static string BuildLayoutTags(string[] layout, ref int i, Hashtable campos, string rotulo, ref string erros, out bool dado)
+        {
+            string xml = "";
+            dado = false;
+            for (; i < layout.Length && layout[i] != ")"; i++)
+            {
+                string item = layout[i];
+                string tag;
+                if (item.EndsWith("("))
+                {
+                    string errosGrupo = "";
+                    bool dadoGrupo;
+                    i++;
+                    tag = BuildLayoutTags(layout, ref i, campos, rotulo, ref errosGrupo, out dadoGrupo);
+                    if (dadoGrupo)
+                        xml += String.Format("<{0}>{1}</{0}>", item.TrimEnd('(', '?'), tag);
+                    if (dadoGrupo || !item.EndsWith("?("))
+                        erros += errosGrupo;
+                    dado |= dadoGrupo;
+                    continue;
+                }
+                int espaco = item.IndexOf(' ');
+                string[] nomes = item.Substring(0, espaco).Split('=');
+                string valor = (string)campos[nomes[0]] ?? "";
+                campos.Remove(nomes[0]);
+                dado |= valor.Length > 0;
+                tag = BuildLayoutTag(item[espaco + 1], item.EndsWith("!"), nomes[nomes.Length - 1], nomes[0], valor, rotulo + nomes[0] + "=" + valor);
+                if (tag.Length == 0 || tag[0] == '<')
+                    xml += tag;
+                else
+                    erros += tag + "\r\n";
+            }
+            return xml;
+        }
+
+        /// <summary>
+        /// One field through the Build*Tag helper of its kind: T Tipo of RPS (1-3), S sim/não or
+        /// Status (1-2), N whole number, V value, A aliquota, D date and time, C IBGE municipality
+        /// code, I inscrição, J CNPJ, F CPF, X text. Returns the tag, "" for an empty optional
+        /// field, or errors for a missing or wrong value.
+        /// </summary>
+        private static string BuildLayoutTag(char kind, bool required, string tagName, string nome, string value, string errors)
+        {
+            switch (kind)
+            {
+                case 'T':
+                    return BuildTipoRpsTag(required, tagName, value, errors);
+                case 'S':
+                    return BuildSituacaoTag(required, tagName, value, errors);
+                case 'N':
+                    return BuildNumeroTag(required, tagName, value, errors);
+                case 'V':
+                    return BuildValorTag(required, tagName, value, errors);
+                case 'A':
+                    // A value that is given must be right, as a required one.
+                    return BuildAliquotaTag(required || value.Length > 0, tagName, ParseDecimalValue(value), errors);
+                case 'D':
+                    return BuildDataTag(required, tagName, value, errors);
+                case 'C':
+                    return BuildCodigoTag(required, tagName, value, errors);
+                case 'I':
+                    return BuildInscricaoTag(tagName, value);
+                case 'J':
+                    return BuildCnpjTag(tagName, value, nome, errors);
+                case 'F':
+                    return BuildCpfTag(tagName, value, nome, errors);
+                default:
+                    return BuildDescricaoTag(required, tagName, value, errors);
+            }
+        }
+
+        /// <summary>
+        /// 5612-5614: the Prestador of a generated RPS and its Cnpj, at any depth of the RPS, so
+        /// that it serves every layout of the family.
+        /// </summary>
+        private static int CheckPrestadorRps(XmlElement rps, out string cnpj, out string msgResultado)
+        {
+            cnpj = null;
+            msgResultado = null;
+            XmlNodeList prestador = rps.GetElementsByTagName("Prestador");
+            if (prestador.Count == 0)
+            {
+                msgResultado = PrestadorTagMissingErrorMessage;
+                return 5612;
+            }
+            XmlNodeList tag = ((XmlElement)prestador[0]).GetElementsByTagName("Cnpj");
+            if (tag.Count == 0)
+            {
+                msgResultado = PrestadorCnpjTagMissingErrorMessage;
+                return 5613;
+            }
+            cnpj = tag[0].InnerText;
+            if (IsValidCnpj(cnpj))
+                return 0;
+            msgResultado = String.Format(PrestadorCnpjTagInvalidErrorMessage, cnpj);
+            return 5614;
         }
 
         /// <summary>
@@ -951,7 +1236,10 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildLoteRpsXml(string nroLote, string cnpj, string inscricaoMunicipal, string listaRps)
         {
-            return null;
+            int quantidade = listaRps.Split(new string[] { "<InfRps " }, StringSplitOptions.None).Length - 1;
+            return String.Format("<EnviarLoteRpsEnvio xmlns=\"{0}\"><LoteRps Id=\"lote{1}\"><NumeroLote>{1}</NumeroLote><Cnpj>{2}</Cnpj>" +
+                "<InscricaoMunicipal>{3}</InscricaoMunicipal><QuantidadeRps>{4}</QuantidadeRps><ListaRps>{5}</ListaRps></LoteRps></EnviarLoteRpsEnvio>",
+                NamespaceAbrasf1, nroLote, cnpj, EscapeXmlText(inscricaoMunicipal), quantidade, listaRps);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1012,19 +1300,48 @@ namespace NFSe_Util
         {
             msgResultado = null;
             erros = null;
-            return 0;
+            // Nome=valor lines; [RPS] opens each RPS. A line that is neither, or a name given
+            // twice in one RPS, goes to erros (5805).
+            names = new ArrayList();
+            Hashtable campos = null;
+            string linhas = "";
+            foreach (string linha in text.Split('\n'))
+            {
+                string l = linha.Trim();
+                int igual = l.IndexOf('=');
+                if (l == "[RPS]")
+                    names.Add(campos = new Hashtable(StringComparer.OrdinalIgnoreCase));
+                else if (igual > 0 && campos != null && !campos.ContainsKey(l.Substring(0, igual).Trim()))
+                    campos[l.Substring(0, igual).Trim()] = l.Substring(igual + 1).Trim();
+                else if (l.Length > 0)
+                    linhas += String.Format("[RPS {0}] {1}\r\n", names.Count, l);
+            }
+            if (names.Count < 1 || names.Count > 100)
+            {
+                msgResultado = String.Format(LoteRpsCountErrorMessage, names.Count);
+                return 5808;
+            }
+            erros = linhas;
+            if (linhas.Length == 0)
+                return 0;
+            msgResultado = String.Format(LoteRpsTxtInvalidErrorMessage, linhas);
+            return 5805;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string FormatNumericRange(string value, string fieldName, string message, long minimum, long maximum)
         {
-            return null;
+            // null when value is a whole number from minimum to maximum, else message with value.
+            long numero;
+            if (ParseLongValue(value, out numero) != null && numero >= minimum && numero <= maximum)
+                return null;
+            return String.Format(message, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string EscapeXmlText(string text)
         {
-            return null;
+            return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1073,14 +1390,28 @@ namespace NFSe_Util
         internal static string ParseLongValue(string text, out long value)
         {
             value = 0;
-            return null;
+            // The digits when text is a whole number (value past long.MaxValue: long.MaxValue),
+            // else null.
+            if (String.IsNullOrEmpty(text))
+                return null;
+            foreach (char c in text)
+                if (c < '0' || c > '9')
+                    return null;
+            if (!long.TryParse(text, out value))
+                value = long.MaxValue;
+            return text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ParseTimestamp(string text, out long value)
         {
             value = 0;
-            return null;
+            // yyyy-MM-ddTHH:mm:ss or yyyy-MM-dd, as xs:dateTime; null when it is no such date.
+            DateTime data;
+            if (!DateTime.TryParseExact(text, new string[] { "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-dd" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out data))
+                return null;
+            value = data.Ticks;
+            return data.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1198,7 +1529,19 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildTipoRpsTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            return BuildValueTag(required, tagName, value, value == "1" || value == "2" || value == "3" ? value : null, errors);
+        }
+
+        /// <summary>
+        /// The common end of the Build*Tag helpers: "" for an empty optional value, errors (the
+        /// caller's line for erros) for an empty required one or a wrong one (texto null), else
+        /// the tag holding texto.
+        /// </summary>
+        private static string BuildValueTag(bool required, string tagName, string value, string texto, string errors)
+        {
+            if (value.Length == 0)
+                return required ? errors : "";
+            return texto == null ? errors : String.Format("<{0}>{1}</{0}>", tagName, texto);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1210,61 +1553,72 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildNumeroTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            long numero;
+            return BuildValueTag(required, tagName, value, ParseLongValue(value, out numero), errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildValorTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            double valor = ParseDecimalValue(value);
+            return BuildValueTag(required, tagName, value, Double.IsNaN(valor) ? null : valor.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildAliquotaTag(bool required, string tagName, double value, string errors)
         {
-            return null;
+            if (Double.IsNaN(value))
+                return required ? errors : "";
+            return String.Format("<{0}>{1}</{0}>", tagName, value.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double ParseDecimalValue(string text)
         {
-            return 0;
+            // Digits with "." or "," before the decimals; NaN for anything else.
+            double valor;
+            if (Double.TryParse(text.Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out valor))
+                return valor;
+            return Double.NaN;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildDataTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            long ticks;
+            return BuildValueTag(required, tagName, value, ParseTimestamp(value, out ticks), errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildCodigoTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            long numero;
+            bool valido = value.Length == 7 && ParseLongValue(value, out numero) != null && IsValidIbgeCode(value, tagName);
+            return BuildValueTag(required, tagName, value, valido ? value : null, errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildDescricaoTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            return BuildValueTag(required, tagName, value, EscapeXmlText(value), errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildSituacaoTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            return BuildValueTag(required, tagName, value, value == "1" || value == "2" ? value : null, errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildCnpjTag(string tagName, string value, string fieldName, string errors)
         {
-            return null;
+            return BuildValueTag(false, tagName, value, IsValidCnpj(value) ? value : null, errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildCpfTag(string tagName, string value, string fieldName, string errors)
         {
-            return null;
+            return BuildValueTag(false, tagName, value, IsValidCpf(value, fieldName) ? value : null, errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1282,7 +1636,7 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildInscricaoTag(string tagName, string value)
         {
-            return null;
+            return BuildValueTag(false, tagName, value, EscapeXmlText(value), null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
