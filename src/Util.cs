@@ -594,7 +594,74 @@ namespace NFSe_Util
         public int EnvEmail(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, out string msgResultado)
         {
             msgResultado = null;
-            return 0;
+            return SendEmail(eMailRemetente, nomeRemetente, eMailDestinatario, eMailBcc, assunto, mensagem, arquivos, smtpCliente, smtpPorta, smtpSSL, smtpUsuario, smtpSenha, "0", "0", out msgResultado);
+        }
+
+        private static int SendEmail(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, string HTML, string confirmacao, out string msgResultado)
+        {
+            int porta;
+            string[] valores = { eMailRemetente, eMailDestinatario, assunto, mensagem, smtpCliente, int.TryParse(smtpPorta, out porta) ? smtpPorta : null, smtpUsuario, smtpSenha };
+            string[] faltas = { SenderEmailMissingErrorMessage, RecipientEmailMissingErrorMessage, EmailSubjectMissingErrorMessage, EmailBodyMissingErrorMessage, SmtpClientMissingErrorMessage, SmtpPortMissingErrorMessage, SmtpUserMissingErrorMessage, SmtpPasswordMissingErrorMessage };
+            string[] opcoes = { smtpSSL, HTML, confirmacao };
+            string[] invalidas = { SmtpSslParameterErrorMessage, HtmlParameterErrorMessage, ConfirmationParameterErrorMessage };
+            Func<string, string[]> separa = lista => Array.FindAll(Array.ConvertAll((lista ?? "").Split(';'), s => s.Trim()), s => s.Length > 0);
+            string[] anexos = separa(arquivos);
+            string[] inexistentes = Array.FindAll(anexos, a => !File.Exists(a));
+            msgResultado = null;
+            for (int i = 0; i < valores.Length && msgResultado == null; i++)
+            {
+                if (String.IsNullOrWhiteSpace(valores[i]))
+                    msgResultado = faltas[i];
+            }
+            for (int i = 0; i < opcoes.Length && msgResultado == null; i++)
+            {
+                if (opcoes[i] != "0" && opcoes[i] != "1")
+                    msgResultado = String.Format(invalidas[i], opcoes[i]);
+            }
+            if (msgResultado == null && inexistentes.Length > 0)
+                msgResultado = String.Format(FilesNotFoundErrorMessage, String.Join(";", inexistentes));
+            if (msgResultado == null)
+            {
+                try
+                {
+                    using (MailMessage mail = new MailMessage())
+                    using (SmtpClient smtp = new SmtpClient(smtpCliente, porta))
+                    {
+                        mail.From = new MailAddress(eMailRemetente, nomeRemetente);
+                        foreach (string destinatario in separa(eMailDestinatario))
+                            mail.To.Add(destinatario);
+                        foreach (string bcc in separa(eMailBcc))
+                            mail.Bcc.Add(bcc);
+                        mail.Subject = assunto;
+                        mail.Body = mensagem;
+                        mail.IsBodyHtml = HTML == "1";
+                        if (confirmacao == "1")
+                        {
+                            mail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnSuccess | DeliveryNotificationOptions.OnFailure;
+                            mail.Headers.Add("Disposition-Notification-To", eMailRemetente);
+                        }
+                        try
+                        {
+                            foreach (string anexo in anexos)
+                                mail.Attachments.Add(new Attachment(anexo));
+                        }
+                        catch (Exception ex)
+                        {
+                            msgResultado = String.Format(AttachmentErrorMessage, ex.Message);
+                            return 7106;
+                        }
+                        smtp.EnableSsl = smtpSSL == "1";
+                        smtp.Credentials = new System.Net.NetworkCredential(smtpUsuario, smtpSenha);
+                        smtp.Send(mail);
+                        msgResultado = EmailSentMessage;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    msgResultado = String.Format(EmailFailedErrorMessage, ex.InnerException == null ? ex.Message : ex.Message + " " + ex.InnerException.Message);
+                }
+            }
+            return int.Parse(msgResultado.Substring(0, 4));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1644,7 +1711,7 @@ namespace NFSe_Util
         public int EnvEmail2(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, string HTML, string confirmacao, out string msgResultado)
         {
             msgResultado = null;
-            return 0;
+            return SendEmail(eMailRemetente, nomeRemetente, eMailDestinatario, eMailBcc, assunto, mensagem, arquivos, smtpCliente, smtpPorta, smtpSSL, smtpUsuario, smtpSenha, HTML, confirmacao, out msgResultado);
         }
 
         /// <summary>
