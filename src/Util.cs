@@ -570,6 +570,30 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
+            if (String.IsNullOrEmpty(Atributo))
+            {
+                cResultado = 5307;
+                msgResultado = AttributeParameterRequiredMessage;
+                return null;
+            }
+            X509Certificate2 certificado = GetSigningCertificate(NomeCertificado, out cResultado, out msgResultado);
+            if (certificado == null)
+                return null;
+            return SignXmlWithCertificate(XMLString, tagAssinatura, Atributo, null, certificado, null, null, null, out cResultado, out msgResultado);
+        }
+
+        /// <summary>
+        /// The certificate to sign with, or null with 5301 (none found by that name) or 5306 (the
+        /// lookup's own message).
+        /// </summary>
+        private static X509Certificate2 GetSigningCertificate(string nome, out int codigo, out string mensagem)
+        {
+            X509Certificate2 certificado;
+            codigo = SelectCertificateByName(ref nome, out mensagem, out certificado);
+            if (codigo == 0)
+                return certificado;
+            mensagem = codigo == 5405 ? String.Format(CertificateNotFoundErrorMessage, nome) : String.Format(CertificateAccessErrorMessage, mensagem);
+            codigo = codigo == 5405 ? 5301 : 5306;
             return null;
         }
 
@@ -582,7 +606,20 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CalcRSASP(string chave, string nomeCertificado)
         {
-            return null;
+            // No status output: a failure comes back as its message instead of the Base64 text.
+            int codigo;
+            string mensagem;
+            X509Certificate2 certificado = GetSigningCertificate(nomeCertificado, out codigo, out mensagem);
+            if (certificado == null)
+                return mensagem;
+            try
+            {
+                return Convert.ToBase64String(certificado.GetRSAPrivateKey().SignData(System.Text.Encoding.ASCII.GetBytes(chave), HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1));
+            }
+            catch (Exception ex)
+            {
+                return String.Format(SigningFailedErrorMessage, ex.Message);
+            }
         }
 
         /// <summary>
@@ -674,7 +711,48 @@ namespace NFSe_Util
         private static int FindCertificate(ref string name, out string message, ref X509Certificate2 certificate)
         {
             message = null;
-            return 0;
+            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadOnly);
+            try
+            {
+                X509Certificate2Collection validos = store.Certificates.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
+                if (String.IsNullOrEmpty(name))
+                {
+                    // Windows' own dialog; under Mono it throws NotImplementedException.
+                    X509Certificate2Collection escolhidos = X509Certificate2UI.SelectFromCollection(validos, null, null, X509SelectionFlag.SingleSelection);
+                    if (escolhidos.Count == 0)
+                    {
+                        message = NoCertificateSelectedErrorMessage;
+                        return 5404;
+                    }
+                    certificate = escolhidos[0];
+                    message = String.Format(CertificateDialogSelectedMessage, certificate.GetNameInfo(X509NameType.SimpleName, false));
+                }
+                else
+                {
+                    // Any part of the subject, in any case, is enough.
+                    foreach (X509Certificate2 candidato in validos)
+                    {
+                        if (candidato.Subject.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0)
+                        {
+                            certificate = candidato;
+                            break;
+                        }
+                    }
+                    if (certificate == null)
+                    {
+                        message = String.Format(NoValidCertificateErrorMessage, name);
+                        return 5405;
+                    }
+                    message = CertificateSelectedMessage;
+                }
+                name = certificate.Subject;
+                return 0;
+            }
+            finally
+            {
+                store.Close();
+            }
         }
 
         /// <summary>
@@ -1115,7 +1193,69 @@ namespace NFSe_Util
         {
             resultCode = 0;
             resultMessage = null;
-            return null;
+            // Whitespace between elements is dropped on loading (PreserveWhitespace false), so the
+            // signature verifies whether the reader of the result keeps whitespace or not.
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xml);
+            }
+            catch (Exception ex)
+            {
+                resultCode = 5305;
+                resultMessage = String.Format(XmlAccessErrorMessage, ex.Message);
+                return null;
+            }
+            // By tag: the element of that local name; by URI: the element whose Id it is.
+            string nome = uri == null ? tagName : uri.TrimStart('#');
+            XmlElement elemento = null;
+            int quantidade = 0;
+            foreach (XmlElement e in doc.GetElementsByTagName("*"))
+            {
+                if (uri == null ? e.LocalName == nome : e.GetAttribute("Id") == nome)
+                {
+                    elemento = e;
+                    quantidade++;
+                }
+            }
+            if (quantidade != 1)
+            {
+                resultCode = quantidade == 0 ? 5302 : 5303;
+                resultMessage = String.Format(quantidade == 0 ? SignatureTagMissingErrorMessage : SignatureTagNotUniqueErrorMessage, nome);
+                return null;
+            }
+            string id = uri == null ? elemento.GetAttribute(attributeName) : nome;
+            if (id.Length == 0)
+            {
+                resultCode = 5304;
+                resultMessage = String.Format(AttributeMissingErrorMessage, attributeName, tagName);
+                return null;
+            }
+            try
+            {
+                SignedXml assinatura = new SignedXml(doc);
+                assinatura.SigningKey = certificate.GetRSAPrivateKey();
+                assinatura.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA1Url;
+                assinatura.SignedInfo.CanonicalizationMethod = SignedXml.XmlDsigC14NTransformUrl;
+                Reference referencia = new Reference("#" + id);
+                referencia.DigestMethod = SignedXml.XmlDsigSHA1Url;
+                referencia.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+                referencia.AddTransform(new XmlDsigC14NTransform());
+                assinatura.AddReference(referencia);
+                assinatura.KeyInfo.AddClause(new KeyInfoX509Data(certificate));
+                assinatura.ComputeSignature();
+                // ABRASF: the Signature is the next sibling of the signed element.
+                elemento.ParentNode.InsertAfter(doc.ImportNode(assinatura.GetXml(), true), elemento);
+            }
+            catch (Exception ex)
+            {
+                resultCode = 5308;
+                resultMessage = String.Format(SigningFailedErrorMessage, ex.Message);
+                return null;
+            }
+            resultCode = 5300;
+            resultMessage = SignatureSuccessMessage;
+            return doc.OuterXml;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1628,7 +1768,31 @@ namespace NFSe_Util
         {
             message = null;
             certificate = null;
-            return 0;
+            try
+            {
+                int codigo = FindCertificate(ref name, out message, ref certificate);
+                if (codigo != 0)
+                    return codigo;
+                // e-CNPJ and e-CPF carry the number after the ':' of the CN.
+                string cn = certificate.GetNameInfo(X509NameType.SimpleName, false);
+                string documento = cn.Substring(cn.LastIndexOf(':') + 1);
+                if (!IsValidCnpj(documento) && !IsValidCpf(documento, "CPF"))
+                {
+                    message = CertificateNoCnpjCpfErrorMessage;
+                    return 6004;
+                }
+                if (!certificate.HasPrivateKey)
+                {
+                    message = CertificateNoPrivateKeyErrorMessage;
+                    return 6005;
+                }
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                message = String.Format(CertificateAccessFailedMessage, ex.Message);
+                return 5403;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1988,7 +2152,16 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            if (String.IsNullOrEmpty(URI))
+            {
+                cResultado = 5309;
+                msgResultado = UriParameterRequiredMessage;
+                return null;
+            }
+            X509Certificate2 certificado = GetSigningCertificate(NomeCertificado, out cResultado, out msgResultado);
+            if (certificado == null)
+                return null;
+            return SignXmlWithCertificate(XMLString, null, null, URI, certificado, null, null, null, out cResultado, out msgResultado);
         }
 
         /// <summary>
