@@ -538,7 +538,7 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string Versao()
         {
-            return null;
+            return String.Format(CopyrightBanner, ProductName, VersionLabel, BuildDate);
         }
 
         /// <summary>
@@ -576,7 +576,17 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CalcSHA1(string Txt)
         {
-            return null;
+            try
+            {
+                using (SHA1 sha1 = SHA1.Create())
+                {
+                    return Convert.ToBase64String(sha1.ComputeHash(System.Text.Encoding.GetEncoding(1252).GetBytes(Txt)));
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -608,13 +618,34 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => Convert.ToBase64String(File.ReadAllBytes(NomeArquivo)), 7300, Base64SuccessMessage, Base64ErrorMessage, out cResultado, out msgResultado);
+        }
+
+        /// <summary>
+        /// Runs a conversion: its result with code and successMessage, or null with code + 1 and
+        /// errorMessage filled with the failure's text.
+        /// </summary>
+        private static string RunConversion(Func<string> job, int code, string successMessage, string errorMessage, out int cResultado, out string msgResultado)
+        {
+            try
+            {
+                string result = job();
+                cResultado = code;
+                msgResultado = successMessage;
+                return result;
+            }
+            catch (Exception ex)
+            {
+                cResultado = code + 1;
+                msgResultado = String.Format(errorMessage, ex.Message);
+                return null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static byte[] GetBytesFromBase64(string base64)
         {
-            return null;
+            return Convert.FromBase64String(base64);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -622,7 +653,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => FormatXml(txtXML), 7310, IndentSuccessMessage, IndentErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -630,7 +661,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => CompressXmlWhitespace(txtXML), 7320, UnindentSuccessMessage, UnindentErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -638,7 +669,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => File.ReadAllText(nomeArquivo, System.Text.Encoding.GetEncoding(1252)), 7330, FileReadSuccessMessage, FileReadErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -646,7 +677,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => Convert.ToBase64String(System.Text.Encoding.GetEncoding(1252).GetBytes(txtANSI)), 7340, AnsiToBase64SuccessMessage, AnsiToBase64ErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -654,7 +685,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => System.Text.Encoding.GetEncoding(1252).GetString(GetBytesFromBase64(txtBase64)), 7350, Base64ToAnsiSuccessMessage, Base64ToAnsiErrorMessage, out cResultado, out msgResultado);
         }
 
         /// <summary>
@@ -870,13 +901,25 @@ namespace NFSe_Util
             cResultado = 0;
             qtdeNFSe = 0;
             msgResultado = null;
-            return null;
+            string nfse;
+            cResultado = ParseNfseCount(XML, out qtdeNFSe, out nfse, out msgResultado);
+            return nfse;
         }
 
+        /// <summary>
+        /// Each CompNfse element of the reply, in any namespace, as its own XML, concatenated.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ExtractNfseXml(string xml)
         {
-            return null;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            System.Text.StringBuilder nfse = new System.Text.StringBuilder();
+            foreach (XmlNode node in doc.SelectNodes("//*[local-name()='CompNfse']"))
+            {
+                nfse.Append(node.OuterXml);
+            }
+            return nfse.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -888,13 +931,17 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string txt2Base64(string txt)
         {
-            return null;
+            int cResultado;
+            string msgResultado;
+            return encodeBase64(txt, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string Base642txt(string Base64)
         {
-            return null;
+            int cResultado;
+            string msgResultado;
+            return decodeBase64(Base64, out cResultado, out msgResultado);
         }
 
         /// <summary>
@@ -1553,7 +1600,26 @@ namespace NFSe_Util
             count = 0;
             nfse = null;
             message = null;
-            return 0;
+            try
+            {
+                nfse = ExtractNfseXml(xml);
+                XmlDocument lista = new XmlDocument();
+                lista.LoadXml("<L>" + nfse + "</L>");
+                count = lista.DocumentElement.ChildNodes.Count;
+            }
+            catch (Exception ex)
+            {
+                message = String.Format(ExtractErrorMessage, ex.Message);
+                return 7401;
+            }
+            if (count == 0)
+            {
+                nfse = null;
+                message = String.Format(ExtractNoInvoiceErrorMessage, xml);
+                return 7402;
+            }
+            message = ExtractSuccessMessage;
+            return 7400;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1959,13 +2025,25 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string FormatXml(string xml)
         {
-            return null;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            StringWriter texto = new StringWriter();
+            XmlTextWriter writer = new XmlTextWriter(texto);
+            writer.Formatting = Formatting.Indented;
+            doc.WriteTo(writer);
+            writer.Flush();
+            return texto.ToString();
         }
 
+        /// <summary>
+        /// Loading without PreserveWhitespace drops the white space between tags; text is kept.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string CompressXmlWhitespace(string xml)
         {
-            return null;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            return doc.OuterXml;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
