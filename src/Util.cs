@@ -731,19 +731,99 @@ namespace NFSe_Util
             msgResultado = null;
             qtdeErros = 0;
             erroXML = null;
-            return 0;
+            int codigo = CheckMunicipio(cMunicipio, out msgResultado);
+            if (codigo != 0)
+                return codigo;
+            // UTF-32 before UTF-16: EncodingMarkerFour holds EncodingMarkerTwo, UTF-32 LE holds EncodingMarkerThree.
+            string[] marcas = { EncodingMarkerFour, EncodingMarkerThree + "\0\0", EncodingMarkerOne, EncodingMarkerTwo, EncodingMarkerThree };
+            string[] mensagens = { Utf32BeDeclarationErrorMessage, Utf32LeDeclarationErrorMessage, Utf8DeclarationErrorMessage, Utf16BeDeclarationErrorMessage, Utf16LeDeclarationErrorMessage };
+            for (int i = 0; i < marcas.Length; i++)
+            {
+                if (XML != null && XML.StartsWith(marcas[i], StringComparison.Ordinal))
+                {
+                    msgResultado = mensagens[i];
+                    return Int32.Parse(mensagens[i].Substring(0, 4));
+                }
+            }
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(XML);
+            }
+            catch (Exception ex)
+            {
+                msgResultado = String.Format(MalformedXmlErrorMessage, ex.Message);
+                return 5503;
+            }
+            // Any valid municipality may send ABRASF 1.0 or 2.0: the root namespace picks the schema.
+            string ns = doc.DocumentElement.NamespaceURI;
+            string schema = ns == "http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd" ? "nfse_v1.xsd" : ns == "http://www.abrasf.org.br/nfse.xsd" ? "nfse_v2.xsd" : null;
+            if (schema == null)
+            {
+                msgResultado = String.Format(MunicipioSchemaUnsupportedErrorMessage, cMunicipio);
+                return 5502;
+            }
+            // CodeBase, not Location: a shadow-copied DLL (test runners, web hosts) is loaded away from its schemas.
+            string pasta = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Util).Assembly.CodeBase).LocalPath), "schemas");
+            foreach (string arquivo in new string[] { schema, "tipos.xsd", "xmldsig.xsd" })
+            {
+                if (!File.Exists(Path.Combine(pasta, arquivo)))
+                {
+                    msgResultado = String.Format(SchemaFileNotFoundErrorMessage, arquivo, pasta);
+                    return 5504;
+                }
+            }
+            qtdeErros = ValidateWithSchema(new StringReader(XML), Path.Combine(pasta, schema), out erroXML);
+            if (qtdeErros == 0)
+            {
+                msgResultado = XmlValidMessage;
+                return 5501;
+            }
+            // Each RPS without its Signature gives one error: a single error with a single unsigned RPS is that one.
+            if (qtdeErros == 1 && doc.SelectNodes("//*[local-name()='Rps'][not(*[local-name()='Signature'])]/*[starts-with(local-name(),'Inf')]").Count == 1)
+            {
+                msgResultado = String.Format(RpsWithoutSignatureWarningMessage, erroXML.Trim());
+                return 5506;
+            }
+            msgResultado = SchemaSpecErrorMessage;
+            return 5505;
         }
 
+        /// <summary>Returns the number of errors; errors lists them, one "line: text" a line.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int ValidateWithSchema(StringReader reader, string schemaFile, out string errors)
         {
             errors = null;
-            return 0;
+            validationErrorCount = 0;
+            validationErrorText = "";
+            try
+            {
+                XmlReaderSettings settings = new XmlReaderSettings();
+                settings.ValidationType = ValidationType.Schema;
+                settings.Schemas.XmlResolver = new XmlUrlResolver();
+                settings.Schemas.Add(null, schemaFile);
+                settings.ValidationEventHandler += OnValidationEvent;
+                using (XmlReader leitor = XmlReader.Create(reader, settings))
+                {
+                    while (leitor.Read())
+                    {
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                validationErrorCount++;
+                validationErrorText += ex.Message + Environment.NewLine;
+            }
+            errors = validationErrorText;
+            return validationErrorCount;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnValidationEvent(object sender, ValidationEventArgs args)
         {
+            validationErrorCount++;
+            validationErrorText += String.Format("{0}: {1}", args.Exception.LineNumber, args.Message) + Environment.NewLine;
         }
 
         /// <summary>
@@ -1523,7 +1603,7 @@ namespace NFSe_Util
         internal int ValidateXmlDocument(XmlDocument document, string schemaFile, out string errors)
         {
             errors = null;
-            return 0;
+            return ValidateWithSchema(new StringReader(document.OuterXml), schemaFile, out errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
