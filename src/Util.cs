@@ -538,7 +538,7 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string Versao()
         {
-            return null;
+            return String.Format(CopyrightBanner, ProductName, VersionLabel, BuildDate);
         }
 
         /// <summary>
@@ -570,19 +570,66 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
+            if (String.IsNullOrEmpty(Atributo))
+            {
+                cResultado = 5307;
+                msgResultado = AttributeParameterRequiredMessage;
+                return null;
+            }
+            X509Certificate2 certificado = GetSigningCertificate(NomeCertificado, out cResultado, out msgResultado);
+            if (certificado == null)
+                return null;
+            return SignXmlWithCertificate(XMLString, tagAssinatura, Atributo, null, certificado, null, null, null, out cResultado, out msgResultado);
+        }
+
+        /// <summary>
+        /// The certificate to sign with, or null with 5301 (none found by that name) or 5306 (the
+        /// lookup's own message).
+        /// </summary>
+        private static X509Certificate2 GetSigningCertificate(string nome, out int codigo, out string mensagem)
+        {
+            X509Certificate2 certificado;
+            codigo = SelectCertificateByName(ref nome, out mensagem, out certificado);
+            if (codigo == 0)
+                return certificado;
+            mensagem = codigo == 5405 ? String.Format(CertificateNotFoundErrorMessage, nome) : String.Format(CertificateAccessErrorMessage, mensagem);
+            codigo = codigo == 5405 ? 5301 : 5306;
             return null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CalcSHA1(string Txt)
         {
-            return null;
+            try
+            {
+                using (SHA1 sha1 = SHA1.Create())
+                {
+                    return Convert.ToBase64String(sha1.ComputeHash(System.Text.Encoding.GetEncoding(1252).GetBytes(Txt)));
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CalcRSASP(string chave, string nomeCertificado)
         {
-            return null;
+            // No status output: a failure comes back as its message instead of the Base64 text.
+            int codigo;
+            string mensagem;
+            X509Certificate2 certificado = GetSigningCertificate(nomeCertificado, out codigo, out mensagem);
+            if (certificado == null)
+                return mensagem;
+            try
+            {
+                return Convert.ToBase64String(certificado.GetRSAPrivateKey().SignData(System.Text.Encoding.ASCII.GetBytes(chave), HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1));
+            }
+            catch (Exception ex)
+            {
+                return String.Format(SigningFailedErrorMessage, ex.Message);
+            }
         }
 
         /// <summary>
@@ -594,7 +641,74 @@ namespace NFSe_Util
         public int EnvEmail(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, out string msgResultado)
         {
             msgResultado = null;
-            return 0;
+            return SendEmail(eMailRemetente, nomeRemetente, eMailDestinatario, eMailBcc, assunto, mensagem, arquivos, smtpCliente, smtpPorta, smtpSSL, smtpUsuario, smtpSenha, "0", "0", out msgResultado);
+        }
+
+        private static int SendEmail(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, string HTML, string confirmacao, out string msgResultado)
+        {
+            int porta;
+            string[] valores = { eMailRemetente, eMailDestinatario, assunto, mensagem, smtpCliente, int.TryParse(smtpPorta, out porta) ? smtpPorta : null, smtpUsuario, smtpSenha };
+            string[] faltas = { SenderEmailMissingErrorMessage, RecipientEmailMissingErrorMessage, EmailSubjectMissingErrorMessage, EmailBodyMissingErrorMessage, SmtpClientMissingErrorMessage, SmtpPortMissingErrorMessage, SmtpUserMissingErrorMessage, SmtpPasswordMissingErrorMessage };
+            string[] opcoes = { smtpSSL, HTML, confirmacao };
+            string[] invalidas = { SmtpSslParameterErrorMessage, HtmlParameterErrorMessage, ConfirmationParameterErrorMessage };
+            Func<string, string[]> separa = lista => Array.FindAll(Array.ConvertAll((lista ?? "").Split(';'), s => s.Trim()), s => s.Length > 0);
+            string[] anexos = separa(arquivos);
+            string[] inexistentes = Array.FindAll(anexos, a => !File.Exists(a));
+            msgResultado = null;
+            for (int i = 0; i < valores.Length && msgResultado == null; i++)
+            {
+                if (String.IsNullOrWhiteSpace(valores[i]))
+                    msgResultado = faltas[i];
+            }
+            for (int i = 0; i < opcoes.Length && msgResultado == null; i++)
+            {
+                if (opcoes[i] != "0" && opcoes[i] != "1")
+                    msgResultado = String.Format(invalidas[i], opcoes[i]);
+            }
+            if (msgResultado == null && inexistentes.Length > 0)
+                msgResultado = String.Format(FilesNotFoundErrorMessage, String.Join(";", inexistentes));
+            if (msgResultado == null)
+            {
+                try
+                {
+                    using (MailMessage mail = new MailMessage())
+                    using (SmtpClient smtp = new SmtpClient(smtpCliente, porta))
+                    {
+                        mail.From = new MailAddress(eMailRemetente, nomeRemetente);
+                        foreach (string destinatario in separa(eMailDestinatario))
+                            mail.To.Add(destinatario);
+                        foreach (string bcc in separa(eMailBcc))
+                            mail.Bcc.Add(bcc);
+                        mail.Subject = assunto;
+                        mail.Body = mensagem;
+                        mail.IsBodyHtml = HTML == "1";
+                        if (confirmacao == "1")
+                        {
+                            mail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnSuccess | DeliveryNotificationOptions.OnFailure;
+                            mail.Headers.Add("Disposition-Notification-To", eMailRemetente);
+                        }
+                        try
+                        {
+                            foreach (string anexo in anexos)
+                                mail.Attachments.Add(new Attachment(anexo));
+                        }
+                        catch (Exception ex)
+                        {
+                            msgResultado = String.Format(AttachmentErrorMessage, ex.Message);
+                            return 7106;
+                        }
+                        smtp.EnableSsl = smtpSSL == "1";
+                        smtp.Credentials = new System.Net.NetworkCredential(smtpUsuario, smtpSenha);
+                        smtp.Send(mail);
+                        msgResultado = EmailSentMessage;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    msgResultado = String.Format(EmailFailedErrorMessage, ex.InnerException == null ? ex.Message : ex.Message + " " + ex.InnerException.Message);
+                }
+            }
+            return int.Parse(msgResultado.Substring(0, 4));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -608,13 +722,34 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => Convert.ToBase64String(File.ReadAllBytes(NomeArquivo)), 7300, Base64SuccessMessage, Base64ErrorMessage, out cResultado, out msgResultado);
+        }
+
+        /// <summary>
+        /// Runs a conversion: its result with code and successMessage, or null with code + 1 and
+        /// errorMessage filled with the failure's text.
+        /// </summary>
+        private static string RunConversion(Func<string> job, int code, string successMessage, string errorMessage, out int cResultado, out string msgResultado)
+        {
+            try
+            {
+                string result = job();
+                cResultado = code;
+                msgResultado = successMessage;
+                return result;
+            }
+            catch (Exception ex)
+            {
+                cResultado = code + 1;
+                msgResultado = String.Format(errorMessage, ex.Message);
+                return null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static byte[] GetBytesFromBase64(string base64)
         {
-            return null;
+            return Convert.FromBase64String(base64);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -622,7 +757,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => FormatXml(txtXML), 7310, IndentSuccessMessage, IndentErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -630,7 +765,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => CompressXmlWhitespace(txtXML), 7320, UnindentSuccessMessage, UnindentErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -638,7 +773,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => File.ReadAllText(nomeArquivo, System.Text.Encoding.GetEncoding(1252)), 7330, FileReadSuccessMessage, FileReadErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -646,7 +781,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => Convert.ToBase64String(System.Text.Encoding.GetEncoding(1252).GetBytes(txtANSI)), 7340, AnsiToBase64SuccessMessage, AnsiToBase64ErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -654,7 +789,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => System.Text.Encoding.GetEncoding(1252).GetString(GetBytesFromBase64(txtBase64)), 7350, Base64ToAnsiSuccessMessage, Base64ToAnsiErrorMessage, out cResultado, out msgResultado);
         }
 
         /// <summary>
@@ -674,7 +809,48 @@ namespace NFSe_Util
         private static int FindCertificate(ref string name, out string message, ref X509Certificate2 certificate)
         {
             message = null;
-            return 0;
+            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadOnly);
+            try
+            {
+                X509Certificate2Collection validos = store.Certificates.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
+                if (String.IsNullOrEmpty(name))
+                {
+                    // Windows' own dialog; under Mono it throws NotImplementedException.
+                    X509Certificate2Collection escolhidos = X509Certificate2UI.SelectFromCollection(validos, null, null, X509SelectionFlag.SingleSelection);
+                    if (escolhidos.Count == 0)
+                    {
+                        message = NoCertificateSelectedErrorMessage;
+                        return 5404;
+                    }
+                    certificate = escolhidos[0];
+                    message = String.Format(CertificateDialogSelectedMessage, certificate.GetNameInfo(X509NameType.SimpleName, false));
+                }
+                else
+                {
+                    // Any part of the subject, in any case, is enough.
+                    foreach (X509Certificate2 candidato in validos)
+                    {
+                        if (candidato.Subject.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0)
+                        {
+                            certificate = candidato;
+                            break;
+                        }
+                    }
+                    if (certificate == null)
+                    {
+                        message = String.Format(NoValidCertificateErrorMessage, name);
+                        return 5405;
+                    }
+                    message = CertificateSelectedMessage;
+                }
+                name = certificate.Subject;
+                return 0;
+            }
+            finally
+            {
+                store.Close();
+            }
         }
 
         /// <summary>
@@ -731,19 +907,99 @@ namespace NFSe_Util
             msgResultado = null;
             qtdeErros = 0;
             erroXML = null;
-            return 0;
+            int codigo = CheckMunicipio(cMunicipio, out msgResultado);
+            if (codigo != 0)
+                return codigo;
+            // UTF-32 before UTF-16: EncodingMarkerFour holds EncodingMarkerTwo, UTF-32 LE holds EncodingMarkerThree.
+            string[] marcas = { EncodingMarkerFour, EncodingMarkerThree + "\0\0", EncodingMarkerOne, EncodingMarkerTwo, EncodingMarkerThree };
+            string[] mensagens = { Utf32BeDeclarationErrorMessage, Utf32LeDeclarationErrorMessage, Utf8DeclarationErrorMessage, Utf16BeDeclarationErrorMessage, Utf16LeDeclarationErrorMessage };
+            for (int i = 0; i < marcas.Length; i++)
+            {
+                if (XML != null && XML.StartsWith(marcas[i], StringComparison.Ordinal))
+                {
+                    msgResultado = mensagens[i];
+                    return Int32.Parse(mensagens[i].Substring(0, 4));
+                }
+            }
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(XML);
+            }
+            catch (Exception ex)
+            {
+                msgResultado = String.Format(MalformedXmlErrorMessage, ex.Message);
+                return 5503;
+            }
+            // Any valid municipality may send ABRASF 1.0 or 2.0: the root namespace picks the schema.
+            string ns = doc.DocumentElement.NamespaceURI;
+            string schema = ns == "http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd" ? "nfse_v1.xsd" : ns == "http://www.abrasf.org.br/nfse.xsd" ? "nfse_v2.xsd" : null;
+            if (schema == null)
+            {
+                msgResultado = String.Format(MunicipioSchemaUnsupportedErrorMessage, cMunicipio);
+                return 5502;
+            }
+            // CodeBase, not Location: a shadow-copied DLL (test runners, web hosts) is loaded away from its schemas.
+            string pasta = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Util).Assembly.CodeBase).LocalPath), "schemas");
+            foreach (string arquivo in new string[] { schema, "tipos.xsd", "xmldsig.xsd" })
+            {
+                if (!File.Exists(Path.Combine(pasta, arquivo)))
+                {
+                    msgResultado = String.Format(SchemaFileNotFoundErrorMessage, arquivo, pasta);
+                    return 5504;
+                }
+            }
+            qtdeErros = ValidateWithSchema(new StringReader(XML), Path.Combine(pasta, schema), out erroXML);
+            if (qtdeErros == 0)
+            {
+                msgResultado = XmlValidMessage;
+                return 5501;
+            }
+            // Each RPS without its Signature gives one error: a single error with a single unsigned RPS is that one.
+            if (qtdeErros == 1 && doc.SelectNodes("//*[local-name()='Rps'][not(*[local-name()='Signature'])]/*[starts-with(local-name(),'Inf')]").Count == 1)
+            {
+                msgResultado = String.Format(RpsWithoutSignatureWarningMessage, erroXML.Trim());
+                return 5506;
+            }
+            msgResultado = SchemaSpecErrorMessage;
+            return 5505;
         }
 
+        /// <summary>Returns the number of errors; errors lists them, one "line: text" a line.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int ValidateWithSchema(StringReader reader, string schemaFile, out string errors)
         {
             errors = null;
-            return 0;
+            validationErrorCount = 0;
+            validationErrorText = "";
+            try
+            {
+                XmlReaderSettings settings = new XmlReaderSettings();
+                settings.ValidationType = ValidationType.Schema;
+                settings.Schemas.XmlResolver = new XmlUrlResolver();
+                settings.Schemas.Add(null, schemaFile);
+                settings.ValidationEventHandler += OnValidationEvent;
+                using (XmlReader leitor = XmlReader.Create(reader, settings))
+                {
+                    while (leitor.Read())
+                    {
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                validationErrorCount++;
+                validationErrorText += ex.Message + Environment.NewLine;
+            }
+            errors = validationErrorText;
+            return validationErrorCount;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnValidationEvent(object sender, ValidationEventArgs args)
         {
+            validationErrorCount++;
+            validationErrorText += String.Format("{0}: {1}", args.Exception.LineNumber, args.Message) + Environment.NewLine;
         }
 
         /// <summary>
@@ -870,13 +1126,25 @@ namespace NFSe_Util
             cResultado = 0;
             qtdeNFSe = 0;
             msgResultado = null;
-            return null;
+            string nfse;
+            cResultado = ParseNfseCount(XML, out qtdeNFSe, out nfse, out msgResultado);
+            return nfse;
         }
 
+        /// <summary>
+        /// Each CompNfse element of the reply, in any namespace, as its own XML, concatenated.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ExtractNfseXml(string xml)
         {
-            return null;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            System.Text.StringBuilder nfse = new System.Text.StringBuilder();
+            foreach (XmlNode node in doc.SelectNodes("//*[local-name()='CompNfse']"))
+            {
+                nfse.Append(node.OuterXml);
+            }
+            return nfse.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -888,13 +1156,17 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string txt2Base64(string txt)
         {
-            return null;
+            int cResultado;
+            string msgResultado;
+            return encodeBase64(txt, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string Base642txt(string Base64)
         {
-            return null;
+            int cResultado;
+            string msgResultado;
+            return decodeBase64(Base64, out cResultado, out msgResultado);
         }
 
         /// <summary>
@@ -1446,7 +1718,69 @@ namespace NFSe_Util
         {
             resultCode = 0;
             resultMessage = null;
-            return null;
+            // Whitespace between elements is dropped on loading (PreserveWhitespace false), so the
+            // signature verifies whether the reader of the result keeps whitespace or not.
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xml);
+            }
+            catch (Exception ex)
+            {
+                resultCode = 5305;
+                resultMessage = String.Format(XmlAccessErrorMessage, ex.Message);
+                return null;
+            }
+            // By tag: the element of that local name; by URI: the element whose Id it is.
+            string nome = uri == null ? tagName : uri.TrimStart('#');
+            XmlElement elemento = null;
+            int quantidade = 0;
+            foreach (XmlElement e in doc.GetElementsByTagName("*"))
+            {
+                if (uri == null ? e.LocalName == nome : e.GetAttribute("Id") == nome)
+                {
+                    elemento = e;
+                    quantidade++;
+                }
+            }
+            if (quantidade != 1)
+            {
+                resultCode = quantidade == 0 ? 5302 : 5303;
+                resultMessage = String.Format(quantidade == 0 ? SignatureTagMissingErrorMessage : SignatureTagNotUniqueErrorMessage, nome);
+                return null;
+            }
+            string id = uri == null ? elemento.GetAttribute(attributeName) : nome;
+            if (id.Length == 0)
+            {
+                resultCode = 5304;
+                resultMessage = String.Format(AttributeMissingErrorMessage, attributeName, tagName);
+                return null;
+            }
+            try
+            {
+                SignedXml assinatura = new SignedXml(doc);
+                assinatura.SigningKey = certificate.GetRSAPrivateKey();
+                assinatura.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA1Url;
+                assinatura.SignedInfo.CanonicalizationMethod = SignedXml.XmlDsigC14NTransformUrl;
+                Reference referencia = new Reference("#" + id);
+                referencia.DigestMethod = SignedXml.XmlDsigSHA1Url;
+                referencia.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+                referencia.AddTransform(new XmlDsigC14NTransform());
+                assinatura.AddReference(referencia);
+                assinatura.KeyInfo.AddClause(new KeyInfoX509Data(certificate));
+                assinatura.ComputeSignature();
+                // ABRASF: the Signature is the next sibling of the signed element.
+                elemento.ParentNode.InsertAfter(doc.ImportNode(assinatura.GetXml(), true), elemento);
+            }
+            catch (Exception ex)
+            {
+                resultCode = 5308;
+                resultMessage = String.Format(SigningFailedErrorMessage, ex.Message);
+                return null;
+            }
+            resultCode = 5300;
+            resultMessage = SignatureSuccessMessage;
+            return doc.OuterXml;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1877,7 +2211,7 @@ namespace NFSe_Util
         internal int ValidateXmlDocument(XmlDocument document, string schemaFile, out string errors)
         {
             errors = null;
-            return 0;
+            return ValidateWithSchema(new StringReader(document.OuterXml), schemaFile, out errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1907,7 +2241,26 @@ namespace NFSe_Util
             count = 0;
             nfse = null;
             message = null;
-            return 0;
+            try
+            {
+                nfse = ExtractNfseXml(xml);
+                XmlDocument lista = new XmlDocument();
+                lista.LoadXml("<L>" + nfse + "</L>");
+                count = lista.DocumentElement.ChildNodes.Count;
+            }
+            catch (Exception ex)
+            {
+                message = String.Format(ExtractErrorMessage, ex.Message);
+                return 7401;
+            }
+            if (count == 0)
+            {
+                nfse = null;
+                message = String.Format(ExtractNoInvoiceErrorMessage, xml);
+                return 7402;
+            }
+            message = ExtractSuccessMessage;
+            return 7400;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1982,7 +2335,31 @@ namespace NFSe_Util
         {
             message = null;
             certificate = null;
-            return 0;
+            try
+            {
+                int codigo = FindCertificate(ref name, out message, ref certificate);
+                if (codigo != 0)
+                    return codigo;
+                // e-CNPJ and e-CPF carry the number after the ':' of the CN.
+                string cn = certificate.GetNameInfo(X509NameType.SimpleName, false);
+                string documento = cn.Substring(cn.LastIndexOf(':') + 1);
+                if (!IsValidCnpj(documento) && !IsValidCpf(documento, "CPF"))
+                {
+                    message = CertificateNoCnpjCpfErrorMessage;
+                    return 6004;
+                }
+                if (!certificate.HasPrivateKey)
+                {
+                    message = CertificateNoPrivateKeyErrorMessage;
+                    return 6005;
+                }
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                message = String.Format(CertificateAccessFailedMessage, ex.Message);
+                return 5403;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1998,7 +2375,7 @@ namespace NFSe_Util
         public int EnvEmail2(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, string HTML, string confirmacao, out string msgResultado)
         {
             msgResultado = null;
-            return 0;
+            return SendEmail(eMailRemetente, nomeRemetente, eMailDestinatario, eMailBcc, assunto, mensagem, arquivos, smtpCliente, smtpPorta, smtpSSL, smtpUsuario, smtpSenha, HTML, confirmacao, out msgResultado);
         }
 
         /// <summary>
@@ -2313,13 +2690,25 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string FormatXml(string xml)
         {
-            return null;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            StringWriter texto = new StringWriter();
+            XmlTextWriter writer = new XmlTextWriter(texto);
+            writer.Formatting = Formatting.Indented;
+            doc.WriteTo(writer);
+            writer.Flush();
+            return texto.ToString();
         }
 
+        /// <summary>
+        /// Loading without PreserveWhitespace drops the white space between tags; text is kept.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string CompressXmlWhitespace(string xml)
         {
-            return null;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            return doc.OuterXml;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2342,7 +2731,16 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            if (String.IsNullOrEmpty(URI))
+            {
+                cResultado = 5309;
+                msgResultado = UriParameterRequiredMessage;
+                return null;
+            }
+            X509Certificate2 certificado = GetSigningCertificate(NomeCertificado, out cResultado, out msgResultado);
+            if (certificado == null)
+                return null;
+            return SignXmlWithCertificate(XMLString, null, null, URI, certificado, null, null, null, out cResultado, out msgResultado);
         }
 
         /// <summary>
