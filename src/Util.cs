@@ -541,7 +541,7 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string Versao()
         {
-            return null;
+            return String.Format(CopyrightBanner, ProductName, VersionLabel, BuildDate);
         }
 
         /// <summary>
@@ -573,19 +573,66 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
+            if (String.IsNullOrEmpty(Atributo))
+            {
+                cResultado = 5307;
+                msgResultado = AttributeParameterRequiredMessage;
+                return null;
+            }
+            X509Certificate2 certificado = GetSigningCertificate(NomeCertificado, out cResultado, out msgResultado);
+            if (certificado == null)
+                return null;
+            return SignXmlWithCertificate(XMLString, tagAssinatura, Atributo, null, certificado, null, null, null, out cResultado, out msgResultado);
+        }
+
+        /// <summary>
+        /// The certificate to sign with, or null with 5301 (none found by that name) or 5306 (the
+        /// lookup's own message).
+        /// </summary>
+        private static X509Certificate2 GetSigningCertificate(string nome, out int codigo, out string mensagem)
+        {
+            X509Certificate2 certificado;
+            codigo = SelectCertificateByName(ref nome, out mensagem, out certificado);
+            if (codigo == 0)
+                return certificado;
+            mensagem = codigo == 5405 ? String.Format(CertificateNotFoundErrorMessage, nome) : String.Format(CertificateAccessErrorMessage, mensagem);
+            codigo = codigo == 5405 ? 5301 : 5306;
             return null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CalcSHA1(string Txt)
         {
-            return null;
+            try
+            {
+                using (SHA1 sha1 = SHA1.Create())
+                {
+                    return Convert.ToBase64String(sha1.ComputeHash(System.Text.Encoding.GetEncoding(1252).GetBytes(Txt)));
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CalcRSASP(string chave, string nomeCertificado)
         {
-            return null;
+            // No status output: a failure comes back as its message instead of the Base64 text.
+            int codigo;
+            string mensagem;
+            X509Certificate2 certificado = GetSigningCertificate(nomeCertificado, out codigo, out mensagem);
+            if (certificado == null)
+                return mensagem;
+            try
+            {
+                return Convert.ToBase64String(certificado.GetRSAPrivateKey().SignData(System.Text.Encoding.ASCII.GetBytes(chave), HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1));
+            }
+            catch (Exception ex)
+            {
+                return String.Format(SigningFailedErrorMessage, ex.Message);
+            }
         }
 
         /// <summary>
@@ -597,7 +644,74 @@ namespace NFSe_Util
         public int EnvEmail(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, out string msgResultado)
         {
             msgResultado = null;
-            return 0;
+            return SendEmail(eMailRemetente, nomeRemetente, eMailDestinatario, eMailBcc, assunto, mensagem, arquivos, smtpCliente, smtpPorta, smtpSSL, smtpUsuario, smtpSenha, "0", "0", out msgResultado);
+        }
+
+        private static int SendEmail(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, string HTML, string confirmacao, out string msgResultado)
+        {
+            int porta;
+            string[] valores = { eMailRemetente, eMailDestinatario, assunto, mensagem, smtpCliente, int.TryParse(smtpPorta, out porta) ? smtpPorta : null, smtpUsuario, smtpSenha };
+            string[] faltas = { SenderEmailMissingErrorMessage, RecipientEmailMissingErrorMessage, EmailSubjectMissingErrorMessage, EmailBodyMissingErrorMessage, SmtpClientMissingErrorMessage, SmtpPortMissingErrorMessage, SmtpUserMissingErrorMessage, SmtpPasswordMissingErrorMessage };
+            string[] opcoes = { smtpSSL, HTML, confirmacao };
+            string[] invalidas = { SmtpSslParameterErrorMessage, HtmlParameterErrorMessage, ConfirmationParameterErrorMessage };
+            Func<string, string[]> separa = lista => Array.FindAll(Array.ConvertAll((lista ?? "").Split(';'), s => s.Trim()), s => s.Length > 0);
+            string[] anexos = separa(arquivos);
+            string[] inexistentes = Array.FindAll(anexos, a => !File.Exists(a));
+            msgResultado = null;
+            for (int i = 0; i < valores.Length && msgResultado == null; i++)
+            {
+                if (String.IsNullOrWhiteSpace(valores[i]))
+                    msgResultado = faltas[i];
+            }
+            for (int i = 0; i < opcoes.Length && msgResultado == null; i++)
+            {
+                if (opcoes[i] != "0" && opcoes[i] != "1")
+                    msgResultado = String.Format(invalidas[i], opcoes[i]);
+            }
+            if (msgResultado == null && inexistentes.Length > 0)
+                msgResultado = String.Format(FilesNotFoundErrorMessage, String.Join(";", inexistentes));
+            if (msgResultado == null)
+            {
+                try
+                {
+                    using (MailMessage mail = new MailMessage())
+                    using (SmtpClient smtp = new SmtpClient(smtpCliente, porta))
+                    {
+                        mail.From = new MailAddress(eMailRemetente, nomeRemetente);
+                        foreach (string destinatario in separa(eMailDestinatario))
+                            mail.To.Add(destinatario);
+                        foreach (string bcc in separa(eMailBcc))
+                            mail.Bcc.Add(bcc);
+                        mail.Subject = assunto;
+                        mail.Body = mensagem;
+                        mail.IsBodyHtml = HTML == "1";
+                        if (confirmacao == "1")
+                        {
+                            mail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnSuccess | DeliveryNotificationOptions.OnFailure;
+                            mail.Headers.Add("Disposition-Notification-To", eMailRemetente);
+                        }
+                        try
+                        {
+                            foreach (string anexo in anexos)
+                                mail.Attachments.Add(new Attachment(anexo));
+                        }
+                        catch (Exception ex)
+                        {
+                            msgResultado = String.Format(AttachmentErrorMessage, ex.Message);
+                            return 7106;
+                        }
+                        smtp.EnableSsl = smtpSSL == "1";
+                        smtp.Credentials = new System.Net.NetworkCredential(smtpUsuario, smtpSenha);
+                        smtp.Send(mail);
+                        msgResultado = EmailSentMessage;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    msgResultado = String.Format(EmailFailedErrorMessage, ex.InnerException == null ? ex.Message : ex.Message + " " + ex.InnerException.Message);
+                }
+            }
+            return int.Parse(msgResultado.Substring(0, 4));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -611,13 +725,34 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => Convert.ToBase64String(File.ReadAllBytes(NomeArquivo)), 7300, Base64SuccessMessage, Base64ErrorMessage, out cResultado, out msgResultado);
+        }
+
+        /// <summary>
+        /// Runs a conversion: its result with code and successMessage, or null with code + 1 and
+        /// errorMessage filled with the failure's text.
+        /// </summary>
+        private static string RunConversion(Func<string> job, int code, string successMessage, string errorMessage, out int cResultado, out string msgResultado)
+        {
+            try
+            {
+                string result = job();
+                cResultado = code;
+                msgResultado = successMessage;
+                return result;
+            }
+            catch (Exception ex)
+            {
+                cResultado = code + 1;
+                msgResultado = String.Format(errorMessage, ex.Message);
+                return null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static byte[] GetBytesFromBase64(string base64)
         {
-            return null;
+            return Convert.FromBase64String(base64);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -625,7 +760,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => FormatXml(txtXML), 7310, IndentSuccessMessage, IndentErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -633,7 +768,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => CompressXmlWhitespace(txtXML), 7320, UnindentSuccessMessage, UnindentErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -641,7 +776,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => File.ReadAllText(nomeArquivo, System.Text.Encoding.GetEncoding(1252)), 7330, FileReadSuccessMessage, FileReadErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -649,7 +784,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => Convert.ToBase64String(System.Text.Encoding.GetEncoding(1252).GetBytes(txtANSI)), 7340, AnsiToBase64SuccessMessage, AnsiToBase64ErrorMessage, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -657,7 +792,7 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            return RunConversion(() => System.Text.Encoding.GetEncoding(1252).GetString(GetBytesFromBase64(txtBase64)), 7350, Base64ToAnsiSuccessMessage, Base64ToAnsiErrorMessage, out cResultado, out msgResultado);
         }
 
         /// <summary>
@@ -677,7 +812,48 @@ namespace NFSe_Util
         private static int FindCertificate(ref string name, out string message, ref X509Certificate2 certificate)
         {
             message = null;
-            return 0;
+            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadOnly);
+            try
+            {
+                X509Certificate2Collection validos = store.Certificates.Find(X509FindType.FindByTimeValid, DateTime.Now, false);
+                if (String.IsNullOrEmpty(name))
+                {
+                    // Windows' own dialog; under Mono it throws NotImplementedException.
+                    X509Certificate2Collection escolhidos = X509Certificate2UI.SelectFromCollection(validos, null, null, X509SelectionFlag.SingleSelection);
+                    if (escolhidos.Count == 0)
+                    {
+                        message = NoCertificateSelectedErrorMessage;
+                        return 5404;
+                    }
+                    certificate = escolhidos[0];
+                    message = String.Format(CertificateDialogSelectedMessage, certificate.GetNameInfo(X509NameType.SimpleName, false));
+                }
+                else
+                {
+                    // Any part of the subject, in any case, is enough.
+                    foreach (X509Certificate2 candidato in validos)
+                    {
+                        if (candidato.Subject.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0)
+                        {
+                            certificate = candidato;
+                            break;
+                        }
+                    }
+                    if (certificate == null)
+                    {
+                        message = String.Format(NoValidCertificateErrorMessage, name);
+                        return 5405;
+                    }
+                    message = CertificateSelectedMessage;
+                }
+                name = certificate.Subject;
+                return 0;
+            }
+            finally
+            {
+                store.Close();
+            }
         }
 
         /// <summary>
@@ -734,19 +910,99 @@ namespace NFSe_Util
             msgResultado = null;
             qtdeErros = 0;
             erroXML = null;
-            return 0;
+            int codigo = CheckMunicipio(cMunicipio, out msgResultado);
+            if (codigo != 0)
+                return codigo;
+            // UTF-32 before UTF-16: EncodingMarkerFour holds EncodingMarkerTwo, UTF-32 LE holds EncodingMarkerThree.
+            string[] marcas = { EncodingMarkerFour, EncodingMarkerThree + "\0\0", EncodingMarkerOne, EncodingMarkerTwo, EncodingMarkerThree };
+            string[] mensagens = { Utf32BeDeclarationErrorMessage, Utf32LeDeclarationErrorMessage, Utf8DeclarationErrorMessage, Utf16BeDeclarationErrorMessage, Utf16LeDeclarationErrorMessage };
+            for (int i = 0; i < marcas.Length; i++)
+            {
+                if (XML != null && XML.StartsWith(marcas[i], StringComparison.Ordinal))
+                {
+                    msgResultado = mensagens[i];
+                    return Int32.Parse(mensagens[i].Substring(0, 4));
+                }
+            }
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(XML);
+            }
+            catch (Exception ex)
+            {
+                msgResultado = String.Format(MalformedXmlErrorMessage, ex.Message);
+                return 5503;
+            }
+            // Any valid municipality may send ABRASF 1.0 or 2.0: the root namespace picks the schema.
+            string ns = doc.DocumentElement.NamespaceURI;
+            string schema = ns == "http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd" ? "nfse_v1.xsd" : ns == "http://www.abrasf.org.br/nfse.xsd" ? "nfse_v2.xsd" : null;
+            if (schema == null)
+            {
+                msgResultado = String.Format(MunicipioSchemaUnsupportedErrorMessage, cMunicipio);
+                return 5502;
+            }
+            // CodeBase, not Location: a shadow-copied DLL (test runners, web hosts) is loaded away from its schemas.
+            string pasta = Path.Combine(Path.GetDirectoryName(new Uri(typeof(Util).Assembly.CodeBase).LocalPath), "schemas");
+            foreach (string arquivo in new string[] { schema, "tipos.xsd", "xmldsig.xsd" })
+            {
+                if (!File.Exists(Path.Combine(pasta, arquivo)))
+                {
+                    msgResultado = String.Format(SchemaFileNotFoundErrorMessage, arquivo, pasta);
+                    return 5504;
+                }
+            }
+            qtdeErros = ValidateWithSchema(new StringReader(XML), Path.Combine(pasta, schema), out erroXML);
+            if (qtdeErros == 0)
+            {
+                msgResultado = XmlValidMessage;
+                return 5501;
+            }
+            // Each RPS without its Signature gives one error: a single error with a single unsigned RPS is that one.
+            if (qtdeErros == 1 && doc.SelectNodes("//*[local-name()='Rps'][not(*[local-name()='Signature'])]/*[starts-with(local-name(),'Inf')]").Count == 1)
+            {
+                msgResultado = String.Format(RpsWithoutSignatureWarningMessage, erroXML.Trim());
+                return 5506;
+            }
+            msgResultado = SchemaSpecErrorMessage;
+            return 5505;
         }
 
+        /// <summary>Returns the number of errors; errors lists them, one "line: text" a line.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int ValidateWithSchema(StringReader reader, string schemaFile, out string errors)
         {
             errors = null;
-            return 0;
+            validationErrorCount = 0;
+            validationErrorText = "";
+            try
+            {
+                XmlReaderSettings settings = new XmlReaderSettings();
+                settings.ValidationType = ValidationType.Schema;
+                settings.Schemas.XmlResolver = new XmlUrlResolver();
+                settings.Schemas.Add(null, schemaFile);
+                settings.ValidationEventHandler += OnValidationEvent;
+                using (XmlReader leitor = XmlReader.Create(reader, settings))
+                {
+                    while (leitor.Read())
+                    {
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                validationErrorCount++;
+                validationErrorText += ex.Message + Environment.NewLine;
+            }
+            errors = validationErrorText;
+            return validationErrorCount;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnValidationEvent(object sender, ValidationEventArgs args)
         {
+            validationErrorCount++;
+            validationErrorText += String.Format("{0}: {1}", args.Exception.LineNumber, args.Message) + Environment.NewLine;
         }
 
         /// <summary>
@@ -1113,13 +1369,25 @@ namespace NFSe_Util
             cResultado = 0;
             qtdeNFSe = 0;
             msgResultado = null;
-            return null;
+            string nfse;
+            cResultado = ParseNfseCount(XML, out qtdeNFSe, out nfse, out msgResultado);
+            return nfse;
         }
 
+        /// <summary>
+        /// Each CompNfse element of the reply, in any namespace, as its own XML, concatenated.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ExtractNfseXml(string xml)
         {
-            return null;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            System.Text.StringBuilder nfse = new System.Text.StringBuilder();
+            foreach (XmlNode node in doc.SelectNodes("//*[local-name()='CompNfse']"))
+            {
+                nfse.Append(node.OuterXml);
+            }
+            return nfse.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1131,13 +1399,17 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string txt2Base64(string txt)
         {
-            return null;
+            int cResultado;
+            string msgResultado;
+            return encodeBase64(txt, out cResultado, out msgResultado);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string Base642txt(string Base64)
         {
-            return null;
+            int cResultado;
+            string msgResultado;
+            return decodeBase64(Base64, out cResultado, out msgResultado);
         }
 
         /// <summary>
@@ -1153,7 +1425,59 @@ namespace NFSe_Util
             resultado = 0;
             msgResultado = null;
             erros = null;
-            return null;
+            string lote = null;
+            int codigo;
+            try
+            {
+                string cnpj, rps;
+                codigo = PrepareLoteRps(LoteRPSTXT, nroLote, nomeCertificado, cMunicipio, out cnpj, out rps, out msgResultado, out erros);
+                // No environment here: a licence that is given must belong to the batch's
+                // Prestador; an empty one still gives the batch.
+                if (codigo == 0 && !String.IsNullOrEmpty(licenca))
+                    codigo = CheckLicense(cnpj, licenca, out msgResultado);
+                if (codigo == 0)
+                    lote = SignLoteRps(rps, nroLote, cnpj, nomeCertificado, out codigo, out msgResultado);
+            }
+            catch (Exception ex)
+            {
+                codigo = 5807;
+                msgResultado = String.Format(LoteRpsTxtReadErrorMessage, ex.Message);
+            }
+            resultado = LoteResultado(codigo);
+            return lote;
+        }
+
+        /// <summary>
+        /// Signs each RPS of listaRps on its own (the 5303 rule), puts them into the batch of
+        /// BuildLoteRpsXml and signs its LoteRps (5811). codigo is 5800 when the batch is signed.
+        /// </summary>
+        private string SignLoteRps(string listaRps, string nroLote, string cnpj, string nomeCertificado, out int codigo, out string msgResultado)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<ListaRps>" + listaRps + "</ListaRps>");
+            string assinados = "";
+            foreach (XmlNode rps in doc.DocumentElement.ChildNodes)
+            {
+                assinados += Assinar(rps.OuterXml, "InfRps", "Id", nomeCertificado, out codigo, out msgResultado);
+                if (codigo != 5300)
+                    return null;
+            }
+            XmlElement im = ((XmlElement)doc.GetElementsByTagName("Prestador")[0])["InscricaoMunicipal"];
+            string lote = Assinar(BuildLoteRpsXml(nroLote, cnpj, im == null ? "" : im.InnerText, assinados), "LoteRps", "Id", nomeCertificado, out codigo, out msgResultado);
+            codigo = codigo == 5300 ? 5800 : 5811;
+            msgResultado = codigo == 5800 ? LoteGeneratedMessage : LoteSignatureFailedErrorMessage;
+            return codigo == 5800 ? lote : null;
+        }
+
+        /// <summary>
+        /// resultado of the geraLoteRPS family for a code: 0 for 5800, 3 for an error in the TXT
+        /// (5612-5614, 5805-5809, 5819), 2 for the method's other errors.
+        /// </summary>
+        private static int LoteResultado(int codigo)
+        {
+            if (codigo == 5800)
+                return 0;
+            return (codigo >= 5612 && codigo <= 5614) || (codigo >= 5805 && codigo <= 5809) || codigo == 5819 ? 3 : 2;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1163,7 +1487,240 @@ namespace NFSe_Util
             rps = null;
             msgResultado = null;
             erros = null;
+            ArrayList lista = null;
+            int codigo = CheckLoteRpsParams(loteRpsTxt, nroLote, nomeCertificado, cMunicipio, 5815, out msgResultado);
+            if (codigo == 0)
+                codigo = FillNamesList(loteRpsTxt, ref lista, out msgResultado, out erros);
+            if (codigo == 0 || codigo == 5805)
+                codigo = BuildRpsList(lista, LayoutRpsAbrasf1, "<Rps xmlns=\"" + NamespaceAbrasf1 + "\"><InfRps Id=\"rps{0}\">{1}</InfRps></Rps>", out rps, ref erros, out msgResultado);
+            if (codigo != 0)
+                return codigo;
+            // cabecalho: the Cnpj of the batch, the first RPS's Prestador.
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<ListaRps>" + rps + "</ListaRps>");
+            foreach (XmlElement infRps in doc.GetElementsByTagName("InfRps"))
+            {
+                string cnpj;
+                codigo = CheckPrestadorRps(infRps, out cnpj, out msgResultado);
+                if (codigo != 0)
+                    return codigo;
+                cabecalho = cabecalho ?? cnpj;
+            }
             return 0;
+        }
+
+        private const string NamespaceAbrasf1 = "http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd";
+
+        /// <summary>
+        /// The parameter rules of the geraLoteRPS family: 5801, 5802/5803, 5804, cMunicipio (56xx)
+        /// and the job that serves it (layout: 5815 ABRASF, 5816 DSF, 5817 São Paulo; another
+        /// job's municipality gets that job's code, one that none serves 5810).
+        /// </summary>
+        private static int CheckLoteRpsParams(string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio, int layout, out string msgResultado)
+        {
+            long numero;
+            msgResultado = null;
+            if (String.IsNullOrWhiteSpace(loteRpsTxt))
+            {
+                msgResultado = LoteRpsTxtEmptyErrorMessage;
+                return 5801;
+            }
+            if (ParseLongValue(nroLote, out numero) == null)
+            {
+                msgResultado = String.Format(NroLoteNotNumericErrorMessage, nroLote);
+                return 5802;
+            }
+            msgResultado = FormatNumericRange(nroLote, "nroLote", NroLoteOutOfRangeErrorMessage, 1, 999999999999999);
+            if (msgResultado != null)
+                return 5803;
+            if (String.IsNullOrEmpty(nomeCertificado))
+            {
+                msgResultado = NomeCertificadoEmptyErrorMessage;
+                return 5804;
+            }
+            int codigo = CheckMunicipio(cMunicipio, out msgResultado);
+            if (codigo != 0)
+                return codigo;
+            codigo = LoteRpsLayout(cMunicipio);
+            if (codigo == layout)
+                return 0;
+            msgResultado = codigo == 5810 ? String.Format(LoteRpsNotCustomizedErrorMessage, cMunicipio) : new string[] { UseGeraRpsTxtErrorMessage, UseGeraRpsTxtDsfErrorMessage, UseGeraRpsTxtSpErrorMessage }[codigo - 5815];
+            return codigo;
+        }
+
+        /// <summary>
+        /// The code of the job that makes batches for cMunicipio: 5817 São Paulo, 5816 the DSF
+        /// municipalities (MunicipalityUrlsBatch4), 5815 the ABRASF ones (the other
+        /// MunicipalityUrlsBatch lists, and Rio de Janeiro and Curitiba, whose own web services the
+        /// DLL calls), 5810 any other.
+        /// </summary>
+        private static int LoteRpsLayout(string cMunicipio)
+        {
+            string codigo = "[" + cMunicipio;
+            if (cMunicipio == "3550308")
+                return 5817;
+            if (MunicipalityUrlsBatch4.Contains(codigo))
+                return 5816;
+            return String.Concat(new string[] { MunicipalityUrlsBatch1, MunicipalityUrlsBatch2, MunicipalityUrlsBatch3, MunicipalityUrlsBatch5,
+                MunicipalityUrlsBatch6, MunicipalityUrlsBatch7, MunicipalityUrlsBatch8, MunicipalityUrlsBatch9, MunicipalityUrlsBatch10,
+                MunicipalityUrlsBatch11, MunicipalityUrlsBatch12, MunicipalityUrlsBatch13, MunicipalityUrlsBatch14, MunicipalityUrlsBatch15,
+                MunicipalityUrlsBatch16, MunicipalityUrlsBatch17, MunicipalityUrlsBatch18, MunicipalityUrlsBatch19, MunicipalityUrlsBatch20,
+                MunicipalityUrlsBatch21, MunicipalityUrlsBatch22, MunicipalityUrlsBatch23, MunicipalityUrlsBatch24,
+                "[3304557-Rio de Janeiro/RJ][4106902-Curitiba/PR]" }).Contains(codigo) ? 5815 : 5810;
+        }
+
+        /// <summary>
+        /// The ABRASF 1.0 InfRps as a field table. "Nome[=Tag] K" is a field: Nome in the TXT, Tag in
+        /// the XML (Nome when left out), K its kind (see BuildLayoutTag), "!" after K when the
+        /// field is required in its group. "Tag(" opens a group, "Tag?(" one that is left out with
+        /// no value given, ")" closes it.
+        /// </summary>
+        private static readonly string[] LayoutRpsAbrasf1 = {
+            "IdentificacaoRps(", "Numero N!", "Serie X!", "Tipo T!", ")",
+            "DataEmissao D!", "NaturezaOperacao N!", "RegimeEspecialTributacao N", "OptanteSimplesNacional S!",
+            "IncentivadorCultural S!", "Status S!",
+            "RpsSubstituido?(", "RpsSubstituidoNumero=Numero N!", "RpsSubstituidoSerie=Serie X!", "RpsSubstituidoTipo=Tipo T!", ")",
+            "Servico(", "Valores(", "ValorServicos V!", "ValorDeducoes V", "ValorPis V", "ValorCofins V", "ValorInss V",
+            "ValorIr V", "ValorCsll V", "IssRetido S!", "ValorIss V", "ValorIssRetido V", "OutrasRetencoes V", "BaseCalculo V",
+            "Aliquota A", "ValorLiquidoNfse V", "DescontoIncondicionado V", "DescontoCondicionado V", ")",
+            "ItemListaServico X!", "CodigoCnae N", "CodigoTributacaoMunicipio X", "Discriminacao X!", "CodigoMunicipio C!", ")",
+            "Prestador?(", "PrestadorCnpj=Cnpj X", "PrestadorInscricaoMunicipal=InscricaoMunicipal I", ")",
+            "Tomador?(", "IdentificacaoTomador?(", "CpfCnpj?(", "TomadorCpf=Cpf F", "TomadorCnpj=Cnpj J", ")",
+            "TomadorInscricaoMunicipal=InscricaoMunicipal I", ")", "TomadorRazaoSocial=RazaoSocial X",
+            "Endereco?(", "TomadorEndereco=Endereco X!", "TomadorNumero=Numero X!", "Complemento X", "Bairro X!",
+            "TomadorCodigoMunicipio=CodigoMunicipio C!", "Uf X!", "Cep N!", ")", "Contato?(", "Telefone X", "Email X", ")", ")",
+            "IntermediarioServico?(", "IntermediarioRazaoSocial=RazaoSocial X!", "CpfCnpj(", "IntermediarioCpf=Cpf F",
+            "IntermediarioCnpj=Cnpj J", ")", "IntermediarioInscricaoMunicipal=InscricaoMunicipal I", ")",
+            "ConstrucaoCivil?(", "CodigoObra X!", "Art X!", ")"
+        };
+
+        /// <summary>
+        /// Builds each RPS that FillNamesList read, from the field table of its layout, as formato
+        /// ({0} its Numero, {1} its tags). erros comes with the lines FillNamesList refused; names
+        /// the table lacks join them (5805 with the list), wrong values follow them (5806).
+        /// </summary>
+        private static int BuildRpsList(ArrayList lista, string[] layout, string formato, out string rps, ref string erros, out string msgResultado)
+        {
+            rps = "";
+            string errosCampos = "";
+            for (int n = 0; n < lista.Count; n++)
+            {
+                Hashtable campos = (Hashtable)lista[n];
+                string rotulo = String.Format("[RPS {0}] ", n + 1);
+                string numero = (string)campos["Numero"];
+                int i = 0;
+                bool dado;
+                rps += String.Format(formato, numero, BuildLayoutTags(layout, ref i, campos, rotulo, ref errosCampos, out dado));
+                foreach (DictionaryEntry campo in campos)
+                    erros += String.Format("{0}{1}={2}\r\n", rotulo, campo.Key, campo.Value);
+            }
+            int codigo = erros.Length > 0 ? 5805 : errosCampos.Length > 0 ? 5806 : 0;
+            msgResultado = codigo == 5805 ? String.Format(LoteRpsTxtInvalidErrorMessage, erros) : codigo == 5806 ? LoteRpsTxtFormatErrorMessage : null;
+            erros += errosCampos;
+            return codigo;
+        }
+
+        /// <summary>
+        /// The tags of layout from item i to the ")" that closes its group, taking the values out of
+        /// campos; each wrong value adds its line (rotulo Nome=valor) to erros. dado: a value was
+        /// given in the group.
+        /// </summary>
+        private static string BuildLayoutTags(string[] layout, ref int i, Hashtable campos, string rotulo, ref string erros, out bool dado)
+        {
+            string xml = "";
+            dado = false;
+            for (; i < layout.Length && layout[i] != ")"; i++)
+            {
+                string item = layout[i];
+                string tag;
+                if (item.EndsWith("("))
+                {
+                    string errosGrupo = "";
+                    bool dadoGrupo;
+                    i++;
+                    tag = BuildLayoutTags(layout, ref i, campos, rotulo, ref errosGrupo, out dadoGrupo);
+                    if (dadoGrupo)
+                        xml += String.Format("<{0}>{1}</{0}>", item.TrimEnd('(', '?'), tag);
+                    if (dadoGrupo || !item.EndsWith("?("))
+                        erros += errosGrupo;
+                    dado |= dadoGrupo;
+                    continue;
+                }
+                int espaco = item.IndexOf(' ');
+                string[] nomes = item.Substring(0, espaco).Split('=');
+                string valor = (string)campos[nomes[0]] ?? "";
+                campos.Remove(nomes[0]);
+                dado |= valor.Length > 0;
+                tag = BuildLayoutTag(item[espaco + 1], item.EndsWith("!"), nomes[nomes.Length - 1], nomes[0], valor, rotulo + nomes[0] + "=" + valor);
+                if (tag.Length == 0 || tag[0] == '<')
+                    xml += tag;
+                else
+                    erros += tag + "\r\n";
+            }
+            return xml;
+        }
+
+        /// <summary>
+        /// One field through the Build*Tag helper of its kind: T Tipo of RPS (1-3), S sim/não or
+        /// Status (1-2), N whole number, V value, A aliquota, D date and time, C IBGE municipality
+        /// code, I inscrição, J CNPJ, F CPF, X text. Returns the tag, "" for an empty optional
+        /// field, or errors for a missing or wrong value.
+        /// </summary>
+        private static string BuildLayoutTag(char kind, bool required, string tagName, string nome, string value, string errors)
+        {
+            switch (kind)
+            {
+                case 'T':
+                    return BuildTipoRpsTag(required, tagName, value, errors);
+                case 'S':
+                    return BuildSituacaoTag(required, tagName, value, errors);
+                case 'N':
+                    return BuildNumeroTag(required, tagName, value, errors);
+                case 'V':
+                    return BuildValorTag(required, tagName, value, errors);
+                case 'A':
+                    // A value that is given must be right, as a required one.
+                    return BuildAliquotaTag(required || value.Length > 0, tagName, ParseDecimalValue(value), errors);
+                case 'D':
+                    return BuildDataTag(required, tagName, value, errors);
+                case 'C':
+                    return BuildCodigoTag(required, tagName, value, errors);
+                case 'I':
+                    return BuildInscricaoTag(tagName, value);
+                case 'J':
+                    return BuildCnpjTag(tagName, value, nome, errors);
+                case 'F':
+                    return BuildCpfTag(tagName, value, nome, errors);
+                default:
+                    return BuildDescricaoTag(required, tagName, value, errors);
+            }
+        }
+
+        /// <summary>
+        /// 5612-5614: the Prestador of a generated RPS and its Cnpj, at any depth of the RPS, so
+        /// that it serves every layout of the family.
+        /// </summary>
+        private static int CheckPrestadorRps(XmlElement rps, out string cnpj, out string msgResultado)
+        {
+            cnpj = null;
+            msgResultado = null;
+            XmlNodeList prestador = rps.GetElementsByTagName("Prestador");
+            if (prestador.Count == 0)
+            {
+                msgResultado = PrestadorTagMissingErrorMessage;
+                return 5612;
+            }
+            XmlNodeList tag = ((XmlElement)prestador[0]).GetElementsByTagName("Cnpj");
+            if (tag.Count == 0)
+            {
+                msgResultado = PrestadorCnpjTagMissingErrorMessage;
+                return 5613;
+            }
+            cnpj = tag[0].InnerText;
+            if (IsValidCnpj(cnpj))
+                return 0;
+            msgResultado = String.Format(PrestadorCnpjTagInvalidErrorMessage, cnpj);
+            return 5614;
         }
 
         /// <summary>
@@ -1194,7 +1751,10 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildLoteRpsXml(string nroLote, string cnpj, string inscricaoMunicipal, string listaRps)
         {
-            return null;
+            int quantidade = listaRps.Split(new string[] { "<InfRps " }, StringSplitOptions.None).Length - 1;
+            return String.Format("<EnviarLoteRpsEnvio xmlns=\"{0}\"><LoteRps Id=\"lote{1}\"><NumeroLote>{1}</NumeroLote><Cnpj>{2}</Cnpj>" +
+                "<InscricaoMunicipal>{3}</InscricaoMunicipal><QuantidadeRps>{4}</QuantidadeRps><ListaRps>{5}</ListaRps></LoteRps></EnviarLoteRpsEnvio>",
+                NamespaceAbrasf1, nroLote, cnpj, EscapeXmlText(inscricaoMunicipal), quantidade, listaRps);
         }
 
         /// <summary>
@@ -1287,19 +1847,48 @@ namespace NFSe_Util
         {
             msgResultado = null;
             erros = null;
-            return 0;
+            // Nome=valor lines; [RPS] opens each RPS. A line that is neither, or a name given
+            // twice in one RPS, goes to erros (5805).
+            names = new ArrayList();
+            Hashtable campos = null;
+            string linhas = "";
+            foreach (string linha in text.Split('\n'))
+            {
+                string l = linha.Trim();
+                int igual = l.IndexOf('=');
+                if (l == "[RPS]")
+                    names.Add(campos = new Hashtable(StringComparer.OrdinalIgnoreCase));
+                else if (igual > 0 && campos != null && !campos.ContainsKey(l.Substring(0, igual).Trim()))
+                    campos[l.Substring(0, igual).Trim()] = l.Substring(igual + 1).Trim();
+                else if (l.Length > 0)
+                    linhas += String.Format("[RPS {0}] {1}\r\n", names.Count, l);
+            }
+            if (names.Count < 1 || names.Count > 100)
+            {
+                msgResultado = String.Format(LoteRpsCountErrorMessage, names.Count);
+                return 5808;
+            }
+            erros = linhas;
+            if (linhas.Length == 0)
+                return 0;
+            msgResultado = String.Format(LoteRpsTxtInvalidErrorMessage, linhas);
+            return 5805;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string FormatNumericRange(string value, string fieldName, string message, long minimum, long maximum)
         {
-            return null;
+            // null when value is a whole number from minimum to maximum, else message with value.
+            long numero;
+            if (ParseLongValue(value, out numero) != null && numero >= minimum && numero <= maximum)
+                return null;
+            return String.Format(message, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string EscapeXmlText(string text)
         {
-            return null;
+            return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1348,14 +1937,28 @@ namespace NFSe_Util
         internal static string ParseLongValue(string text, out long value)
         {
             value = 0;
-            return null;
+            // The digits when text is a whole number (value past long.MaxValue: long.MaxValue),
+            // else null.
+            if (String.IsNullOrEmpty(text))
+                return null;
+            foreach (char c in text)
+                if (c < '0' || c > '9')
+                    return null;
+            if (!long.TryParse(text, out value))
+                value = long.MaxValue;
+            return text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ParseTimestamp(string text, out long value)
         {
             value = 0;
-            return null;
+            // yyyy-MM-ddTHH:mm:ss or yyyy-MM-dd, as xs:dateTime; null when it is no such date.
+            DateTime data;
+            if (!DateTime.TryParseExact(text, new string[] { "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-dd" }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out data))
+                return null;
+            value = data.Ticks;
+            return data.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1390,7 +1993,69 @@ namespace NFSe_Util
         {
             resultCode = 0;
             resultMessage = null;
-            return null;
+            // Whitespace between elements is dropped on loading (PreserveWhitespace false), so the
+            // signature verifies whether the reader of the result keeps whitespace or not.
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xml);
+            }
+            catch (Exception ex)
+            {
+                resultCode = 5305;
+                resultMessage = String.Format(XmlAccessErrorMessage, ex.Message);
+                return null;
+            }
+            // By tag: the element of that local name; by URI: the element whose Id it is.
+            string nome = uri == null ? tagName : uri.TrimStart('#');
+            XmlElement elemento = null;
+            int quantidade = 0;
+            foreach (XmlElement e in doc.GetElementsByTagName("*"))
+            {
+                if (uri == null ? e.LocalName == nome : e.GetAttribute("Id") == nome)
+                {
+                    elemento = e;
+                    quantidade++;
+                }
+            }
+            if (quantidade != 1)
+            {
+                resultCode = quantidade == 0 ? 5302 : 5303;
+                resultMessage = String.Format(quantidade == 0 ? SignatureTagMissingErrorMessage : SignatureTagNotUniqueErrorMessage, nome);
+                return null;
+            }
+            string id = uri == null ? elemento.GetAttribute(attributeName) : nome;
+            if (id.Length == 0)
+            {
+                resultCode = 5304;
+                resultMessage = String.Format(AttributeMissingErrorMessage, attributeName, tagName);
+                return null;
+            }
+            try
+            {
+                SignedXml assinatura = new SignedXml(doc);
+                assinatura.SigningKey = certificate.GetRSAPrivateKey();
+                assinatura.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA1Url;
+                assinatura.SignedInfo.CanonicalizationMethod = SignedXml.XmlDsigC14NTransformUrl;
+                Reference referencia = new Reference("#" + id);
+                referencia.DigestMethod = SignedXml.XmlDsigSHA1Url;
+                referencia.AddTransform(new XmlDsigEnvelopedSignatureTransform());
+                referencia.AddTransform(new XmlDsigC14NTransform());
+                assinatura.AddReference(referencia);
+                assinatura.KeyInfo.AddClause(new KeyInfoX509Data(certificate));
+                assinatura.ComputeSignature();
+                // ABRASF: the Signature is the next sibling of the signed element.
+                elemento.ParentNode.InsertAfter(doc.ImportNode(assinatura.GetXml(), true), elemento);
+            }
+            catch (Exception ex)
+            {
+                resultCode = 5308;
+                resultMessage = String.Format(SigningFailedErrorMessage, ex.Message);
+                return null;
+            }
+            resultCode = 5300;
+            resultMessage = SignatureSuccessMessage;
+            return doc.OuterXml;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1517,7 +2182,19 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildTipoRpsTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            return BuildValueTag(required, tagName, value, value == "1" || value == "2" || value == "3" ? value : null, errors);
+        }
+
+        /// <summary>
+        /// The common end of the Build*Tag helpers: "" for an empty optional value, errors (the
+        /// caller's line for erros) for an empty required one or a wrong one (texto null), else
+        /// the tag holding texto.
+        /// </summary>
+        private static string BuildValueTag(bool required, string tagName, string value, string texto, string errors)
+        {
+            if (value.Length == 0)
+                return required ? errors : "";
+            return texto == null ? errors : String.Format("<{0}>{1}</{0}>", tagName, texto);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1529,61 +2206,72 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildNumeroTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            long numero;
+            return BuildValueTag(required, tagName, value, ParseLongValue(value, out numero), errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildValorTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            double valor = ParseDecimalValue(value);
+            return BuildValueTag(required, tagName, value, Double.IsNaN(valor) ? null : valor.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildAliquotaTag(bool required, string tagName, double value, string errors)
         {
-            return null;
+            if (Double.IsNaN(value))
+                return required ? errors : "";
+            return String.Format("<{0}>{1}</{0}>", tagName, value.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double ParseDecimalValue(string text)
         {
-            return 0;
+            // Digits with "." or "," before the decimals; NaN for anything else.
+            double valor;
+            if (Double.TryParse(text.Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out valor))
+                return valor;
+            return Double.NaN;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildDataTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            long ticks;
+            return BuildValueTag(required, tagName, value, ParseTimestamp(value, out ticks), errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildCodigoTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            long numero;
+            bool valido = value.Length == 7 && ParseLongValue(value, out numero) != null && IsValidIbgeCode(value, tagName);
+            return BuildValueTag(required, tagName, value, valido ? value : null, errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildDescricaoTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            return BuildValueTag(required, tagName, value, EscapeXmlText(value), errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildSituacaoTag(bool required, string tagName, string value, string errors)
         {
-            return null;
+            return BuildValueTag(required, tagName, value, value == "1" || value == "2" ? value : null, errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildCnpjTag(string tagName, string value, string fieldName, string errors)
         {
-            return null;
+            return BuildValueTag(false, tagName, value, IsValidCnpj(value) ? value : null, errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildCpfTag(string tagName, string value, string fieldName, string errors)
         {
-            return null;
+            return BuildValueTag(false, tagName, value, IsValidCpf(value, fieldName) ? value : null, errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1601,7 +2289,7 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildInscricaoTag(string tagName, string value)
         {
-            return null;
+            return BuildValueTag(false, tagName, value, EscapeXmlText(value), null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1910,7 +2598,7 @@ namespace NFSe_Util
         internal int ValidateXmlDocument(XmlDocument document, string schemaFile, out string errors)
         {
             errors = null;
-            return 0;
+            return ValidateWithSchema(new StringReader(document.OuterXml), schemaFile, out errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1940,7 +2628,26 @@ namespace NFSe_Util
             count = 0;
             nfse = null;
             message = null;
-            return 0;
+            try
+            {
+                nfse = ExtractNfseXml(xml);
+                XmlDocument lista = new XmlDocument();
+                lista.LoadXml("<L>" + nfse + "</L>");
+                count = lista.DocumentElement.ChildNodes.Count;
+            }
+            catch (Exception ex)
+            {
+                message = String.Format(ExtractErrorMessage, ex.Message);
+                return 7401;
+            }
+            if (count == 0)
+            {
+                nfse = null;
+                message = String.Format(ExtractNoInvoiceErrorMessage, xml);
+                return 7402;
+            }
+            message = ExtractSuccessMessage;
+            return 7400;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2015,7 +2722,31 @@ namespace NFSe_Util
         {
             message = null;
             certificate = null;
-            return 0;
+            try
+            {
+                int codigo = FindCertificate(ref name, out message, ref certificate);
+                if (codigo != 0)
+                    return codigo;
+                // e-CNPJ and e-CPF carry the number after the ':' of the CN.
+                string cn = certificate.GetNameInfo(X509NameType.SimpleName, false);
+                string documento = cn.Substring(cn.LastIndexOf(':') + 1);
+                if (!IsValidCnpj(documento) && !IsValidCpf(documento, "CPF"))
+                {
+                    message = CertificateNoCnpjCpfErrorMessage;
+                    return 6004;
+                }
+                if (!certificate.HasPrivateKey)
+                {
+                    message = CertificateNoPrivateKeyErrorMessage;
+                    return 6005;
+                }
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                message = String.Format(CertificateAccessFailedMessage, ex.Message);
+                return 5403;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2031,7 +2762,7 @@ namespace NFSe_Util
         public int EnvEmail2(string eMailRemetente, string nomeRemetente, string eMailDestinatario, string eMailBcc, string assunto, string mensagem, string arquivos, string smtpCliente, string smtpPorta, string smtpSSL, string smtpUsuario, string smtpSenha, string HTML, string confirmacao, out string msgResultado)
         {
             msgResultado = null;
-            return 0;
+            return SendEmail(eMailRemetente, nomeRemetente, eMailDestinatario, eMailBcc, assunto, mensagem, arquivos, smtpCliente, smtpPorta, smtpSSL, smtpUsuario, smtpSenha, HTML, confirmacao, out msgResultado);
         }
 
         /// <summary>
@@ -2348,13 +3079,25 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string FormatXml(string xml)
         {
-            return null;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            StringWriter texto = new StringWriter();
+            XmlTextWriter writer = new XmlTextWriter(texto);
+            writer.Formatting = Formatting.Indented;
+            doc.WriteTo(writer);
+            writer.Flush();
+            return texto.ToString();
         }
 
+        /// <summary>
+        /// Loading without PreserveWhitespace drops the white space between tags; text is kept.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string CompressXmlWhitespace(string xml)
         {
-            return null;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            return doc.OuterXml;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2377,7 +3120,16 @@ namespace NFSe_Util
         {
             cResultado = 0;
             msgResultado = null;
-            return null;
+            if (String.IsNullOrEmpty(URI))
+            {
+                cResultado = 5309;
+                msgResultado = UriParameterRequiredMessage;
+                return null;
+            }
+            X509Certificate2 certificado = GetSigningCertificate(NomeCertificado, out cResultado, out msgResultado);
+            if (certificado == null)
+                return null;
+            return SignXmlWithCertificate(XMLString, null, null, URI, certificado, null, null, null, out cResultado, out msgResultado);
         }
 
         /// <summary>
