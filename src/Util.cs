@@ -18,6 +18,7 @@ using System.Web;
 using System.Net;
 using System.Threading.Tasks;
 using System.Web.Services.Protocols;
+using System.Net.Sockets;
 
 
 namespace NFSe_Util
@@ -1039,10 +1040,9 @@ namespace NFSe_Util
         }
 
         /// <summary>
-        /// The checks of every web-service call, in this order: tipoAmbiente (5201), the licence in
-        /// production (7001-7005), CNPJPrestador (5605, 5606), the caller's own parameter check
-        /// (codigoParametro with msgParametro, when not 0), cMunicipio (CheckMunicipio) and the entry
-        /// of service in the URL file (GetMunicipioWsUrl). Returns 0 or the code, with its message.
+        /// The checks of every web-service call, in order: tipoAmbiente 5201, the licence in production,
+        /// CNPJPrestador 5605/5606, the caller's own check (codigoParametro with msgParametro), cMunicipio,
+        /// the entry of service (GetMunicipioWsUrl). Returns 0 or the code, with its message.
         /// </summary>
         private static int CheckWsCall(int tipoAmbiente, string licenca, string CNPJPrestador, string cMunicipio, string service, out string msgResultado, int codigoParametro = 0, string msgParametro = null)
         {
@@ -1075,13 +1075,11 @@ namespace NFSe_Util
         }
 
         /// <summary>
-        /// The one way every web-service member sends. The entry of service for cMunicipio and
-        /// tipoAmbiente (a service ending in "_v2" is read from wsNFSe_v2.xml) gives the url, the
-        /// time-out and the namespace that picks the way: WSCarioca.Nfse, WSCuritiba.nfse.RecepcionarXml,
-        /// the e-nfs ConsultarSituacaoLoteRps.Execute, or else the plain SOAP 1.1/1.2 envelope.
-        /// Returns 5000 with the reply XML (and, on the plain way, the envelopes sent and received), or
-        /// the failure code with its message: 5015 past the time-out, 5018 without a reply, 5017 when
-        /// the reply is not XML.
+        /// The one way every web-service member sends: the entry of service (from wsNFSe_v2.xml when it
+        /// ends in "_v2") gives url, time-out and the namespace that picks WSCarioca.Nfse,
+        /// WSCuritiba.nfse.RecepcionarXml, the e-nfs proxy or the plain SOAP 1.1/1.2 envelope. 5000 with
+        /// the reply XML (and the plain envelopes sent and received); 5015 past the time-out, 5018 no
+        /// reply, 5017 a reply that is no XML, or the code of the failure.
         /// </summary>
         private static int CallWebService(string cMunicipio, int tipoAmbiente, string service, string nomeCertificado, string cabecalho, string dados, string proxy, string usuario, string senha, out string reply, out string soapTx, out string soapRx, out string msgResultado)
         {
@@ -1181,11 +1179,9 @@ namespace NFSe_Util
         }
 
         /// <summary>
-        /// The client certificate named by nomeCertificado (none when the name is empty or finds
-        /// none), the proxy at the address proxy, and the credentials for the web service and the
-        /// proxy: usuario with senha, or usuario in the form CPF|number|password (5409),
-        /// CNPJ|number|password (5410) or CNPJ|number|password|certificate (5411, naming the
-        /// certificate), with that code when the form is wrong.
+        /// The certificate named by nomeCertificado (when found), the proxy at the address proxy and the
+        /// credentials of the service and proxy: usuario with senha, or usuario as CPF|number|password
+        /// (5409), CNPJ|number|password (5410) or CNPJ|number|password|certificate (5411) when so given.
         /// </summary>
         private static int GetTransport(string nomeCertificado, string proxy, string usuario, string senha, out X509Certificate2 cert, out IWebProxy webProxy, out ICredentials cred, out string msg)
         {
@@ -1216,37 +1212,31 @@ namespace NFSe_Util
         }
 
         /// <summary>
-        /// The 50xx code and message of a failed call. A SOAP fault (its text in the message) gives
-        /// 5012 for VersionMismatch; else the HTTP status: 403 5001, 404 5003, 405 5004, 413 5007,
-        /// 501 5009, 503 5010, any other 5xx 5008; else, with no network 5011, the WebException
-        /// status; an answer that is no SOAP 5018, a CryptographicException 5016, anything else 5014.
+        /// The 50xx of a failed call: SOAP fault VersionMismatch 5012; HTTP 403 5001, 404 5003, 405 5004,
+        /// 413 5007, 501 5009, 503 5010, other 5xx 5008; network down 5011; else the WebException status;
+        /// an answer that is no SOAP 5018, a CryptographicException 5016, anything else 5014.
         /// </summary>
         private static int MapWebError(Exception ex, long timeout, out string msg)
         {
             ex = ex is System.Reflection.TargetInvocationException ? ex.InnerException : ex;
             WebException we = ex as WebException;
-            HttpWebResponse resposta = we == null ? null : we.Response as HttpWebResponse;
-            string texto = ex.Message;
-            int codigo = 0, status = resposta == null ? 0 : (int)resposta.StatusCode;
+            HttpWebResponse http = we == null ? null : we.Response as HttpWebResponse;
+            SocketException rede = we == null ? null : we.InnerException as SocketException;
+            string texto = ex.Message, corpo = http == null ? null : new StreamReader(http.GetResponseStream()).ReadToEnd();
+            int codigo, status = http == null ? 0 : (int)http.StatusCode;
             if (ex is SoapException)
                 codigo = ((SoapException)ex).Code.Name == "VersionMismatch" ? 5012 : 5008;
-            else if (resposta != null)
-                using (StreamReader leitor = new StreamReader(resposta.GetResponseStream()))
-                {
-                    string corpo = leitor.ReadToEnd();
-                    texto = ExtractSoapFault(corpo) ?? texto;
-                    GetSoapFaultCode(corpo, out codigo);
-                }
-            int i = Array.IndexOf(new int[] { 403, 404, 405, 413, 501, 503 }, status);
-            if (codigo != 5012 && status != 0)
-                codigo = i >= 0 ? new int[] { 5001, 5003, 5004, 5007, 5009, 5010 }[i] : status >= 500 ? 5008 : 5014;
-            else if (codigo == 0 && we != null)
+            else if (GetSoapFaultCode(corpo, out codigo) == null || codigo != 5012)
             {
-                i = Array.IndexOf(new WebExceptionStatus[] { WebExceptionStatus.SecureChannelFailure, WebExceptionStatus.TrustFailure, WebExceptionStatus.NameResolutionFailure, WebExceptionStatus.Timeout, WebExceptionStatus.MessageLengthLimitExceeded, WebExceptionStatus.ConnectFailure, WebExceptionStatus.ReceiveFailure, WebExceptionStatus.ConnectionClosed }, we.Status);
-                codigo = !NetworkInterface.GetIsNetworkAvailable() ? 5011 : i >= 0 ? new int[] { 5001, 5002, 5005, 5006, 5007, 5013, 5013, 5013 }[i] : 5014;
+                int i = Array.IndexOf(new int[] { 403, 404, 405, 413, 501, 503 }, status), j = we == null ? -1 : Array.IndexOf(new WebExceptionStatus[] { WebExceptionStatus.SecureChannelFailure,
+                    WebExceptionStatus.TrustFailure, WebExceptionStatus.NameResolutionFailure, WebExceptionStatus.Timeout, WebExceptionStatus.MessageLengthLimitExceeded,
+                    WebExceptionStatus.ConnectFailure, WebExceptionStatus.ReceiveFailure, WebExceptionStatus.ConnectionClosed }, we.Status);
+                codigo = status != 0 ? (i >= 0 ? new int[] { 5001, 5003, 5004, 5007, 5009, 5010 }[i] : status >= 500 ? 5008 : 5014)
+                    : rede != null && Array.IndexOf(new SocketError[] { SocketError.NetworkDown, SocketError.NetworkUnreachable, SocketError.HostUnreachable }, rede.SocketErrorCode) >= 0 ? 5011
+                    : j >= 0 ? new int[] { 5001, 5002, 5005, 5006, 5007, 5013, 5013, 5013 }[j]
+                    : ex is CryptographicException ? 5016 : ex is InvalidOperationException ? 5018 : 5014;
             }
-            else if (codigo == 0)
-                codigo = ex is CryptographicException ? 5016 : ex is InvalidOperationException ? 5018 : 5014;
+            texto = ExtractSoapFault(corpo) ?? texto;
             string[] textos = { WsConnectionCertificateErrorMessage, WsCertificateChainErrorMessage, WsServiceNotFoundErrorMessage, WsMethodNotAllowedErrorMessage, WsUrlNotFoundErrorMessage, WsTimeoutErrorMessage, WsMessageTooLargeErrorMessage, WsServerProblemErrorMessage, WsServiceNotImplementedErrorMessage, WsServiceUnavailableErrorMessage, WsNetworkUnavailableErrorMessage, WsSoapVersionErrorMessage, WsNoResponseErrorMessage, WsUnknownFailureErrorMessage };
             msg = String.Format(codigo == 5016 ? WsCryptoLibraryErrorMessage : codigo == 5018 ? WsNoStandardReplyErrorMessage : textos[codigo - 5001], texto, timeout);
             return codigo;
@@ -2097,7 +2087,6 @@ namespace NFSe_Util
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             try
             {
-                // The envelope's own namespace says SOAP 1.2 (action in the Content-Type) or 1.1 (SOAPAction).
                 XmlNode envelope = FindNode(message, "/*");
                 bool soap12 = envelope != null && envelope.NamespaceURI == "http://www.w3.org/2003/05/soap-envelope";
                 request.Method = "POST";
@@ -2497,13 +2486,14 @@ namespace NFSe_Util
         /// The entry of service for cMunicipio and tipoAmbiente in the URL file beside the DLL: a
         /// service ending in "_v2" is read from wsNFSe_v2.xml (5206-5208), any other from wsNFSe.xml
         /// (5202-5204); 5019 when the municipality has no such servico. valores: url, namespace,
-        /// action, soap and timeout, each from the servico or else from its ambiente.
+        /// action, soap and timeout, each from the servico or else from its ambiente. CodeBase, not
+        /// Location: a shadow-copied DLL is loaded away from its files.
         /// </summary>
         private static int ReadWsEntry(string cMunicipio, int tipoAmbiente, string service, out string[] valores, out string message)
         {
             bool v2 = service.EndsWith("_v2");
             string[] textos = v2 ? new string[] { XmlValidationWsNFSeV2ErrorMessage, NoUrlForMunicipalityV2ErrorMessage, WsNFSeV2FileNotFoundErrorMessage } : new string[] { XmlValidationWsNFSeErrorMessage, NoUrlForMunicipalityErrorMessage, WsNFSeFileNotFoundErrorMessage };
-            string pasta = Path.GetDirectoryName(typeof(Util).Assembly.Location), arquivo = Path.Combine(pasta, v2 ? "wsNFSe_v2.xml" : "wsNFSe.xml"), host, path;
+            string pasta = Path.GetDirectoryName(new Uri(typeof(Util).Assembly.CodeBase).LocalPath), arquivo = Path.Combine(pasta, v2 ? "wsNFSe_v2.xml" : "wsNFSe.xml"), host, path;
             int d = v2 ? 4 : 0;
             long timeout;
             valores = null;

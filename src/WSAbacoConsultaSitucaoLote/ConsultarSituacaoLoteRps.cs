@@ -21,13 +21,10 @@ namespace NFSe_Util.WSAbacoConsultaSitucaoLote {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ConsultarSituacaoLoteRps() {
             this.Url = "http://www.e-nfs.com.br/ConsultarSituacaoLoteRps";
-            if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
-                this.UseDefaultCredentials = true;
-                this.useDefaultCredentialsSetExplicitly = false;
-            }
-            else {
+            if (this.IsLocalFileSystemWebService(this.Url))
+                base.UseDefaultCredentials = true;
+            else
                 this.useDefaultCredentialsSetExplicitly = true;
-            }
         }
         
         public string Url {
@@ -37,9 +34,8 @@ namespace NFSe_Util.WSAbacoConsultaSitucaoLote {
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
-                if ((((this.IsLocalFileSystemWebService(base.Url) == true) && (this.useDefaultCredentialsSetExplicitly == false)) && (this.IsLocalFileSystemWebService(value) == false))) {
+                if (this.IsLocalFileSystemWebService(base.Url) && !this.useDefaultCredentialsSetExplicitly && !this.IsLocalFileSystemWebService(value))
                     base.UseDefaultCredentials = false;
-                }
                 base.Url = value;
             }
         }
@@ -71,8 +67,7 @@ namespace NFSe_Util.WSAbacoConsultaSitucaoLote {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-nfs.com.braction/ACONSULTARSITUACAOLOTERPS.Execute", RequestElementName="ConsultarSituacaoLoteRps.Execute", RequestNamespace="http://www.e-nfs.com.br", ResponseElementName="ConsultarSituacaoLoteRps.ExecuteResponse", ResponseNamespace="http://www.e-nfs.com.br", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("Outputxml")]
         public string Execute(string Nfsecabecmsg, string Nfsedadosmsg) {
-            object[] results = this.Invoke("Execute", new object[] {Nfsecabecmsg, Nfsedadosmsg});
-            return ((string)(results[0]));
+            return (string)this.Invoke("Execute", new object[] { Nfsecabecmsg, Nfsedadosmsg })[0];
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -82,18 +77,13 @@ namespace NFSe_Util.WSAbacoConsultaSitucaoLote {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ExecuteAsync(string Nfsecabecmsg, string Nfsedadosmsg, object userState) {
-            if ((this.executeOperationCompleted == null)) {
-                this.executeOperationCompleted = new System.Threading.SendOrPostCallback(this.OnExecuteOperationCompleted);
-            }
-            this.InvokeAsync("Execute", new object[] {Nfsecabecmsg, Nfsedadosmsg}, this.executeOperationCompleted, userState);
+            this.InvokeAsync("Execute", new object[] { Nfsecabecmsg, Nfsedadosmsg }, this.executeOperationCompleted = this.executeOperationCompleted ?? this.OnExecuteOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnExecuteOperationCompleted(object arg) {
-            if ((this.executeCompletedHandler != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.executeCompletedHandler(this, new ExecuteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)arg;
+            this.executeCompletedHandler?.Invoke(this, new ExecuteCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -103,14 +93,10 @@ namespace NFSe_Util.WSAbacoConsultaSitucaoLote {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool IsLocalFileSystemWebService(string url) {
-            if (((url == null) || (url == string.Empty))) {
+            if (string.IsNullOrEmpty(url))
                 return false;
-            }
             System.Uri wsUri = new System.Uri(url);
-            if (((wsUri.Port >= 1024) && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
-                return true;
-            }
-            return false;
+            return wsUri.Port >= 1024 && string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0;
         }
     }
     
@@ -130,7 +116,7 @@ namespace NFSe_Util.WSAbacoConsultaSitucaoLote {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return (string)this.results[0];
             }
         }
     }

@@ -41,13 +41,10 @@ namespace NFSe_Util.WSCarioca {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Nfse() {
             this.Url = "http://notacarioca.rio.gov.br/Nfse.asmx";
-            if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
-                this.UseDefaultCredentials = true;
-                this.useDefaultCredentialsSetExplicitly = false;
-            }
-            else {
+            if (this.IsLocalFileSystemWebService(this.Url))
+                base.UseDefaultCredentials = true;
+            else
                 this.useDefaultCredentialsSetExplicitly = true;
-            }
         }
         
         public string Url {
@@ -57,9 +54,8 @@ namespace NFSe_Util.WSCarioca {
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
-                if ((((this.IsLocalFileSystemWebService(base.Url) == true) && (this.useDefaultCredentialsSetExplicitly == false)) && (this.IsLocalFileSystemWebService(value) == false))) {
+                if (this.IsLocalFileSystemWebService(base.Url) && !this.useDefaultCredentialsSetExplicitly && !this.IsLocalFileSystemWebService(value))
                     base.UseDefaultCredentials = false;
-                }
                 base.Url = value;
             }
         }
@@ -146,8 +142,7 @@ namespace NFSe_Util.WSCarioca {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/ConsultarNfse", RequestElementName="ConsultarNfseRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string ConsultarNfse(string inputXML) {
-            object[] results = this.Invoke("ConsultarNfse", new object[] {inputXML});
-            return ((string)(results[0]));
+            return (string)this.Invoke("ConsultarNfse", new object[] { inputXML })[0];
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -157,26 +152,20 @@ namespace NFSe_Util.WSCarioca {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarNfseAsync(string inputXML, object userState) {
-            if ((this.consultarNfseOperationCompleted == null)) {
-                this.consultarNfseOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarNfseOperationCompleted);
-            }
-            this.InvokeAsync("ConsultarNfse", new object[] {inputXML}, this.consultarNfseOperationCompleted, userState);
+            this.InvokeAsync("ConsultarNfse", new object[] { inputXML }, this.consultarNfseOperationCompleted = this.consultarNfseOperationCompleted ?? this.OnConsultarNfseOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConsultarNfseOperationCompleted(object arg) {
-            if ((this.consultarNfseCompletedHandler != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.consultarNfseCompletedHandler(this, new ConsultarNfseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)arg;
+            this.consultarNfseCompletedHandler?.Invoke(this, new ConsultarNfseCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/ConsultarNfsePorRps", RequestElementName="ConsultarNfsePorRpsRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string ConsultarNfsePorRps(string inputXML) {
-            object[] results = this.Invoke("ConsultarNfsePorRps", new object[] {inputXML});
-            return ((string)(results[0]));
+            return (string)this.Invoke("ConsultarNfsePorRps", new object[] { inputXML })[0];
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -186,26 +175,20 @@ namespace NFSe_Util.WSCarioca {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarNfsePorRpsAsync(string inputXML, object userState) {
-            if ((this.consultarNfsePorRpsOperationCompleted == null)) {
-                this.consultarNfsePorRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarNfsePorRpsOperationCompleted);
-            }
-            this.InvokeAsync("ConsultarNfsePorRps", new object[] {inputXML}, this.consultarNfsePorRpsOperationCompleted, userState);
+            this.InvokeAsync("ConsultarNfsePorRps", new object[] { inputXML }, this.consultarNfsePorRpsOperationCompleted = this.consultarNfsePorRpsOperationCompleted ?? this.OnConsultarNfsePorRpsOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConsultarNfsePorRpsOperationCompleted(object arg) {
-            if ((this.consultarNfsePorRpsCompletedHandler != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.consultarNfsePorRpsCompletedHandler(this, new ConsultarNfsePorRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)arg;
+            this.consultarNfsePorRpsCompletedHandler?.Invoke(this, new ConsultarNfsePorRpsCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/ConsultarLoteRps", RequestElementName="ConsultarLoteRpsRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string ConsultarLoteRps(string inputXML) {
-            object[] results = this.Invoke("ConsultarLoteRps", new object[] {inputXML});
-            return ((string)(results[0]));
+            return (string)this.Invoke("ConsultarLoteRps", new object[] { inputXML })[0];
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -215,26 +198,20 @@ namespace NFSe_Util.WSCarioca {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarLoteRpsAsync(string inputXML, object userState) {
-            if ((this.consultarLoteRpsOperationCompleted == null)) {
-                this.consultarLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarLoteRpsOperationCompleted);
-            }
-            this.InvokeAsync("ConsultarLoteRps", new object[] {inputXML}, this.consultarLoteRpsOperationCompleted, userState);
+            this.InvokeAsync("ConsultarLoteRps", new object[] { inputXML }, this.consultarLoteRpsOperationCompleted = this.consultarLoteRpsOperationCompleted ?? this.OnConsultarLoteRpsOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConsultarLoteRpsOperationCompleted(object arg) {
-            if ((this.consultarLoteRpsCompletedHandler != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.consultarLoteRpsCompletedHandler(this, new ConsultarLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)arg;
+            this.consultarLoteRpsCompletedHandler?.Invoke(this, new ConsultarLoteRpsCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/ConsultarSituacaoLoteRps", RequestElementName="ConsultarSituacaoLoteRpsRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string ConsultarSituacaoLoteRps(string inputXML) {
-            object[] results = this.Invoke("ConsultarSituacaoLoteRps", new object[] {inputXML});
-            return ((string)(results[0]));
+            return (string)this.Invoke("ConsultarSituacaoLoteRps", new object[] { inputXML })[0];
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -244,26 +221,20 @@ namespace NFSe_Util.WSCarioca {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConsultarSituacaoLoteRpsAsync(string inputXML, object userState) {
-            if ((this.consultarSituacaoLoteRpsOperationCompleted == null)) {
-                this.consultarSituacaoLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarSituacaoLoteRpsOperationCompleted);
-            }
-            this.InvokeAsync("ConsultarSituacaoLoteRps", new object[] {inputXML}, this.consultarSituacaoLoteRpsOperationCompleted, userState);
+            this.InvokeAsync("ConsultarSituacaoLoteRps", new object[] { inputXML }, this.consultarSituacaoLoteRpsOperationCompleted = this.consultarSituacaoLoteRpsOperationCompleted ?? this.OnConsultarSituacaoLoteRpsOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConsultarSituacaoLoteRpsOperationCompleted(object arg) {
-            if ((this.consultarSituacaoLoteRpsCompletedHandler != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.consultarSituacaoLoteRpsCompletedHandler(this, new ConsultarSituacaoLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)arg;
+            this.consultarSituacaoLoteRpsCompletedHandler?.Invoke(this, new ConsultarSituacaoLoteRpsCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/RecepcionarLoteRps", RequestElementName="RecepcionarLoteRpsRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string RecepcionarLoteRps(string inputXML) {
-            object[] results = this.Invoke("RecepcionarLoteRps", new object[] {inputXML});
-            return ((string)(results[0]));
+            return (string)this.Invoke("RecepcionarLoteRps", new object[] { inputXML })[0];
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -273,26 +244,20 @@ namespace NFSe_Util.WSCarioca {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RecepcionarLoteRpsAsync(string inputXML, object userState) {
-            if ((this.recepcionarLoteRpsOperationCompleted == null)) {
-                this.recepcionarLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRecepcionarLoteRpsOperationCompleted);
-            }
-            this.InvokeAsync("RecepcionarLoteRps", new object[] {inputXML}, this.recepcionarLoteRpsOperationCompleted, userState);
+            this.InvokeAsync("RecepcionarLoteRps", new object[] { inputXML }, this.recepcionarLoteRpsOperationCompleted = this.recepcionarLoteRpsOperationCompleted ?? this.OnRecepcionarLoteRpsOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRecepcionarLoteRpsOperationCompleted(object arg) {
-            if ((this.recepcionarLoteRpsCompletedHandler != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.recepcionarLoteRpsCompletedHandler(this, new RecepcionarLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)arg;
+            this.recepcionarLoteRpsCompletedHandler?.Invoke(this, new RecepcionarLoteRpsCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://notacarioca.rio.gov.br/CancelarNfse", RequestElementName="CancelarNfseRequest", RequestNamespace="http://notacarioca.rio.gov.br/", ResponseNamespace="http://notacarioca.rio.gov.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("outputXML")]
         public string CancelarNfse(string inputXML) {
-            object[] results = this.Invoke("CancelarNfse", new object[] {inputXML});
-            return ((string)(results[0]));
+            return (string)this.Invoke("CancelarNfse", new object[] { inputXML })[0];
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -302,18 +267,13 @@ namespace NFSe_Util.WSCarioca {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CancelarNfseAsync(string inputXML, object userState) {
-            if ((this.cancelarNfseOperationCompleted == null)) {
-                this.cancelarNfseOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCancelarNfseOperationCompleted);
-            }
-            this.InvokeAsync("CancelarNfse", new object[] {inputXML}, this.cancelarNfseOperationCompleted, userState);
+            this.InvokeAsync("CancelarNfse", new object[] { inputXML }, this.cancelarNfseOperationCompleted = this.cancelarNfseOperationCompleted ?? this.OnCancelarNfseOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCancelarNfseOperationCompleted(object arg) {
-            if ((this.cancelarNfseCompletedHandler != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cancelarNfseCompletedHandler(this, new CancelarNfseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)arg;
+            this.cancelarNfseCompletedHandler?.Invoke(this, new CancelarNfseCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -323,14 +283,10 @@ namespace NFSe_Util.WSCarioca {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool IsLocalFileSystemWebService(string url) {
-            if (((url == null) || (url == string.Empty))) {
+            if (string.IsNullOrEmpty(url))
                 return false;
-            }
             System.Uri wsUri = new System.Uri(url);
-            if (((wsUri.Port >= 1024) && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
-                return true;
-            }
-            return false;
+            return wsUri.Port >= 1024 && string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0;
         }
     }
     
@@ -350,7 +306,7 @@ namespace NFSe_Util.WSCarioca {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return (string)this.results[0];
             }
         }
     }
@@ -371,7 +327,7 @@ namespace NFSe_Util.WSCarioca {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return (string)this.results[0];
             }
         }
     }
@@ -392,7 +348,7 @@ namespace NFSe_Util.WSCarioca {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return (string)this.results[0];
             }
         }
     }
@@ -413,7 +369,7 @@ namespace NFSe_Util.WSCarioca {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return (string)this.results[0];
             }
         }
     }
@@ -434,7 +390,7 @@ namespace NFSe_Util.WSCarioca {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return (string)this.results[0];
             }
         }
     }
@@ -455,7 +411,7 @@ namespace NFSe_Util.WSCarioca {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
+                return (string)this.results[0];
             }
         }
     }

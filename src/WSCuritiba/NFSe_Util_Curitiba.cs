@@ -34,13 +34,10 @@ namespace NFSe_Util.WSCuritiba {
 
         public nfse() {
             this.Url = "http://www.e-governeapps2.com.br/nfse.asmx";
-            if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
-                this.UseDefaultCredentials = true;
-                this.useDefaultCredentialsSetExplicitly = false;
-            }
-            else {
+            if (this.IsLocalFileSystemWebService(this.Url))
+                base.UseDefaultCredentials = true;
+            else
                 this.useDefaultCredentialsSetExplicitly = true;
-            }
         }
 
         public new string Url {
@@ -48,9 +45,8 @@ namespace NFSe_Util.WSCuritiba {
                 return base.Url;
             }
             set {
-                if ((((this.IsLocalFileSystemWebService(base.Url) == true) && (this.useDefaultCredentialsSetExplicitly == false)) && (this.IsLocalFileSystemWebService(value) == false))) {
+                if (this.IsLocalFileSystemWebService(base.Url) && !this.useDefaultCredentialsSetExplicitly && !this.IsLocalFileSystemWebService(value))
                     base.UseDefaultCredentials = false;
-                }
                 base.Url = value;
             }
         }
@@ -83,8 +79,7 @@ namespace NFSe_Util.WSCuritiba {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/RecepcionarLoteRps", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public EnviarLoteRpsResposta RecepcionarLoteRps(EnviarLoteRpsEnvio EnviarLoteRpsEnvio) {
-            object[] results = this.Invoke("RecepcionarLoteRps", new object[] {EnviarLoteRpsEnvio});
-            return ((EnviarLoteRpsResposta)(results[0]));
+            return (EnviarLoteRpsResposta)this.Invoke("RecepcionarLoteRps", new object[] { EnviarLoteRpsEnvio })[0];
         }
 
         public void RecepcionarLoteRpsAsync(EnviarLoteRpsEnvio EnviarLoteRpsEnvio) {
@@ -92,23 +87,17 @@ namespace NFSe_Util.WSCuritiba {
         }
         
         public void RecepcionarLoteRpsAsync(EnviarLoteRpsEnvio EnviarLoteRpsEnvio, object userState) {
-            if ((this.RecepcionarLoteRpsOperationCompleted == null)) {
-                this.RecepcionarLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRecepcionarLoteRpsOperationCompleted);
-            }
-            this.InvokeAsync("RecepcionarLoteRps", new object[] {EnviarLoteRpsEnvio}, this.RecepcionarLoteRpsOperationCompleted, userState);
+            this.InvokeAsync("RecepcionarLoteRps", new object[] { EnviarLoteRpsEnvio }, this.RecepcionarLoteRpsOperationCompleted = this.RecepcionarLoteRpsOperationCompleted ?? this.OnRecepcionarLoteRpsOperationCompleted, userState);
         }
         
         private void OnRecepcionarLoteRpsOperationCompleted(object e) {
-            if ((this.RecepcionarLoteRpsCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
-                this.RecepcionarLoteRpsCompleted(this, new RecepcionarLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)e;
+            this.RecepcionarLoteRpsCompleted?.Invoke(this, new RecepcionarLoteRpsCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/ConsultarSituacaoLoteRps", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ConsultarSituacaoLoteRpsResposta ConsultarSituacaoLoteRps(ConsultarSituacaoLoteRpsEnvio ConsultarSituacaoLoteRpsEnvio) {
-            object[] results = this.Invoke("ConsultarSituacaoLoteRps", new object[] {ConsultarSituacaoLoteRpsEnvio});
-            return ((ConsultarSituacaoLoteRpsResposta)(results[0]));
+            return (ConsultarSituacaoLoteRpsResposta)this.Invoke("ConsultarSituacaoLoteRps", new object[] { ConsultarSituacaoLoteRpsEnvio })[0];
         }
 
         public void ConsultarSituacaoLoteRpsAsync(ConsultarSituacaoLoteRpsEnvio ConsultarSituacaoLoteRpsEnvio) {
@@ -116,23 +105,17 @@ namespace NFSe_Util.WSCuritiba {
         }
         
         public void ConsultarSituacaoLoteRpsAsync(ConsultarSituacaoLoteRpsEnvio ConsultarSituacaoLoteRpsEnvio, object userState) {
-            if ((this.ConsultarSituacaoLoteRpsOperationCompleted == null)) {
-                this.ConsultarSituacaoLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarSituacaoLoteRpsOperationCompleted);
-            }
-            this.InvokeAsync("ConsultarSituacaoLoteRps", new object[] {ConsultarSituacaoLoteRpsEnvio}, this.ConsultarSituacaoLoteRpsOperationCompleted, userState);
+            this.InvokeAsync("ConsultarSituacaoLoteRps", new object[] { ConsultarSituacaoLoteRpsEnvio }, this.ConsultarSituacaoLoteRpsOperationCompleted = this.ConsultarSituacaoLoteRpsOperationCompleted ?? this.OnConsultarSituacaoLoteRpsOperationCompleted, userState);
         }
         
         private void OnConsultarSituacaoLoteRpsOperationCompleted(object e) {
-            if ((this.ConsultarSituacaoLoteRpsCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
-                this.ConsultarSituacaoLoteRpsCompleted(this, new ConsultarSituacaoLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)e;
+            this.ConsultarSituacaoLoteRpsCompleted?.Invoke(this, new ConsultarSituacaoLoteRpsCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/ConsultarNfsePorRps", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ConsultarNfseRpsResposta ConsultarNfsePorRps(ConsultarNfseRpsEnvio ConsultarNfseRpsEnvio) {
-            object[] results = this.Invoke("ConsultarNfsePorRps", new object[] {ConsultarNfseRpsEnvio});
-            return ((ConsultarNfseRpsResposta)(results[0]));
+            return (ConsultarNfseRpsResposta)this.Invoke("ConsultarNfsePorRps", new object[] { ConsultarNfseRpsEnvio })[0];
         }
 
         public void ConsultarNfsePorRpsAsync(ConsultarNfseRpsEnvio ConsultarNfseRpsEnvio) {
@@ -140,23 +123,17 @@ namespace NFSe_Util.WSCuritiba {
         }
         
         public void ConsultarNfsePorRpsAsync(ConsultarNfseRpsEnvio ConsultarNfseRpsEnvio, object userState) {
-            if ((this.ConsultarNfsePorRpsOperationCompleted == null)) {
-                this.ConsultarNfsePorRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarNfsePorRpsOperationCompleted);
-            }
-            this.InvokeAsync("ConsultarNfsePorRps", new object[] {ConsultarNfseRpsEnvio}, this.ConsultarNfsePorRpsOperationCompleted, userState);
+            this.InvokeAsync("ConsultarNfsePorRps", new object[] { ConsultarNfseRpsEnvio }, this.ConsultarNfsePorRpsOperationCompleted = this.ConsultarNfsePorRpsOperationCompleted ?? this.OnConsultarNfsePorRpsOperationCompleted, userState);
         }
         
         private void OnConsultarNfsePorRpsOperationCompleted(object e) {
-            if ((this.ConsultarNfsePorRpsCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
-                this.ConsultarNfsePorRpsCompleted(this, new ConsultarNfsePorRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)e;
+            this.ConsultarNfsePorRpsCompleted?.Invoke(this, new ConsultarNfsePorRpsCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/ConsultarNfse", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ConsultarNfseResposta ConsultarNfse(ConsultarNfseEnvio ConsultarNfseEnvio) {
-            object[] results = this.Invoke("ConsultarNfse", new object[] {ConsultarNfseEnvio});
-            return ((ConsultarNfseResposta)(results[0]));
+            return (ConsultarNfseResposta)this.Invoke("ConsultarNfse", new object[] { ConsultarNfseEnvio })[0];
         }
 
         public void ConsultarNfseAsync(ConsultarNfseEnvio ConsultarNfseEnvio) {
@@ -164,23 +141,17 @@ namespace NFSe_Util.WSCuritiba {
         }
         
         public void ConsultarNfseAsync(ConsultarNfseEnvio ConsultarNfseEnvio, object userState) {
-            if ((this.ConsultarNfseOperationCompleted == null)) {
-                this.ConsultarNfseOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarNfseOperationCompleted);
-            }
-            this.InvokeAsync("ConsultarNfse", new object[] {ConsultarNfseEnvio}, this.ConsultarNfseOperationCompleted, userState);
+            this.InvokeAsync("ConsultarNfse", new object[] { ConsultarNfseEnvio }, this.ConsultarNfseOperationCompleted = this.ConsultarNfseOperationCompleted ?? this.OnConsultarNfseOperationCompleted, userState);
         }
         
         private void OnConsultarNfseOperationCompleted(object e) {
-            if ((this.ConsultarNfseCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
-                this.ConsultarNfseCompleted(this, new ConsultarNfseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)e;
+            this.ConsultarNfseCompleted?.Invoke(this, new ConsultarNfseCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/ConsultarLoteRps", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ConsultarLoteRpsResposta ConsultarLoteRps(ConsultarLoteRpsEnvio ConsultarLoteRpsEnvio) {
-            object[] results = this.Invoke("ConsultarLoteRps", new object[] {ConsultarLoteRpsEnvio});
-            return ((ConsultarLoteRpsResposta)(results[0]));
+            return (ConsultarLoteRpsResposta)this.Invoke("ConsultarLoteRps", new object[] { ConsultarLoteRpsEnvio })[0];
         }
 
         public void ConsultarLoteRpsAsync(ConsultarLoteRpsEnvio ConsultarLoteRpsEnvio) {
@@ -188,23 +159,17 @@ namespace NFSe_Util.WSCuritiba {
         }
         
         public void ConsultarLoteRpsAsync(ConsultarLoteRpsEnvio ConsultarLoteRpsEnvio, object userState) {
-            if ((this.ConsultarLoteRpsOperationCompleted == null)) {
-                this.ConsultarLoteRpsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConsultarLoteRpsOperationCompleted);
-            }
-            this.InvokeAsync("ConsultarLoteRps", new object[] {ConsultarLoteRpsEnvio}, this.ConsultarLoteRpsOperationCompleted, userState);
+            this.InvokeAsync("ConsultarLoteRps", new object[] { ConsultarLoteRpsEnvio }, this.ConsultarLoteRpsOperationCompleted = this.ConsultarLoteRpsOperationCompleted ?? this.OnConsultarLoteRpsOperationCompleted, userState);
         }
         
         private void OnConsultarLoteRpsOperationCompleted(object e) {
-            if ((this.ConsultarLoteRpsCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
-                this.ConsultarLoteRpsCompleted(this, new ConsultarLoteRpsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)e;
+            this.ConsultarLoteRpsCompleted?.Invoke(this, new ConsultarLoteRpsCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/CancelarNfse", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public CancelarNfseResposta CancelarNfse(CancelarNfseEnvio CancelarNfseEnvio) {
-            object[] results = this.Invoke("CancelarNfse", new object[] {CancelarNfseEnvio});
-            return ((CancelarNfseResposta)(results[0]));
+            return (CancelarNfseResposta)this.Invoke("CancelarNfse", new object[] { CancelarNfseEnvio })[0];
         }
 
         public void CancelarNfseAsync(CancelarNfseEnvio CancelarNfseEnvio) {
@@ -212,23 +177,17 @@ namespace NFSe_Util.WSCuritiba {
         }
         
         public void CancelarNfseAsync(CancelarNfseEnvio CancelarNfseEnvio, object userState) {
-            if ((this.CancelarNfseOperationCompleted == null)) {
-                this.CancelarNfseOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCancelarNfseOperationCompleted);
-            }
-            this.InvokeAsync("CancelarNfse", new object[] {CancelarNfseEnvio}, this.CancelarNfseOperationCompleted, userState);
+            this.InvokeAsync("CancelarNfse", new object[] { CancelarNfseEnvio }, this.CancelarNfseOperationCompleted = this.CancelarNfseOperationCompleted ?? this.OnCancelarNfseOperationCompleted, userState);
         }
         
         private void OnCancelarNfseOperationCompleted(object e) {
-            if ((this.CancelarNfseCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
-                this.CancelarNfseCompleted(this, new CancelarNfseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)e;
+            this.CancelarNfseCompleted?.Invoke(this, new CancelarNfseCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/ValidarXml", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ListaMensagemRetorno ValidarXml(string xml) {
-            object[] results = this.Invoke("ValidarXml", new object[] {xml});
-            return ((ListaMensagemRetorno)(results[0]));
+            return (ListaMensagemRetorno)this.Invoke("ValidarXml", new object[] { xml })[0];
         }
 
         public void ValidarXmlAsync(string xml) {
@@ -236,23 +195,17 @@ namespace NFSe_Util.WSCuritiba {
         }
         
         public void ValidarXmlAsync(string xml, object userState) {
-            if ((this.ValidarXmlOperationCompleted == null)) {
-                this.ValidarXmlOperationCompleted = new System.Threading.SendOrPostCallback(this.OnValidarXmlOperationCompleted);
-            }
-            this.InvokeAsync("ValidarXml", new object[] {xml}, this.ValidarXmlOperationCompleted, userState);
+            this.InvokeAsync("ValidarXml", new object[] { xml }, this.ValidarXmlOperationCompleted = this.ValidarXmlOperationCompleted ?? this.OnValidarXmlOperationCompleted, userState);
         }
         
         private void OnValidarXmlOperationCompleted(object e) {
-            if ((this.ValidarXmlCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
-                this.ValidarXmlCompleted(this, new ValidarXmlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)e;
+            this.ValidarXmlCompleted?.Invoke(this, new ValidarXmlCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.e-governeapps2.com.br/RecepcionarXml", RequestNamespace="http://www.e-governeapps2.com.br/", ResponseNamespace="http://www.e-governeapps2.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string RecepcionarXml(string metodo, string xml) {
-            object[] results = this.Invoke("RecepcionarXml", new object[] {metodo, xml});
-            return ((string)(results[0]));
+            return (string)this.Invoke("RecepcionarXml", new object[] { metodo, xml })[0];
         }
 
         public void RecepcionarXmlAsync(string metodo, string xml) {
@@ -260,17 +213,12 @@ namespace NFSe_Util.WSCuritiba {
         }
         
         public void RecepcionarXmlAsync(string metodo, string xml, object userState) {
-            if ((this.RecepcionarXmlOperationCompleted == null)) {
-                this.RecepcionarXmlOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRecepcionarXmlOperationCompleted);
-            }
-            this.InvokeAsync("RecepcionarXml", new object[] {metodo, xml}, this.RecepcionarXmlOperationCompleted, userState);
+            this.InvokeAsync("RecepcionarXml", new object[] { metodo, xml }, this.RecepcionarXmlOperationCompleted = this.RecepcionarXmlOperationCompleted ?? this.OnRecepcionarXmlOperationCompleted, userState);
         }
         
         private void OnRecepcionarXmlOperationCompleted(object e) {
-            if ((this.RecepcionarXmlCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(e));
-                this.RecepcionarXmlCompleted(this, new RecepcionarXmlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
+            InvokeCompletedEventArgs a = (InvokeCompletedEventArgs)e;
+            this.RecepcionarXmlCompleted?.Invoke(this, new RecepcionarXmlCompletedEventArgs(a.Results, a.Error, a.Cancelled, a.UserState));
         }
         
         public new void CancelAsync(object userState) {
@@ -278,14 +226,10 @@ namespace NFSe_Util.WSCuritiba {
         }
         
         private bool IsLocalFileSystemWebService(string url) {
-            if (((url == null) || (url == string.Empty))) {
+            if (string.IsNullOrEmpty(url))
                 return false;
-            }
             System.Uri wsUri = new System.Uri(url);
-            if (((wsUri.Port >= 1024) && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
-                return true;
-            }
-            return false;
+            return wsUri.Port >= 1024 && string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0;
         }
     }
 
