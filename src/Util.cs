@@ -1182,18 +1182,31 @@ namespace NFSe_Util
             resultado = 0;
             msgResultado = null;
             erros = null;
+            return GeraLoteRps(null, LoteRPSTXT, nroLote, nomeCertificado, cMunicipio, out resultado, out msgResultado, out erros, licenca);
+        }
+
+        /// <summary>
+        /// The run of geraLoteRPS (envio null) and geraLoteRPS_v2 (envio its ABRASF 2.0 message): the
+        /// TXT, the licence and the signed message of SignLoteRps; resultado from LoteResultado.
+        /// </summary>
+        private string GeraLoteRps(string envio, string LoteRPSTXT, string nroLote, string nomeCertificado,
+            string cMunicipio, out int resultado, out string msgResultado, out string erros, string licenca)
+        {
+            msgResultado = null;
+            erros = null;
             string lote = null;
             int codigo;
             try
             {
                 string cnpj, rps;
-                codigo = PrepareLoteRps(LoteRPSTXT, nroLote, nomeCertificado, cMunicipio, out cnpj, out rps, out msgResultado, out erros);
+                codigo = envio == null ? PrepareLoteRps(LoteRPSTXT, nroLote, nomeCertificado, cMunicipio, out cnpj, out rps, out msgResultado, out erros)
+                    : PrepareLoteRpsV2(LoteRPSTXT, nroLote, nomeCertificado, cMunicipio, out cnpj, out rps, out msgResultado, out erros);
                 // No environment here: a licence that is given must belong to the batch's
                 // Prestador; an empty one still gives the batch.
                 if (codigo == 0 && !String.IsNullOrEmpty(licenca))
                     codigo = CheckLicense(cnpj, licenca, out msgResultado);
                 if (codigo == 0)
-                    lote = SignLoteRps(rps, nroLote, cnpj, nomeCertificado, out codigo, out msgResultado);
+                    lote = SignLoteRps(rps, nroLote, cnpj, nomeCertificado, envio, out codigo, out msgResultado);
             }
             catch (Exception ex)
             {
@@ -1205,22 +1218,29 @@ namespace NFSe_Util
         }
 
         /// <summary>
-        /// Signs each RPS of listaRps on its own (the 5303 rule), puts them into the batch of
-        /// BuildLoteRpsXml and signs its LoteRps (5811). codigo is 5800 when the batch is signed.
+        /// Signs each RPS of listaRps on its own (the 5303 rule), puts them into the message of
+        /// BuildLoteRpsXml (envio: see there) and signs its LoteRps (5811); GerarNfseEnvio holds
+        /// exactly one RPS (5819) and no LoteRps. codigo is 5800 when the message is signed.
         /// </summary>
-        private string SignLoteRps(string listaRps, string nroLote, string cnpj, string nomeCertificado, out int codigo, out string msgResultado)
+        private string SignLoteRps(string listaRps, string nroLote, string cnpj, string nomeCertificado, string envio, out int codigo, out string msgResultado)
         {
             XmlDocument doc = new XmlDocument();
             doc.LoadXml("<ListaRps>" + listaRps + "</ListaRps>");
+            codigo = 5819;
+            msgResultado = String.Format(LoteRpsCountNotOneErrorMessage, doc.DocumentElement.ChildNodes.Count);
+            if (envio == "GerarNfseEnvio" && doc.DocumentElement.ChildNodes.Count != 1)
+                return null;
             string assinados = "";
             foreach (XmlNode rps in doc.DocumentElement.ChildNodes)
             {
-                assinados += Assinar(rps.OuterXml, "InfRps", "Id", nomeCertificado, out codigo, out msgResultado);
+                assinados += Assinar(rps.OuterXml, envio == null ? "InfRps" : "InfDeclaracaoPrestacaoServico", "Id", nomeCertificado, out codigo, out msgResultado);
                 if (codigo != 5300)
                     return null;
             }
             XmlElement im = ((XmlElement)doc.GetElementsByTagName("Prestador")[0])["InscricaoMunicipal"];
-            string lote = Assinar(BuildLoteRpsXml(nroLote, cnpj, im == null ? "" : im.InnerText, assinados), "LoteRps", "Id", nomeCertificado, out codigo, out msgResultado);
+            string lote = BuildLoteRpsXml(nroLote, cnpj, im == null ? "" : im.InnerText, assinados, envio);
+            if (envio != "GerarNfseEnvio")
+                lote = Assinar(lote, "LoteRps", "Id", nomeCertificado, out codigo, out msgResultado);
             codigo = codigo == 5300 ? 5800 : 5811;
             msgResultado = codigo == 5800 ? LoteGeneratedMessage : LoteSignatureFailedErrorMessage;
             return codigo == 5800 ? lote : null;
@@ -1244,18 +1264,32 @@ namespace NFSe_Util
             rps = null;
             msgResultado = null;
             erros = null;
+            return PrepareLoteRpsLayout(LayoutRpsAbrasf1, "<Rps xmlns=\"" + NamespaceAbrasf1 + "\"><InfRps Id=\"rps{0}\">{1}</InfRps></Rps>",
+                loteRpsTxt, nroLote, nomeCertificado, cMunicipio, out cabecalho, out rps, out msgResultado, out erros);
+        }
+
+        /// <summary>
+        /// PrepareLoteRps and PrepareLoteRpsV2 with the field table of their layout (formato: see
+        /// BuildRpsList): the parameters, the RPS of the TXT and their Prestador; cabecalho is its Cnpj.
+        /// </summary>
+        private static int PrepareLoteRpsLayout(string[] layout, string formato, string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio,
+            out string cabecalho, out string rps, out string msgResultado, out string erros)
+        {
+            cabecalho = null;
+            rps = null;
+            erros = null;
             ArrayList lista = null;
             int codigo = CheckLoteRpsParams(loteRpsTxt, nroLote, nomeCertificado, cMunicipio, 5815, out msgResultado);
             if (codigo == 0)
                 codigo = FillNamesList(loteRpsTxt, ref lista, out msgResultado, out erros);
             if (codigo == 0 || codigo == 5805)
-                codigo = BuildRpsList(lista, LayoutRpsAbrasf1, "<Rps xmlns=\"" + NamespaceAbrasf1 + "\"><InfRps Id=\"rps{0}\">{1}</InfRps></Rps>", out rps, ref erros, out msgResultado);
+                codigo = BuildRpsList(lista, layout, formato, out rps, ref erros, out msgResultado);
             if (codigo != 0)
                 return codigo;
             // cabecalho: the Cnpj of the batch, the first RPS's Prestador.
             XmlDocument doc = new XmlDocument();
             doc.LoadXml("<ListaRps>" + rps + "</ListaRps>");
-            foreach (XmlElement infRps in doc.GetElementsByTagName("InfRps"))
+            foreach (XmlElement infRps in doc.DocumentElement.ChildNodes)
             {
                 string cnpj;
                 codigo = CheckPrestadorRps(infRps, out cnpj, out msgResultado);
@@ -1419,12 +1453,14 @@ namespace NFSe_Util
 
         /// <summary>
         /// One field through the Build*Tag helper of its kind: T Tipo of RPS (1-3), S sim/não or
-        /// Status (1-2), N whole number, V value, A aliquota, D date and time, C IBGE municipality
-        /// code, I inscrição, J CNPJ, F CPF, X text. Returns the tag, "" for an empty optional
-        /// field, or errors for a missing or wrong value.
+        /// Status (1-2), N whole number, V value, A aliquota, D date and time, d date, C IBGE
+        /// municipality code, I inscrição, J CNPJ, F CPF, X text, a digit k a code from 1 to k.
+        /// Returns the tag, "" for an empty optional field, or errors for a missing or wrong value.
         /// </summary>
         private static string BuildLayoutTag(char kind, bool required, string tagName, string nome, string value, string errors)
         {
+            if (Char.IsDigit(kind))
+                return BuildValueTag(required, tagName, value, value.Length == 1 && value[0] >= '1' && value[0] <= kind ? value : null, errors);
             switch (kind)
             {
                 case 'T':
@@ -1440,6 +1476,10 @@ namespace NFSe_Util
                     return BuildAliquotaTag(required || value.Length > 0, tagName, ParseDecimalValue(value), errors);
                 case 'D':
                     return BuildDataTag(required, tagName, value, errors);
+                case 'd':
+                    long ticks;
+                    string data = ParseTimestamp(value, out ticks);
+                    return BuildValueTag(required, tagName, value, data == null ? null : data.Substring(0, 10), errors);
                 case 'C':
                     return BuildCodigoTag(required, tagName, value, errors);
                 case 'I':
@@ -1492,6 +1532,12 @@ namespace NFSe_Util
             resultado = 0;
             msgResultado = null;
             erros = null;
+            int tipo = Array.IndexOf(new string[] { "G", "E", "S" }, tipoLote);
+            if (tipo >= 0)
+                return GeraLoteRps(new string[] { "GerarNfseEnvio", "EnviarLoteRpsEnvio", "EnviarLoteRpsSincronoEnvio" }[tipo], LoteRPSTXT, nroLote, nomeCertificado,
+                    cMunicipio, out resultado, out msgResultado, out erros, licenca);
+            resultado = 2;
+            msgResultado = String.Format(TipoLoteInvalidErrorMessage, tipoLote);
             return null;
         }
 
@@ -1502,16 +1548,48 @@ namespace NFSe_Util
             rps = null;
             msgResultado = null;
             erros = null;
-            return 0;
+            return PrepareLoteRpsLayout(LayoutRpsAbrasf2, "<Rps xmlns=\"" + NamespaceAbrasf2 + "\"><InfDeclaracaoPrestacaoServico Id=\"rps{0}\">{1}</InfDeclaracaoPrestacaoServico></Rps>",
+                loteRpsTxt, nroLote, nomeCertificado, cMunicipio, out cabecalho, out rps, out msgResultado, out erros);
         }
 
+        private const string NamespaceAbrasf2 = "http://www.abrasf.org.br/nfse.xsd";
+
+        /// <summary>
+        /// The ABRASF 2.0 InfDeclaracaoPrestacaoServico as a field table (see LayoutRpsAbrasf1),
+        /// with the TXT names of the 1.0 table for the same fields.
+        /// </summary>
+        private static readonly string[] LayoutRpsAbrasf2 = {
+            "Rps(", "IdentificacaoRps(", "Numero N!", "Serie X!", "Tipo T!", ")", "DataEmissao d!", "Status S!",
+            "RpsSubstituido?(", "RpsSubstituidoNumero=Numero N!", "RpsSubstituidoSerie=Serie X!", "RpsSubstituidoTipo=Tipo T!", ")", ")",
+            "Competencia d!", "Servico(", "Valores(", "ValorServicos V!", "ValorDeducoes V", "ValorPis V", "ValorCofins V", "ValorInss V",
+            "ValorIr V", "ValorCsll V", "OutrasRetencoes V", "ValorIss V", "Aliquota A", "DescontoIncondicionado V", "DescontoCondicionado V", ")",
+            "IssRetido S!", "ResponsavelRetencao S", "ItemListaServico X!", "CodigoCnae N", "CodigoTributacaoMunicipio X", "Discriminacao X!",
+            "CodigoMunicipio C!", "CodigoPais X", "ExigibilidadeISS 7!", "MunicipioIncidencia C", "NumeroProcesso X", ")",
+            "Prestador?(", "CpfCnpj?(", "PrestadorCnpj=Cnpj X", ")", "PrestadorInscricaoMunicipal=InscricaoMunicipal I", ")",
+            "Tomador?(", "IdentificacaoTomador?(", "CpfCnpj?(", "TomadorCpf=Cpf F", "TomadorCnpj=Cnpj J", ")",
+            "TomadorInscricaoMunicipal=InscricaoMunicipal I", ")", "TomadorRazaoSocial=RazaoSocial X",
+            "Endereco?(", "TomadorEndereco=Endereco X", "TomadorNumero=Numero X", "Complemento X", "Bairro X",
+            "TomadorCodigoMunicipio=CodigoMunicipio C", "Uf X", "Cep N", ")", "Contato?(", "Telefone X", "Email X", ")", ")",
+            "Intermediario?(", "IdentificacaoIntermediario(", "CpfCnpj?(", "IntermediarioCpf=Cpf F", "IntermediarioCnpj=Cnpj J", ")",
+            "IntermediarioInscricaoMunicipal=InscricaoMunicipal I", ")", "IntermediarioRazaoSocial=RazaoSocial X!", ")",
+            "ConstrucaoCivil?(", "CodigoObra X", "Art X!", ")", "RegimeEspecialTributacao 6", "OptanteSimplesNacional S!", "IncentivoFiscal S!"
+        };
+
+        /// <summary>
+        /// envio null: the ABRASF 1.0 EnviarLoteRpsEnvio; else the ABRASF 2.02 message of that name
+        /// (CpfCnpj, versao, InscricaoMunicipal only when given), GerarNfseEnvio with the Rps alone.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string BuildLoteRpsXml(string nroLote, string cnpj, string inscricaoMunicipal, string listaRps)
+        internal static string BuildLoteRpsXml(string nroLote, string cnpj, string inscricaoMunicipal, string listaRps, string envio = null)
         {
-            int quantidade = listaRps.Split(new string[] { "<InfRps " }, StringSplitOptions.None).Length - 1;
-            return String.Format("<EnviarLoteRpsEnvio xmlns=\"{0}\"><LoteRps Id=\"lote{1}\"><NumeroLote>{1}</NumeroLote><Cnpj>{2}</Cnpj>" +
-                "<InscricaoMunicipal>{3}</InscricaoMunicipal><QuantidadeRps>{4}</QuantidadeRps><ListaRps>{5}</ListaRps></LoteRps></EnviarLoteRpsEnvio>",
-                NamespaceAbrasf1, nroLote, cnpj, EscapeXmlText(inscricaoMunicipal), quantidade, listaRps);
+            if (envio == "GerarNfseEnvio")
+                return String.Format("<{0} xmlns=\"{1}\">{2}</{0}>", envio, NamespaceAbrasf2, listaRps);
+            int quantidade = listaRps.Split(new string[] { envio == null ? "<InfRps " : "<InfDeclaracaoPrestacaoServico " }, StringSplitOptions.None).Length - 1;
+            string im = envio != null && inscricaoMunicipal.Length == 0 ? "" : "<InscricaoMunicipal>" + EscapeXmlText(inscricaoMunicipal) + "</InscricaoMunicipal>";
+            return String.Format("<{6} xmlns=\"{0}\"><LoteRps Id=\"lote{1}\"{7}><NumeroLote>{1}</NumeroLote>{2}" +
+                "{3}<QuantidadeRps>{4}</QuantidadeRps><ListaRps>{5}</ListaRps></LoteRps></{6}>",
+                envio == null ? NamespaceAbrasf1 : NamespaceAbrasf2, nroLote, envio == null ? "<Cnpj>" + cnpj + "</Cnpj>" : "<CpfCnpj><Cnpj>" + cnpj + "</Cnpj></CpfCnpj>",
+                im, quantidade, listaRps, envio ?? "EnviarLoteRpsEnvio", envio == null ? "" : " versao=\"2.02\"");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
