@@ -1549,7 +1549,149 @@ namespace NFSe_Util
             resultado = 0;
             msgResultado = null;
             erros = null;
-            return null;
+            return GeraLoteRemetente(5817, LoteRPSTXT, nroLote, CNPJRemetente, null, nomeCertificado, cMunicipio, out resultado, out msgResultado, out erros, licenca);
+        }
+
+        /// <summary>
+        /// The batch of geraLoteRPSSP (layout 5817) and geraLoteRPSDSF (5816): the checks of
+        /// geraLoteRPS, CNPJRemetente (5812/5813) and, for DSF, razaoSocial (5814). Neither layout's RPS
+        /// holds a Prestador Cnpj, so a licence that is given must belong to CNPJRemetente.
+        /// </summary>
+        private string GeraLoteRemetente(int layout, string txt, string nroLote, string cnpj, string razaoSocial, string nomeCertificado,
+            string cMunicipio, out int resultado, out string msgResultado, out string erros, string licenca)
+        {
+            erros = null;
+            string lote = null;
+            int codigo;
+            try
+            {
+                ArrayList lista = null;
+                string rps = null;
+                codigo = CheckLoteRpsParams(txt, nroLote, nomeCertificado, cMunicipio, layout, out msgResultado);
+                if (codigo == 0)
+                    codigo = String.IsNullOrEmpty(cnpj) ? 5812 : !IsValidCnpj(cnpj) ? 5813 : layout == 5816 && String.IsNullOrWhiteSpace(razaoSocial) ? 5814 : 0;
+                if (codigo >= 5812 && codigo <= 5814)
+                    msgResultado = String.Format(new string[] { CnpjRemetenteEmptyErrorMessage, CnpjRemetenteInvalidErrorMessage, RazaoSocialRemetenteEmptyErrorMessage }[codigo - 5812], cnpj);
+                if (codigo == 0 && !String.IsNullOrEmpty(licenca))
+                    codigo = CheckLicense(cnpj, licenca, out msgResultado);
+                if (codigo == 0)
+                    codigo = FillNamesList(txt, ref lista, out msgResultado, out erros);
+                if (codigo == 0 || codigo == 5805)
+                    codigo = BuildRpsList(lista, layout == 5816 ? LayoutRpsDsf : LayoutRpsSp, "<RPS>{1}</RPS>", out rps, ref erros, out msgResultado);
+                if (codigo == 0)
+                    lote = SignLoteRemetente(layout == 5816, rps, nroLote, cnpj, razaoSocial, cMunicipio, nomeCertificado, out codigo, out msgResultado);
+            }
+            catch (Exception ex)
+            {
+                codigo = 5807;
+                msgResultado = String.Format(LoteRpsTxtReadErrorMessage, ex.Message);
+            }
+            resultado = LoteResultado(codigo);
+            return lote;
+        }
+
+        /// <summary>
+        /// The RPS of São Paulo's PedidoEnvioLoteRPS as a field table (see LayoutRpsAbrasf1), Assinatura
+        /// left out: SignLoteRemetente puts it in.
+        /// </summary>
+        private static readonly string[] LayoutRpsSp = {
+            "ChaveRPS(", "InscricaoPrestador N!", "SerieRPS X", "NumeroRPS N!", ")", "TipoRPS X!", "DataEmissao D!", "StatusRPS X!",
+            "TributacaoRPS X!", "ValorServicos V!", "ValorDeducoes V!", "ValorPIS V", "ValorCOFINS V", "ValorINSS V", "ValorIR V",
+            "ValorCSLL V", "CodigoServico N!", "AliquotaServicos A!", "ISSRetido X!", "CPFCNPJTomador?(", "CPF F", "CNPJ J", ")",
+            "InscricaoMunicipalTomador N", "InscricaoEstadualTomador N", "RazaoSocialTomador X", "EnderecoTomador?(", "TipoLogradouro X",
+            "Logradouro X", "NumeroEndereco X", "ComplementoEndereco X", "Bairro X", "Cidade C", "UF X", "CEP N", ")", "EmailTomador X",
+            "Discriminacao X!"
+        };
+
+        /// <summary>
+        /// The RPS of DSF's ReqEnvioLoteRPS (one Deducao, one Item), Assinatura left out.
+        /// </summary>
+        private static readonly string[] LayoutRpsDsf = {
+            "InscricaoMunicipalPrestador N!", "RazaoSocialPrestador X!", "TipoRPS X!", "SerieRPS X!", "NumeroRPS N!", "DataEmissaoRPS D!",
+            "SituacaoRPS X!", "SerieRPSSubstituido X", "NumeroRPSSubstituido N", "NumeroNFSeSubstituida N", "DataEmissaoNFSeSubstituida X",
+            "SeriePrestacao N!", "InscricaoMunicipalTomador N!", "CPFCNPJTomador N!", "RazaoSocialTomador X!", "TipoLogradouroTomador X!",
+            "LogradouroTomador X!", "NumeroEnderecoTomador X!", "ComplementoEnderecoTomador X", "TipoBairroTomador X!", "BairroTomador X!",
+            "CidadeTomador N!", "CidadeTomadorDescricao X!", "CEPTomador N!", "EmailTomador X!", "CodigoAtividade N!", "AliquotaAtividade A!",
+            "TipoRecolhimento X!", "MunicipioPrestacao N!", "MunicipioPrestacaoDescricao X!", "Operacao X!", "Tributacao X!", "ValorPIS V!",
+            "ValorCOFINS V!", "ValorINSS V!", "ValorIR V!", "ValorCSLL V!", "AliquotaPIS A!", "AliquotaCOFINS A!", "AliquotaINSS A!",
+            "AliquotaIR A!", "AliquotaCSLL A!", "DescricaoRPS X!", "DDDPrestador N!", "TelefonePrestador N!", "DDDTomador N!",
+            "TelefoneTomador N!", "MotCancelamento X", "Deducoes?(", "Deducao(", "DeducaoPor X!", "TipoDeducao X!", "CPFCNPJReferencia X",
+            "NumeroNFReferencia N", "ValorTotalReferencia V", "PercentualDeduzir A!", "ValorDeduzir V!", ")", ")", "Itens(", "Item(",
+            "DiscriminacaoServico X!", "Quantidade A!", "ValorUnitario A!", "ValorTotal V!", "Tributavel X", ")", ")"
+        };
+
+        /// <summary>
+        /// CodCidade of the DSF municipalities: DSF's layout takes the SIAFI (TOM) code, not the IBGE one.
+        /// </summary>
+        private const string CodigosTomDsf = "2211001=1219 2111300=0921 5002704=9051 3509502=6291 3170206=5403 3303500=5869 1501402=0427 3552205=7145";
+
+        /// <summary>
+        /// Gives each RPS of listaRps its Assinatura (DSF: CalcSHA1, São Paulo: CalcRSASP of its
+        /// fixed-width text), sums the batch into the Cabecalho and signs the request: DSF its Lote,
+        /// São Paulo the whole request (URI ""). codigo is 5800 when it is signed.
+        /// </summary>
+        private string SignLoteRemetente(bool dsf, string listaRps, string nroLote, string cnpj, string razaoSocial, string cMunicipio, string nomeCertificado, out int codigo, out string msgResultado)
+        {
+            X509Certificate2 certificado = GetSigningCertificate(nomeCertificado, out codigo, out msgResultado);
+            if (certificado == null)
+                return null;
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<Lote>" + listaRps + "</Lote>");
+            decimal servicos = 0, deducoes = 0;
+            string inicio = "9999", fim = "";
+            foreach (XmlElement rps in doc.DocumentElement.ChildNodes)
+            {
+                decimal valor = SomaTags(rps, dsf ? "ValorTotal" : "ValorServicos"), deducao = SomaTags(rps, dsf ? "ValorDeduzir" : "ValorDeducoes");
+                // São Paulo's DataEmissao is a date, DSF's DataEmissaoRPS a date and time.
+                XmlElement data = rps[dsf ? "DataEmissaoRPS" : "DataEmissao"];
+                string dia = data.InnerText.Substring(0, 10);
+                data.InnerText = dsf ? data.InnerText : dia;
+                inicio = String.CompareOrdinal(dia, inicio) < 0 ? dia : inicio;
+                fim = String.CompareOrdinal(dia, fim) > 0 ? dia : fim;
+                string texto = TextoAssinaturaRps(rps, dsf, (long)(valor * 100), (long)(deducao * 100));
+                rps.PrependChild(doc.CreateElement("Assinatura")).InnerText = dsf ? CalcSHA1(texto) : CalcRSASP(texto, nomeCertificado);
+                servicos += valor;
+                deducoes += deducao;
+            }
+            string totais = String.Format(System.Globalization.CultureInfo.InvariantCulture, "<transacao>true</transacao><dtInicio>{0}</dtInicio><dtFim>{1}</dtFim>" +
+                "<QtdRPS>{2}</QtdRPS><ValorTotalServicos>{3:0.00}</ValorTotalServicos><ValorTotalDeducoes>{4:0.00}</ValorTotalDeducoes>",
+                inicio, fim, doc.DocumentElement.ChildNodes.Count, servicos, deducoes);
+            string xml = dsf ? String.Format("<ns1:ReqEnvioLoteRPS xmlns:ns1=\"http://localhost:8080/WsNFe2/lote\"><Cabecalho><CodCidade>{0}</CodCidade>" +
+                "<CPFCNPJRemetente>{1}</CPFCNPJRemetente><RazaoSocialRemetente>{2}</RazaoSocialRemetente>{3}<Versao>1</Versao><MetodoEnvio>WS</MetodoEnvio>" +
+                "</Cabecalho><Lote Id=\"lote{4}\">{5}</Lote></ns1:ReqEnvioLoteRPS>", CodigosTomDsf.Substring(CodigosTomDsf.IndexOf(cMunicipio) + 8, 4),
+                cnpj, EscapeXmlText(razaoSocial), totais, nroLote, doc.DocumentElement.InnerXml)
+                : String.Format("<p1:PedidoEnvioLoteRPS xmlns:p1=\"http://www.prefeitura.sp.gov.br/nfe\"><Cabecalho Versao=\"1\"><CPFCNPJRemetente><CNPJ>{0}</CNPJ>" +
+                "</CPFCNPJRemetente>{1}</Cabecalho>{2}</p1:PedidoEnvioLoteRPS>", cnpj, totais, doc.DocumentElement.InnerXml);
+            string lote = SignXmlWithCertificate(xml, "Lote", "Id", dsf ? null : "", certificado, null, null, null, out codigo, out msgResultado);
+            codigo = codigo == 5300 ? 5800 : 5811;
+            msgResultado = codigo == 5800 ? LoteGeneratedMessage : LoteSignatureFailedErrorMessage;
+            return lote;
+        }
+
+        private static decimal SomaTags(XmlElement rps, string nome)
+        {
+            decimal soma = 0;
+            foreach (XmlNode tag in rps.GetElementsByTagName(nome))
+                soma += decimal.Parse(tag.InnerText, System.Globalization.CultureInfo.InvariantCulture);
+            return soma;
+        }
+
+        /// <summary>
+        /// The fixed-width text an RPS's Assinatura signs: DSF 11+5+12+8+2+1+1+15+15+10+14 (services
+        /// less deductions), São Paulo 8+5+12+8+1+1+1+15+15+5+1+14 (the tomador's indicator, 1 CPF,
+        /// 2 CNPJ, 3 none). Values in cents.
+        /// </summary>
+        private static string TextoAssinaturaRps(XmlElement rps, bool dsf, long servicos, long deducoes)
+        {
+            Func<string, string> campo = nome => rps.GetElementsByTagName(nome).Count > 0 ? rps.GetElementsByTagName(nome)[0].InnerText : "";
+            string indicador = campo("CPF").Length > 0 ? "1" : campo("CNPJ").Length > 0 ? "2" : "3";
+            return campo(dsf ? "InscricaoMunicipalPrestador" : "InscricaoPrestador").PadLeft(dsf ? 11 : 8, '0') + campo("SerieRPS").PadRight(5) +
+                campo("NumeroRPS").PadLeft(12, '0') + campo(dsf ? "DataEmissaoRPS" : "DataEmissao").Substring(0, 10).Replace("-", "") +
+                (dsf ? campo("Tributacao").PadRight(2) + campo("SituacaoRPS") + (campo("TipoRecolhimento") == "R" ? "S" : "N")
+                    : campo("TributacaoRPS") + campo("StatusRPS") + (campo("ISSRetido") == "true" ? "S" : "N")) +
+                (servicos - (dsf ? deducoes : 0)).ToString("D15") + deducoes.ToString("D15") +
+                (dsf ? campo("CodigoAtividade").PadLeft(10, '0') : campo("CodigoServico").PadLeft(5, '0') + indicador) +
+                (dsf ? campo("CPFCNPJTomador") : campo("CPF") + campo("CNPJ")).PadLeft(14, '0');
         }
 
         /// <summary>
@@ -1564,7 +1706,7 @@ namespace NFSe_Util
             resultado = 0;
             msgResultado = null;
             erros = null;
-            return null;
+            return GeraLoteRemetente(5816, LoteRPSTXT, nroLote, CNPJRemetente, RazaoSocialRemetente, nomeCertificado, cMunicipio, out resultado, out msgResultado, out erros, licenca);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1731,13 +1873,14 @@ namespace NFSe_Util
                 resultMessage = String.Format(XmlAccessErrorMessage, ex.Message);
                 return null;
             }
-            // By tag: the element of that local name; by URI: the element whose Id it is.
+            // By tag: the element of that local name; by URI: the element whose Id it is; URI "":
+            // the root, whole-document signature appended inside it.
             string nome = uri == null ? tagName : uri.TrimStart('#');
             XmlElement elemento = null;
             int quantidade = 0;
             foreach (XmlElement e in doc.GetElementsByTagName("*"))
             {
-                if (uri == null ? e.LocalName == nome : e.GetAttribute("Id") == nome)
+                if (uri == null ? e.LocalName == nome : uri.Length == 0 ? e == doc.DocumentElement : e.GetAttribute("Id") == nome)
                 {
                     elemento = e;
                     quantidade++;
@@ -1750,7 +1893,7 @@ namespace NFSe_Util
                 return null;
             }
             string id = uri == null ? elemento.GetAttribute(attributeName) : nome;
-            if (id.Length == 0)
+            if (id.Length == 0 && uri != "")
             {
                 resultCode = 5304;
                 resultMessage = String.Format(AttributeMissingErrorMessage, attributeName, tagName);
@@ -1762,7 +1905,7 @@ namespace NFSe_Util
                 assinatura.SigningKey = certificate.GetRSAPrivateKey();
                 assinatura.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA1Url;
                 assinatura.SignedInfo.CanonicalizationMethod = SignedXml.XmlDsigC14NTransformUrl;
-                Reference referencia = new Reference("#" + id);
+                Reference referencia = new Reference(id.Length == 0 ? "" : "#" + id);
                 referencia.DigestMethod = SignedXml.XmlDsigSHA1Url;
                 referencia.AddTransform(new XmlDsigEnvelopedSignatureTransform());
                 referencia.AddTransform(new XmlDsigC14NTransform());
@@ -1770,7 +1913,7 @@ namespace NFSe_Util
                 assinatura.KeyInfo.AddClause(new KeyInfoX509Data(certificate));
                 assinatura.ComputeSignature();
                 // ABRASF: the Signature is the next sibling of the signed element.
-                elemento.ParentNode.InsertAfter(doc.ImportNode(assinatura.GetXml(), true), elemento);
+                (id.Length == 0 ? elemento : elemento.ParentNode).InsertAfter(doc.ImportNode(assinatura.GetXml(), true), id.Length == 0 ? elemento.LastChild : elemento);
             }
             catch (Exception ex)
             {
