@@ -20,4 +20,5 @@ if ! certmgr -list -c My 2>/dev/null | grep -q "EMPRESA TESTE LTDA:1122233300018
   certmgr -add -c My "$d/teste.cer" >/dev/null
   rm -rf "$d"
 fi
+dotnet build examples/Exemplo/Exemplo.csproj
 dotnet test tests/NFSe_Util.Tests.csproj
