@@ -2505,7 +2505,7 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildIdentificacaoTag(string cnpj, string cpf, string inscricaoMunicipal)
         {
-            return null;
+            return Tag("CpfCnpj", String.IsNullOrEmpty(cnpj) ? Tag("Cpf", cpf) : Tag("Cnpj", cnpj), true) + Tag("InscricaoMunicipal", inscricaoMunicipal);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2997,7 +2997,51 @@ namespace NFSe_Util
             listaMensagemRetorno = null;
             SoapMsgTx = null;
             SoapMsgRx = null;
-            return null;
+            string resposta = CallWebServiceV2("RecepcionarLoteRps", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJPrestador, 0, null, ref msgDados, 0, "CompNfse",
+                out cResultado, out msgResultado, out _, out _, out listaMensagemRetorno, out _, out _, out _, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca);
+            numeroLote = GetNodeValue(resposta, "NumeroLote");
+            dataRecebimento = GetNodeValue(resposta, "DataRecebimento");
+            protocolo = GetNodeValue(resposta, "Protocolo");
+            return resposta;
+        }
+
+        /// <summary>
+        /// The path of the ABRASF 2.0 calls: CheckWsCall (cnpj as CNPJPrestador, with codigoParametro and
+        /// msgParametro), dados signed at each tag of assinar by its Id (the signing code when that fails),
+        /// CallWebService of servico + "_v2" with the 2.0 cabecalho, and the reply read by
+        /// ParseNfseListResult (mode, tagName) into the outputs; proximaPagina is the ProximaPagina number.
+        /// </summary>
+        private string CallWebServiceV2(string servico, string cMunicipio, string nomeCertificado, int tipoAmbiente, string versao, string cnpj, int codigoParametro, string msgParametro,
+            ref string dados, int mode, string tagName, out int cResultado, out string msgResultado, out string listaNFSe, out string listaMensagemAlertaRetorno, out string listaMensagemRetorno,
+            out string listaMensagemRetornoLote, out string situacao, out string proximaPagina, out string SoapMsgTx, out string SoapMsgRx, string proxy, string usuario, string senha, string licenca, params string[] assinar)
+        {
+            string ns, resposta = null;
+            bool proxima;
+            listaNFSe = listaMensagemAlertaRetorno = listaMensagemRetorno = listaMensagemRetornoLote = situacao = proximaPagina = SoapMsgTx = SoapMsgRx = null;
+            servico += "_v2";
+            cResultado = CheckWsCall(tipoAmbiente, licenca, cnpj, cMunicipio, servico, out msgResultado, codigoParametro, msgParametro);
+            for (int i = 0; cResultado == 0 && i < assinar.Length; i++)
+            {
+                string assinado = Assinar(dados, assinar[i], "Id", nomeCertificado, out cResultado, out msgResultado);
+                dados = cResultado == 5300 ? assinado : dados;
+                cResultado = cResultado == 5300 ? 0 : cResultado;
+            }
+            if (cResultado == 0)
+                cResultado = CallWebService(cMunicipio, tipoAmbiente, servico, nomeCertificado, BuildCabecalho(servico, versao, out ns), dados, proxy, usuario, senha, out resposta, out SoapMsgTx, out SoapMsgRx, out msgResultado);
+            if (cResultado == 5000)
+            {
+                ParseNfseListResult(resposta, mode, tagName, out listaNFSe, out listaMensagemAlertaRetorno, out listaMensagemRetorno, out listaMensagemRetornoLote, out situacao, out proxima);
+                proximaPagina = proxima ? GetNodeValue(resposta, "ProximaPagina") : null;
+            }
+            return resposta;
+        }
+
+        /// <summary>
+        /// The leaf (escaped text) or, with grupo, the group (XML) nome holding conteudo; "" when it is empty.
+        /// </summary>
+        private static string Tag(string nome, string conteudo, bool grupo = false)
+        {
+            return String.IsNullOrEmpty(conteudo) ? "" : String.Format("<{0}>{1}</{0}>", nome, grupo ? conteudo : EscapeXmlText(conteudo));
         }
 
         /// <summary>
@@ -3025,7 +3069,12 @@ namespace NFSe_Util
             listaMensagemRetornoLote = null;
             SoapMsgTx = null;
             SoapMsgRx = null;
-            return null;
+            string resposta = CallWebServiceV2("RecepcionarLoteRpsSincrono", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJPrestador, 0, null, ref msgDados, 0, "CompNfse", out cResultado, out msgResultado,
+                out listaNFSe, out listaMensagemAlertaRetorno, out listaMensagemRetorno, out listaMensagemRetornoLote, out _, out _, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca);
+            numeroLote = GetNodeValue(resposta, "NumeroLote");
+            dataRecebimento = GetNodeValue(resposta, "DataRecebimento");
+            protocolo = GetNodeValue(resposta, "Protocolo");
+            return resposta;
         }
 
         /// <summary>
@@ -3046,7 +3095,9 @@ namespace NFSe_Util
             listaMensagemRetorno = null;
             SoapMsgTx = null;
             SoapMsgRx = null;
-            return null;
+            // No CNPJPrestador: the first Cnpj of a 2.0 GerarNfseEnvio is its Prestador's.
+            return CallWebServiceV2("GerarNfse", cMunicipio, nomeCertificado, tipoAmbiente, versao, GetNodeValue(msgDados, "Cnpj"), 0, null, ref msgDados, 0, "CompNfse", out cResultado, out msgResultado,
+                out listaNFSe, out listaMensagemAlertaRetorno, out listaMensagemRetorno, out _, out _, out _, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca);
         }
 
         /// <summary>
@@ -3071,7 +3122,29 @@ namespace NFSe_Util
             listaMensagemRetorno = null;
             SoapMsgTx = null;
             SoapMsgRx = null;
-            return null;
+            int codigo;
+            string msg;
+            msgDados = BuildPedidoCancelamentoV2(CNPJPrestador, IMPrestador, numeroNFSe, codigoMunicipio, codigoCancelamento, null, out codigo, out msg);
+            string resposta = CallWebServiceV2("CancelarNfse", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJPrestador, codigo, msg, ref msgDados, 0, "NfseCancelamento", out cResultado, out msgResultado,
+                out nfseCancelamento, out _, out listaMensagemRetorno, out _, out _, out _, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca, "InfPedidoCancelamento");
+            dataHoraCancelamento = GetNodeValue(nfseCancelamento, "DataHora");
+            return resposta;
+        }
+
+        /// <summary>
+        /// The unsigned 2.0 CancelarNfseEnvio (rps null) or SubstituirNfseEnvio (with the Rps element of
+        /// rps: a signed Rps or the GerarNfseEnvio holding it) for NFS-e numero; codigo 5615-5617 (with
+        /// msg) when numero, municipio or that Rps is missing.
+        /// </summary>
+        private static string BuildPedidoCancelamentoV2(string cnpj, string im, string numero, string municipio, string codigoCancelamento, string rps, out int codigo, out string msg)
+        {
+            XmlNode novo = rps == null ? null : FindNode(rps, "//*[local-name()='Rps']");
+            codigo = String.IsNullOrEmpty(numero) ? 5615 : String.IsNullOrEmpty(municipio) ? 5616 : rps != null && novo == null ? 5617 : 0;
+            msg = codigo == 0 ? null : new string[] { CancelNumberMissingErrorMessage, CodigoMunicipioMissingErrorMessage, SubstituteRpsMissingErrorMessage }[codigo - 5615];
+            string pedido = String.Format("<Pedido><InfPedidoCancelamento Id=\"pedido{0}\"><IdentificacaoNfse>{1}{2}{3}</IdentificacaoNfse>{4}</InfPedidoCancelamento></Pedido>",
+                EscapeXmlText(numero ?? ""), Tag("Numero", numero), BuildIdentificacaoTag(cnpj, null, im), Tag("CodigoMunicipio", municipio), Tag("CodigoCancelamento", codigoCancelamento));
+            return rps == null ? String.Format("<CancelarNfseEnvio xmlns=\"{0}\">{1}</CancelarNfseEnvio>", NamespaceAbrasf2, pedido)
+                : String.Format("<SubstituirNfseEnvio xmlns=\"{0}\"><SubstituicaoNfse Id=\"substituicao{1}\">{2}{3}</SubstituicaoNfse></SubstituirNfseEnvio>", NamespaceAbrasf2, EscapeXmlText(numero ?? ""), pedido, novo == null ? "" : novo.OuterXml);
         }
 
         /// <summary>
@@ -3101,7 +3174,17 @@ namespace NFSe_Util
             listaMensagemRetorno = null;
             SoapMsgTx = null;
             SoapMsgRx = null;
-            return null;
+            int codigo;
+            string msg;
+            msgDados = BuildPedidoCancelamentoV2(CNPJPrestador, IMPrestador, numeroNFSe, codigoMunicipio, codigoCancelamento, novoRPS ?? "", out codigo, out msg);
+            // ABRASF 2.0 signs the Pedido and then the SubstituicaoNfse (its Signature follows it).
+            string resposta = CallWebServiceV2("SubstituirNfse", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJPrestador, codigo, msg, ref msgDados, 1, "RetSubstituicao/NfseSubstituidora", out cResultado, out msgResultado,
+                out NfseSubstituidora, out listaMensagemAlertaRetorno, out listaMensagemRetorno, out _, out _, out _, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca, "InfPedidoCancelamento", "SubstituicaoNfse");
+            novoNumeroNfse = GetNodeValue(NfseSubstituidora, "Numero");
+            codigoVerificacao = GetNodeValue(NfseSubstituidora, "CodigoVerificacao");
+            XmlNode substituida = FindNode(resposta, "//*[local-name()='RetSubstituicao']/*[local-name()='NfseSubstituida']");
+            NfseSubstituida = substituida == null ? null : substituida.InnerXml;
+            return resposta;
         }
 
         /// <summary>
@@ -3127,7 +3210,9 @@ namespace NFSe_Util
             listaMensagemRetornoLote = null;
             SoapMsgTx = null;
             SoapMsgRx = null;
-            return null;
+            msgDados = String.Format("<ConsultarLoteRpsEnvio xmlns=\"{0}\"><Prestador>{1}</Prestador>{2}</ConsultarLoteRpsEnvio>", NamespaceAbrasf2, BuildIdentificacaoTag(CNPJPrestador, null, IMPrestador), Tag("Protocolo", protocolo));
+            return CallWebServiceV2("ConsultarLoteRps", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJPrestador, 0, null, ref msgDados, 0, "CompNfse", out cResultado, out msgResultado,
+                out listaNFSe, out listaMensagemAlertaRetorno, out listaMensagemRetorno, out listaMensagemRetornoLote, out situacao, out _, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca);
         }
 
         /// <summary>
@@ -3150,7 +3235,10 @@ namespace NFSe_Util
             listaMensagemRetorno = null;
             SoapMsgTx = null;
             SoapMsgRx = null;
-            return null;
+            msgDados = String.Format("<ConsultarNfseRpsEnvio xmlns=\"{0}\"><IdentificacaoRps>{1}{2}{3}</IdentificacaoRps><Prestador>{4}</Prestador></ConsultarNfseRpsEnvio>",
+                NamespaceAbrasf2, Tag("Numero", numeroRPS), Tag("Serie", serieRPS), Tag("Tipo", tipoRPS), BuildIdentificacaoTag(CNPJPrestador, null, IMPrestador));
+            return CallWebServiceV2("ConsultarNfsePorRps", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJPrestador, 0, null, ref msgDados, 0, "CompNfse", out cResultado, out msgResultado,
+                out listaNFSe, out _, out listaMensagemRetorno, out _, out _, out _, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca);
         }
 
         /// <summary>
@@ -3179,7 +3267,23 @@ namespace NFSe_Util
             listaMensagemRetorno = null;
             SoapMsgTx = null;
             SoapMsgRx = null;
-            return null;
+            msgDados = BuildConsultaNfseV2("ConsultarNfseServicoPrestadoEnvio", Tag("Prestador", BuildIdentificacaoTag(CNPJPrestador, null, IMPrestador), true), "", NumeroNfse, DataInicialEmissao, DataFinalEmissao,
+                DataInicialCompetencia, DataFinalCompetencia, CNPJTomador, CPFTomador, IMTomador, CNPJIntermediario, CPFIntermediario, IMIntermediario, pagina);
+            return CallWebServiceV2("ConsultarNfseServicoPrestado", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJPrestador, 0, null, ref msgDados, 0, "CompNfse", out cResultado, out msgResultado,
+                out listaNFSe, out _, out listaMensagemRetorno, out _, out _, out proximaPagina, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca);
+        }
+
+        /// <summary>
+        /// The 2.0 query raiz: inicio, NumeroNfse, PeriodoEmissao, PeriodoCompetencia, prestador, Tomador,
+        /// Intermediario and Pagina, in the order of nfse_v2.xsd, each group only when given.
+        /// </summary>
+        private static string BuildConsultaNfseV2(string raiz, string inicio, string prestador, string numeroNfse, string dataInicialEmissao, string dataFinalEmissao, string dataInicialCompetencia,
+            string dataFinalCompetencia, string cnpjTomador, string cpfTomador, string imTomador, string cnpjIntermediario, string cpfIntermediario, string imIntermediario, string pagina)
+        {
+            return String.Format("<{0} xmlns=\"{1}\">{2}{3}{4}{5}{6}{7}{8}{9}</{0}>", raiz, NamespaceAbrasf2, inicio, Tag("NumeroNfse", numeroNfse),
+                Tag("PeriodoEmissao", Tag("DataInicial", dataInicialEmissao) + Tag("DataFinal", dataFinalEmissao), true),
+                Tag("PeriodoCompetencia", Tag("DataInicial", dataInicialCompetencia) + Tag("DataFinal", dataFinalCompetencia), true), prestador,
+                Tag("Tomador", BuildIdentificacaoTag(cnpjTomador, cpfTomador, imTomador), true), Tag("Intermediario", BuildIdentificacaoTag(cnpjIntermediario, cpfIntermediario, imIntermediario), true), Tag("Pagina", pagina));
         }
 
         /// <summary>
@@ -3211,7 +3315,13 @@ namespace NFSe_Util
             listaMensagemRetorno = null;
             SoapMsgTx = null;
             SoapMsgRx = null;
-            return null;
+            int codigo = String.IsNullOrEmpty(CNPJConsulente) ? 5609 : IsValidCnpj(CNPJConsulente) ? 0 : 5610;
+            msgDados = BuildConsultaNfseV2("ConsultarNfseServicoTomadoEnvio", Tag("Consulente", BuildIdentificacaoTag(CNPJConsulente, CPFConsulente, IMConsulente), true),
+                Tag("Prestador", BuildIdentificacaoTag(CNPJPrestador, CPFPrestador, IMPrestador), true), NumeroNfse, DataInicialEmissao, DataFinalEmissao,
+                DataInicialCompetencia, DataFinalCompetencia, CNPJTomador, CPFTomador, IMTomador, CNPJIntermediario, CPFIntermediario, IMIntermediario, pagina);
+            return CallWebServiceV2("ConsultarNfseServicoTomado", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJPrestador, codigo,
+                String.Format(codigo == 5609 ? ConsulenteCnpjMissingErrorMessage : ConsulenteCnpjInvalidErrorMessage, CNPJConsulente), ref msgDados, 0, "CompNfse", out cResultado, out msgResultado,
+                out listaNFSe, out _, out listaMensagemRetorno, out _, out _, out proximaPagina, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca);
         }
 
         /// <summary>
@@ -3238,9 +3348,18 @@ namespace NFSe_Util
             listaMensagemRetorno = null;
             SoapMsgTx = null;
             SoapMsgRx = null;
-            return null;
+            msgDados = String.Format("<ConsultarNfseFaixaEnvio xmlns=\"{0}\"><Prestador>{1}</Prestador><Faixa>{2}{3}</Faixa>{4}</ConsultarNfseFaixaEnvio>", NamespaceAbrasf2,
+                BuildIdentificacaoTag(CNPJPrestador, null, IMPrestador), Tag("NumeroNfseInicial", NumeroNfseInicial), Tag("NumeroNfseFinal", NumeroNfseFinal), Tag("Pagina", pagina));
+            return CallWebServiceV2("ConsultarNfsePorFaixa", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJPrestador, 0, null, ref msgDados, 0, "CompNfse", out cResultado, out msgResultado,
+                out listaNFSe, out _, out listaMensagemRetorno, out _, out _, out proximaPagina, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca);
         }
 
+        /// <summary>
+        /// Reads an ABRASF 2.0 reply: listaNFSe the elements at tagName (local names joined by "/", below
+        /// any element), whole (mode 0) or their contents (mode 1); the alert, message and batch message
+        /// lists as "Codigo - Mensagem - Correcao" lines (a group such as IdentificacaoRps as
+        /// "Numero-Serie-Tipo"); the reply's Situacao; whether there is a ProximaPagina. 5017 for no XML.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int ParseNfseListResult(string xml, int mode, string tagName, out string listaNFSe, out string listaMensagemAlertaRetorno, out string listaMensagemRetorno, out string listaMensagemRetornoLote, out string situacao, out bool proximaPagina)
         {
@@ -3250,6 +3369,35 @@ namespace NFSe_Util
             listaMensagemRetornoLote = null;
             situacao = null;
             proximaPagina = false;
+            string[] listas = { "ListaMensagemAlertaRetorno", "ListaMensagemRetorno", "ListaMensagemRetornoLote" }, linhas = new string[3];
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(xml);
+                foreach (XmlNode nfse in doc.SelectNodes("//*[local-name()='" + tagName.Replace("/", "']/*[local-name()='") + "']"))
+                    listaNFSe += mode == 0 ? nfse.OuterXml : nfse.InnerXml;
+                for (int i = 0; i < listas.Length; i++)
+                {
+                    foreach (XmlNode mensagem in doc.SelectNodes("//*[local-name()='" + listas[i] + "']/*"))
+                    {
+                        string linha = "";
+                        foreach (XmlNode campo in mensagem.ChildNodes)
+                            foreach (XmlNode parte in campo.ChildNodes)
+                                linha += (linha.Length == 0 ? "" : parte == campo.FirstChild ? " - " : "-") + parte.InnerText;
+                        linhas[i] = linhas[i] == null ? linha : linhas[i] + "\r\n" + linha;
+                    }
+                }
+                XmlNode valor = doc.SelectSingleNode("/*/*[local-name()='Situacao']");
+                situacao = valor == null ? null : valor.InnerText;
+                proximaPagina = doc.SelectSingleNode("//*[local-name()='ProximaPagina']") != null;
+            }
+            catch (Exception)
+            {
+                return 5017;
+            }
+            listaMensagemAlertaRetorno = linhas[0];
+            listaMensagemRetorno = linhas[1];
+            listaMensagemRetornoLote = linhas[2];
             return 0;
         }
 
