@@ -1290,7 +1290,43 @@ namespace NFSe_Util
             cResultado = 0;
             msgResultado = null;
             listaMensagemRetorno = null;
-            return null;
+            string corpo = String.Format("<IdentificacaoRps><Numero>{0}</Numero><Serie>{1}</Serie><Tipo>{2}</Tipo></IdentificacaoRps><Prestador>{3}</Prestador>",
+                System.Security.SecurityElement.Escape(numeroRPS), System.Security.SecurityElement.Escape(serieRPS), System.Security.SecurityElement.Escape(tipoRPS), IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador));
+            return CallServiceV1("ConsultarNfsePorRps", "ConsultarNfseRpsEnvio", corpo, null, cMunicipio, nomeCertificado, tipoAmbiente, versao, ref msgDados, out cResultado, out msgResultado, CNPJPrestador, out listaMensagemRetorno, proxy, usuario, senha, licenca);
+        }
+
+        /// <summary>
+        /// The Prestador's Cnpj and InscricaoMunicipal (when given) as the ABRASF 1.0 requests carry them.
+        /// </summary>
+        private static string IdentificacaoPrestadorV1(string cnpj, string inscricaoMunicipal)
+        {
+            return "<Cnpj>" + System.Security.SecurityElement.Escape(cnpj) + "</Cnpj>" + BuildInscricaoTag("InscricaoMunicipal", inscricaoMunicipal ?? "");
+        }
+
+        /// <summary>
+        /// The v1 calls that build their request: CheckWsCall (with the member's own codigo and msg), then
+        /// msgDados as the root envio in the ABRASF 1.0 namespace around corpo, its element assinar (when
+        /// given) signed with nomeCertificado, the call of service and listaMensagemRetorno from the reply.
+        /// Returns the reply XML.
+        /// </summary>
+        private string CallServiceV1(string service, string envio, string corpo, string assinar, string cMunicipio, string nomeCertificado, int tipoAmbiente, string versao, ref string msgDados,
+            out int cResultado, out string msgResultado, string CNPJPrestador, out string listaMensagemRetorno, string proxy, string usuario, string senha, string licenca, int codigoParametro = 0, string msgParametro = null)
+        {
+            string ns, resposta = null, soapTx, soapRx, numero, codigo, erro, cabecalho = BuildCabecalho(service, versao, out ns);
+            int quantidade;
+            listaMensagemRetorno = null;
+            cResultado = CheckWsCall(tipoAmbiente, licenca, CNPJPrestador, cMunicipio, service, out msgResultado, codigoParametro, msgParametro);
+            if (cResultado != 0)
+                return null;
+            msgDados = String.Format("<{0} xmlns=\"{1}\">{2}</{0}>", envio, ns, corpo);
+            string dados = assinar == null ? msgDados : Assinar(msgDados, assinar, "Id", nomeCertificado, out cResultado, out msgResultado);
+            if (dados == null)
+                return null;
+            msgDados = dados;
+            cResultado = CallWebService(cMunicipio, tipoAmbiente, service, nomeCertificado, cabecalho, msgDados, proxy, usuario, senha, out resposta, out soapTx, out soapRx, out msgResultado);
+            if (cResultado == 5000)
+                ParseNfseRetorno(resposta, "CompNfse", out numero, out codigo, out quantidade, out listaMensagemRetorno, out erro);
+            return resposta;
         }
 
         /// <summary>
@@ -1308,7 +1344,8 @@ namespace NFSe_Util
             cResultado = 0;
             msgResultado = null;
             listaMensagemRetorno = null;
-            return null;
+            string corpo = String.Format("<Prestador>{0}</Prestador><Protocolo>{1}</Protocolo>", IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador), System.Security.SecurityElement.Escape(protocolo));
+            return CallServiceV1("ConsultarLoteRps", "ConsultarLoteRpsEnvio", corpo, null, cMunicipio, nomeCertificado, tipoAmbiente, versao, ref msgDados, out cResultado, out msgResultado, CNPJPrestador, out listaMensagemRetorno, proxy, usuario, senha, licenca);
         }
 
         /// <summary>
@@ -1327,7 +1364,13 @@ namespace NFSe_Util
             cResultado = 0;
             msgResultado = null;
             listaMensagemRetorno = null;
-            return null;
+            // Only the filters that are given, each group only when something of it is.
+            string periodo = BuildDescricaoTag(false, "DataInicial", DataInicial ?? "", null) + BuildDescricaoTag(false, "DataFinal", DataFinal ?? "", null),
+                tomador = BuildIdentificacaoTag(CNPJTomador, CPFTomador, IMTomador),
+                intermediario = BuildDescricaoTag(false, "RazaoSocial", RSIntermediario ?? "", null) + BuildIdentificacaoTag(CNPJIntermediario, CPFIntermediario, IMIntermediario);
+            string corpo = "<Prestador>" + IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador) + "</Prestador>" + BuildDescricaoTag(false, "NumeroNfse", NumeroNfse ?? "", null)
+                + BuildValueTag(false, "PeriodoEmissao", periodo, periodo, null) + BuildValueTag(false, "Tomador", tomador, tomador, null) + BuildValueTag(false, "IntermediarioServico", intermediario, intermediario, null);
+            return CallServiceV1("ConsultarNfse", "ConsultarNfseEnvio", corpo, null, cMunicipio, nomeCertificado, tipoAmbiente, versao, ref msgDados, out cResultado, out msgResultado, CNPJPrestador, out listaMensagemRetorno, proxy, usuario, senha, licenca);
         }
 
         /// <summary>
@@ -1347,7 +1390,17 @@ namespace NFSe_Util
             sucesso = null;
             dataHoraCancelamento = null;
             listaMensagemRetorno = null;
-            return null;
+            int codigo = String.IsNullOrEmpty(numeroNFSe) ? 5615 : String.IsNullOrEmpty(codigoMunicipio) ? 5616 : 0;
+            string numero = System.Security.SecurityElement.Escape(numeroNFSe), corpo = String.Format("<Pedido><InfPedidoCancelamento Id=\"C{0}\"><IdentificacaoNfse><Numero>{0}</Numero>{1}<CodigoMunicipio>{2}</CodigoMunicipio></IdentificacaoNfse>" +
+                "<CodigoCancelamento>{3}</CodigoCancelamento></InfPedidoCancelamento></Pedido>", numero, IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador), System.Security.SecurityElement.Escape(codigoMunicipio), System.Security.SecurityElement.Escape(codigoCancelamento));
+            string resposta = CallServiceV1("CancelarNfse", "CancelarNfseEnvio", corpo, "InfPedidoCancelamento", cMunicipio, nomeCertificado, tipoAmbiente, versao, ref msgDados, out cResultado, out msgResultado,
+                CNPJPrestador, out listaMensagemRetorno, proxy, usuario, senha, licenca, codigo, codigo == 5615 ? CancelNumberMissingErrorMessage : CodigoMunicipioMissingErrorMessage);
+            if (cResultado == 5000)
+            {
+                sucesso = GetNodeValue(resposta, "Sucesso");
+                dataHoraCancelamento = GetNodeValue(resposta, "DataHora");
+            }
+            return resposta;
         }
 
         /// <summary>
@@ -1878,7 +1931,26 @@ namespace NFSe_Util
             msgCabec = null;
             msgRetWS = null;
             msgResultado = null;
-            return 0;
+            // msgDados first: its Prestador Cnpj is the CNPJ that the licence and CheckWsCall check.
+            string cnpj = null, ns, soapTx, soapRx;
+            int codigo;
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(msgDados);
+                codigo = CheckPrestadorRps(doc.DocumentElement, out cnpj, out msgResultado);
+            }
+            catch (Exception ex)
+            {
+                msgResultado = String.Format(GeraRpsXmlErrorMessage, ex.Message);
+                return 5611;
+            }
+            if (codigo == 0)
+                codigo = CheckWsCall(tipoAmbiente, licenca, cnpj, cMunicipio, "GerarNfse", out msgResultado);
+            if (codigo != 0)
+                return codigo;
+            msgCabec = BuildCabecalho("GerarNfse", "1", out ns);
+            return CallWebService(cMunicipio, tipoAmbiente, "GerarNfse", nomeCertificado, msgCabec, msgDados, proxy, usuario, senha, out msgRetWS, out soapTx, out soapRx, out msgResultado);
         }
 
         /// <summary>
@@ -2505,7 +2577,9 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildIdentificacaoTag(string cnpj, string cpf, string inscricaoMunicipal)
         {
-            return null;
+            // CpfCnpj (the Cnpj, else the Cpf) and InscricaoMunicipal, each only when given.
+            string documento = String.IsNullOrEmpty(cnpj) ? BuildDescricaoTag(false, "Cpf", cpf ?? "", null) : BuildDescricaoTag(false, "Cnpj", cnpj, null);
+            return BuildValueTag(false, "CpfCnpj", documento, documento, null) + BuildInscricaoTag("InscricaoMunicipal", inscricaoMunicipal ?? "");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
