@@ -887,6 +887,7 @@ namespace NFSe_Util
                 // false selects the subject and true (for Emissor) the issuer. SimpleName is the
                 // CN when there is one, and otherwise falls back to another name field.
                 Titular = X509Cert.GetNameInfo(X509NameType.SimpleName, false);
+                ExtractCertificateCnpj(X509Cert.Subject, out CNPJ);
                 // A hexadecimal string, most significant byte first, not a decimal number.
                 NroSerie = X509Cert.SerialNumber;
                 Emissor = X509Cert.GetNameInfo(X509NameType.SimpleName, true);
@@ -2987,7 +2988,14 @@ namespace NFSe_Util
         internal static string ExtractCertificateCnpj(string subject, out string cnpj)
         {
             cnpj = null;
-            return null;
+            // e-CNPJ and e-CPF carry the number after the ':' of the CN.
+            foreach (string parte in subject.Split(','))
+            {
+                string rdn = parte.Trim();
+                if (rdn.StartsWith("CN="))
+                    cnpj = rdn.Substring(rdn.LastIndexOf(':') + 1);
+            }
+            return IsValidCnpj(cnpj) || IsValidCpf(cnpj, "CPF") ? null : CertificateNoCnpjCpfErrorMessage;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -3012,12 +3020,10 @@ namespace NFSe_Util
                 int codigo = FindCertificate(ref name, out message, ref certificate);
                 if (codigo != 0)
                     return codigo;
-                // e-CNPJ and e-CPF carry the number after the ':' of the CN.
-                string cn = certificate.GetNameInfo(X509NameType.SimpleName, false);
-                string documento = cn.Substring(cn.LastIndexOf(':') + 1);
-                if (!IsValidCnpj(documento) && !IsValidCpf(documento, "CPF"))
+                string documento, erro = ExtractCertificateCnpj(certificate.Subject, out documento);
+                if (erro != null)
                 {
-                    message = CertificateNoCnpjCpfErrorMessage;
+                    message = erro;
                     return 6004;
                 }
                 if (!certificate.HasPrivateKey)

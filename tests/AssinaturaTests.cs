@@ -46,6 +46,7 @@ public class AssinaturaTests
         Assert.StartsWith("5401", msg);
         Assert.Equal("CN=EMPRESA TESTE LTDA:11222333000181", nome);
         Assert.Equal("EMPRESA TESTE LTDA:11222333000181", titular);
+        Assert.Equal("11222333000181", cnpj);
         Assert.Equal(Certificado().SerialNumber, serie);
     }
 
