@@ -938,7 +938,7 @@ namespace NFSe_Util
             }
             // Any valid municipality may send ABRASF 1.0 or 2.0: the root namespace picks the schema.
             string ns = doc.DocumentElement.NamespaceURI;
-            string schema = ns == "http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd" ? "nfse_v1.xsd" : ns == "http://www.abrasf.org.br/nfse.xsd" ? "nfse_v2.xsd" : null;
+            string schema = ns == NamespaceAbrasf1 ? "nfse_v1.xsd" : ns == NamespaceAbrasf2 ? "nfse_v2.xsd" : null;
             if (schema == null)
             {
                 msgResultado = String.Format(MunicipioSchemaUnsupportedErrorMessage, cMunicipio);
@@ -1071,8 +1071,8 @@ namespace NFSe_Util
         private static string BuildCabecalho(string service, string versao, out string ns)
         {
             bool v2 = service.EndsWith("_v2");
-            ns = v2 ? "http://www.abrasf.org.br/nfse.xsd" : "http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd";
-            return String.Format("<cabecalho versao=\"{0}\" xmlns=\"{1}\"><versaoDados>{2}</versaoDados></cabecalho>", v2 ? "2.02" : "1", ns, System.Security.SecurityElement.Escape(versao));
+            ns = v2 ? NamespaceAbrasf2 : NamespaceAbrasf1;
+            return String.Format("<cabecalho versao=\"{0}\" xmlns=\"{1}\"><versaoDados>{2}</versaoDados></cabecalho>", v2 ? "2.02" : "1", ns, EscapeXmlText(versao));
         }
 
         /// <summary>
@@ -1107,7 +1107,7 @@ namespace NFSe_Util
                     if (ws == null)
                     {
                         tx = String.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"{0}\"><soap:Body><{1} xmlns=\"{2}\"><nfseCabecMsg>{3}</nfseCabecMsg><nfseDadosMsg>{4}</nfseDadosMsg></{1}></soap:Body></soap:Envelope>",
-                            soap12 ? "http://www.w3.org/2003/05/soap-envelope" : "http://schemas.xmlsoap.org/soap/envelope/", operacao, ns, System.Security.SecurityElement.Escape(cabecalho), System.Security.SecurityElement.Escape(dados));
+                            soap12 ? "http://www.w3.org/2003/05/soap-envelope" : "http://schemas.xmlsoap.org/soap/envelope/", operacao, ns, EscapeXmlText(cabecalho), EscapeXmlText(dados));
                         int c;
                         rx = CallServiceWithCertificate(url, action, tx, nomeCertificado, proxy, usuario, senha, out c, out msg);
                         XmlNode saida = FindNode(ExtractSoapBody(rx), "/*/*");
@@ -1259,19 +1259,12 @@ namespace NFSe_Util
             numeroLote = null;
             situacao = null;
             listaMensagemRetorno = null;
-            string ns, resposta = null, soapTx, soapRx, numero, codigo, erro, cabecalho = BuildCabecalho("ConsultarSituacaoLoteRps", versao, out ns);
-            int quantidade;
-            cResultado = CheckWsCall(tipoAmbiente, licenca, CNPJPrestador, cMunicipio, "ConsultarSituacaoLoteRps", out msgResultado);
-            if (cResultado != 0)
-                return null;
-            msgDados = String.Format("<ConsultarSituacaoLoteRpsEnvio xmlns=\"{0}\"><Prestador><Cnpj>{1}</Cnpj>{2}</Prestador><Protocolo>{3}</Protocolo></ConsultarSituacaoLoteRpsEnvio>",
-                ns, CNPJPrestador, String.IsNullOrEmpty(IMPrestador) ? "" : "<InscricaoMunicipal>" + System.Security.SecurityElement.Escape(IMPrestador) + "</InscricaoMunicipal>", System.Security.SecurityElement.Escape(protocolo));
-            cResultado = CallWebService(cMunicipio, tipoAmbiente, "ConsultarSituacaoLoteRps", nomeCertificado, cabecalho, msgDados, proxy, usuario, senha, out resposta, out soapTx, out soapRx, out msgResultado);
+            string corpo = String.Format("<Prestador>{0}</Prestador><Protocolo>{1}</Protocolo>", IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador), EscapeXmlText(protocolo));
+            string resposta = CallServiceV1("ConsultarSituacaoLoteRps", "ConsultarSituacaoLoteRpsEnvio", corpo, null, cMunicipio, nomeCertificado, tipoAmbiente, versao, ref msgDados, out cResultado, out msgResultado, CNPJPrestador, out listaMensagemRetorno, proxy, usuario, senha, licenca);
             if (cResultado == 5000)
             {
                 numeroLote = GetNodeValue(resposta, "NumeroLote");
                 situacao = GetNodeValue(resposta, "Situacao");
-                ParseNfseRetorno(resposta, "CompNfse", out numero, out codigo, out quantidade, out listaMensagemRetorno, out erro);
             }
             return resposta;
         }
@@ -1292,7 +1285,7 @@ namespace NFSe_Util
             msgResultado = null;
             listaMensagemRetorno = null;
             string corpo = String.Format("<IdentificacaoRps><Numero>{0}</Numero><Serie>{1}</Serie><Tipo>{2}</Tipo></IdentificacaoRps><Prestador>{3}</Prestador>",
-                System.Security.SecurityElement.Escape(numeroRPS), System.Security.SecurityElement.Escape(serieRPS), System.Security.SecurityElement.Escape(tipoRPS), IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador));
+                EscapeXmlText(numeroRPS), EscapeXmlText(serieRPS), EscapeXmlText(tipoRPS), IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador));
             return CallServiceV1("ConsultarNfsePorRps", "ConsultarNfseRpsEnvio", corpo, null, cMunicipio, nomeCertificado, tipoAmbiente, versao, ref msgDados, out cResultado, out msgResultado, CNPJPrestador, out listaMensagemRetorno, proxy, usuario, senha, licenca);
         }
 
@@ -1301,7 +1294,7 @@ namespace NFSe_Util
         /// </summary>
         private static string IdentificacaoPrestadorV1(string cnpj, string inscricaoMunicipal)
         {
-            return "<Cnpj>" + System.Security.SecurityElement.Escape(cnpj) + "</Cnpj>" + BuildInscricaoTag("InscricaoMunicipal", inscricaoMunicipal ?? "");
+            return "<Cnpj>" + EscapeXmlText(cnpj) + "</Cnpj>" + BuildInscricaoTag("InscricaoMunicipal", inscricaoMunicipal ?? "");
         }
 
         /// <summary>
@@ -1345,7 +1338,7 @@ namespace NFSe_Util
             cResultado = 0;
             msgResultado = null;
             listaMensagemRetorno = null;
-            string corpo = String.Format("<Prestador>{0}</Prestador><Protocolo>{1}</Protocolo>", IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador), System.Security.SecurityElement.Escape(protocolo));
+            string corpo = String.Format("<Prestador>{0}</Prestador><Protocolo>{1}</Protocolo>", IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador), EscapeXmlText(protocolo));
             return CallServiceV1("ConsultarLoteRps", "ConsultarLoteRpsEnvio", corpo, null, cMunicipio, nomeCertificado, tipoAmbiente, versao, ref msgDados, out cResultado, out msgResultado, CNPJPrestador, out listaMensagemRetorno, proxy, usuario, senha, licenca);
         }
 
@@ -1392,8 +1385,8 @@ namespace NFSe_Util
             dataHoraCancelamento = null;
             listaMensagemRetorno = null;
             int codigo = String.IsNullOrEmpty(numeroNFSe) ? 5615 : String.IsNullOrEmpty(codigoMunicipio) ? 5616 : 0;
-            string numero = System.Security.SecurityElement.Escape(numeroNFSe), corpo = String.Format("<Pedido><InfPedidoCancelamento Id=\"C{0}\"><IdentificacaoNfse><Numero>{0}</Numero>{1}<CodigoMunicipio>{2}</CodigoMunicipio></IdentificacaoNfse>" +
-                "<CodigoCancelamento>{3}</CodigoCancelamento></InfPedidoCancelamento></Pedido>", numero, IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador), System.Security.SecurityElement.Escape(codigoMunicipio), System.Security.SecurityElement.Escape(codigoCancelamento));
+            string numero = EscapeXmlText(numeroNFSe), corpo = String.Format("<Pedido><InfPedidoCancelamento Id=\"C{0}\"><IdentificacaoNfse><Numero>{0}</Numero>{1}<CodigoMunicipio>{2}</CodigoMunicipio></IdentificacaoNfse>" +
+                "<CodigoCancelamento>{3}</CodigoCancelamento></InfPedidoCancelamento></Pedido>", numero, IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador), EscapeXmlText(codigoMunicipio), EscapeXmlText(codigoCancelamento));
             string resposta = CallServiceV1("CancelarNfse", "CancelarNfseEnvio", corpo, "InfPedidoCancelamento", cMunicipio, nomeCertificado, tipoAmbiente, versao, ref msgDados, out cResultado, out msgResultado,
                 CNPJPrestador, out listaMensagemRetorno, proxy, usuario, senha, licenca, codigo, codigo == 5615 ? CancelNumberMissingErrorMessage : CodigoMunicipioMissingErrorMessage);
             if (cResultado == 5000)
@@ -2171,7 +2164,7 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string EscapeXmlText(string text)
         {
-            return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
+            return (text ?? "").Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
