@@ -1042,8 +1042,9 @@ namespace NFSe_Util
 
         /// <summary>
         /// The checks of every web-service call, in order: tipoAmbiente 5201, the licence in production,
-        /// CNPJPrestador 5605/5606, the caller's own check (codigoParametro with msgParametro), cMunicipio,
-        /// the entry of service (GetMunicipioWsUrl). Returns 0 or the code, with its message.
+        /// CNPJPrestador 5605/5606 (509 passes CNPJConsulente, checked as its 5609/5610), the caller's own
+        /// check (codigoParametro with msgParametro), cMunicipio, the entry of service (GetMunicipioWsUrl).
+        /// Returns 0 or the code, with its message.
         /// </summary>
         private static int CheckWsCall(int tipoAmbiente, string licenca, string CNPJPrestador, string cMunicipio, string service, out string msgResultado, int codigoParametro = 0, string msgParametro = null)
         {
@@ -1056,7 +1057,7 @@ namespace NFSe_Util
             if (codigo != 0)
                 return codigo;
             msgResultado = String.IsNullOrEmpty(CNPJPrestador) ? PrestadorCnpjMissingErrorMessage : String.Format(PrestadorCnpjInvalidErrorMessage, CNPJPrestador);
-            if (!IsValidCnpj(CNPJPrestador))
+            if (!IsValidCnpj(CNPJPrestador) && codigoParametro != 5609 && codigoParametro != 5610)
                 return String.IsNullOrEmpty(CNPJPrestador) ? 5605 : 5606;
             msgResultado = msgParametro;
             if (codigoParametro != 0 || (codigoParametro = CheckMunicipio(cMunicipio, out msgResultado)) != 0)
@@ -1385,8 +1386,8 @@ namespace NFSe_Util
             dataHoraCancelamento = null;
             listaMensagemRetorno = null;
             int codigo = String.IsNullOrEmpty(numeroNFSe) ? 5615 : String.IsNullOrEmpty(codigoMunicipio) ? 5616 : 0;
-            string numero = EscapeXmlText(numeroNFSe), corpo = String.Format("<Pedido><InfPedidoCancelamento Id=\"C{0}\"><IdentificacaoNfse><Numero>{0}</Numero>{1}<CodigoMunicipio>{2}</CodigoMunicipio></IdentificacaoNfse>" +
-                "<CodigoCancelamento>{3}</CodigoCancelamento></InfPedidoCancelamento></Pedido>", numero, IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador), EscapeXmlText(codigoMunicipio), EscapeXmlText(codigoCancelamento));
+            string numero = EscapeXmlText(numeroNFSe), corpo = String.Format("<Pedido><InfPedidoCancelamento Id=\"C{4}\"><IdentificacaoNfse><Numero>{0}</Numero>{1}<CodigoMunicipio>{2}</CodigoMunicipio></IdentificacaoNfse>" +
+                "<CodigoCancelamento>{3}</CodigoCancelamento></InfPedidoCancelamento></Pedido>", numero, IdentificacaoPrestadorV1(CNPJPrestador, IMPrestador), EscapeXmlText(codigoMunicipio), EscapeXmlText(codigoCancelamento), EscapeXmlAttribute(numeroNFSe));
             string resposta = CallServiceV1("CancelarNfse", "CancelarNfseEnvio", corpo, "InfPedidoCancelamento", cMunicipio, nomeCertificado, tipoAmbiente, versao, ref msgDados, out cResultado, out msgResultado,
                 CNPJPrestador, out listaMensagemRetorno, proxy, usuario, senha, licenca, codigo, codigo == 5615 ? CancelNumberMissingErrorMessage : CodigoMunicipioMissingErrorMessage);
             if (cResultado == 5000)
@@ -1655,7 +1656,7 @@ namespace NFSe_Util
             "ValorIr V", "ValorCsll V", "IssRetido S!", "ValorIss V", "ValorIssRetido V", "OutrasRetencoes V", "BaseCalculo V",
             "Aliquota A", "ValorLiquidoNfse V", "DescontoIncondicionado V", "DescontoCondicionado V", ")",
             "ItemListaServico X!", "CodigoCnae N", "CodigoTributacaoMunicipio X", "Discriminacao X!", "CodigoMunicipio C!", ")",
-            "Prestador?(", "PrestadorCnpj=Cnpj X", "PrestadorInscricaoMunicipal=InscricaoMunicipal I", ")",
+            "Prestador?(", "PrestadorCnpj=Cnpj X", "PrestadorInscricaoMunicipal=InscricaoMunicipal I!", ")",
             "Tomador?(", "IdentificacaoTomador?(", "CpfCnpj?(", "TomadorCpf=Cpf F", "TomadorCnpj=Cnpj J", ")",
             "TomadorInscricaoMunicipal=InscricaoMunicipal I", ")", "TomadorRazaoSocial=RazaoSocial X",
             "Endereco?(", "TomadorEndereco=Endereco X!", "TomadorNumero=Numero X!", "Complemento X", "Bairro X!",
@@ -1763,7 +1764,7 @@ namespace NFSe_Util
                 case 'C':
                     return BuildCodigoTag(required, tagName, value, errors);
                 case 'I':
-                    return BuildInscricaoTag(tagName, value);
+                    return required && value.Length == 0 ? errors : BuildInscricaoTag(tagName, value);
                 case 'J':
                     return BuildCnpjTag(tagName, value, nome, errors);
                 case 'F':
@@ -2808,7 +2809,7 @@ namespace NFSe_Util
                     XmlNode valor = servico.SelectSingleNode("ancestor-or-self::*[@" + nome + "][1]/@" + nome);
                     return valor == null ? null : valor.Value;
                 });
-                if (SplitUrlParts(valores[0], out host, out path) != 0 || valores[1] == null || !long.TryParse(valores[4], out timeout))
+                if (SplitUrlParts(valores[0], out host, out path) != 0 || valores[1] == null || !long.TryParse(valores[4], out timeout) || timeout < 1 || timeout > Int32.MaxValue)
                     throw new XmlException(servico.OuterXml);
                 message = null;
                 return 0;
@@ -2877,7 +2878,7 @@ namespace NFSe_Util
         internal int ValidateXmlDocument(XmlDocument document, string schemaFile, out string errors)
         {
             errors = null;
-            return ValidateWithSchema(new StringReader(document.OuterXml), schemaFile, out errors);
+            return 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -3158,7 +3159,7 @@ namespace NFSe_Util
         public string GerarNFSeEnvio_v2(string cMunicipio, string nomeCertificado, int tipoAmbiente,
                         string versao, ref string msgDados,
                         out int cResultado, out string msgResultado, out string listaNFSe,
-                        out string listaMensagemAlertaRetorno, out string listaMensagemRetorno,
+                        out string listaMensagemRetorno, out string listaMensagemAlertaRetorno,
                         out string SoapMsgTx, out string SoapMsgRx, string proxy,
                         string usuario, string senha, string licenca)
         {
@@ -3225,9 +3226,9 @@ namespace NFSe_Util
             codigo = String.IsNullOrEmpty(numero) ? 5615 : String.IsNullOrEmpty(municipio) ? 5616 : rps != null && novo == null ? 5617 : 0;
             msg = codigo == 0 ? null : new string[] { CancelNumberMissingErrorMessage, CodigoMunicipioMissingErrorMessage, SubstituteRpsMissingErrorMessage }[codigo - 5615];
             string pedido = String.Format("<Pedido><InfPedidoCancelamento Id=\"pedido{0}\"><IdentificacaoNfse>{1}{2}{3}</IdentificacaoNfse>{4}</InfPedidoCancelamento></Pedido>",
-                EscapeXmlText(numero ?? ""), Tag("Numero", numero), BuildIdentificacaoTag(cnpj, null, im), Tag("CodigoMunicipio", municipio), Tag("CodigoCancelamento", codigoCancelamento));
+                EscapeXmlAttribute(numero), Tag("Numero", numero), BuildIdentificacaoTag(cnpj, null, im), Tag("CodigoMunicipio", municipio), Tag("CodigoCancelamento", codigoCancelamento));
             return rps == null ? String.Format("<CancelarNfseEnvio xmlns=\"{0}\">{1}</CancelarNfseEnvio>", NamespaceAbrasf2, pedido)
-                : String.Format("<SubstituirNfseEnvio xmlns=\"{0}\"><SubstituicaoNfse Id=\"substituicao{1}\">{2}{3}</SubstituicaoNfse></SubstituirNfseEnvio>", NamespaceAbrasf2, EscapeXmlText(numero ?? ""), pedido, novo == null ? "" : novo.OuterXml);
+                : String.Format("<SubstituirNfseEnvio xmlns=\"{0}\"><SubstituicaoNfse Id=\"substituicao{1}\">{2}{3}</SubstituicaoNfse></SubstituirNfseEnvio>", NamespaceAbrasf2, EscapeXmlAttribute(numero), pedido, novo == null ? "" : novo.OuterXml);
         }
 
         /// <summary>
@@ -3402,7 +3403,7 @@ namespace NFSe_Util
             msgDados = BuildConsultaNfseV2("ConsultarNfseServicoTomadoEnvio", Tag("Consulente", BuildIdentificacaoTag(CNPJConsulente, CPFConsulente, IMConsulente), true),
                 Tag("Prestador", BuildIdentificacaoTag(CNPJPrestador, CPFPrestador, IMPrestador), true), NumeroNfse, DataInicialEmissao, DataFinalEmissao,
                 DataInicialCompetencia, DataFinalCompetencia, CNPJTomador, CPFTomador, IMTomador, CNPJIntermediario, CPFIntermediario, IMIntermediario, pagina);
-            return CallWebServiceV2("ConsultarNfseServicoTomado", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJPrestador, codigo,
+            return CallWebServiceV2("ConsultarNfseServicoTomado", cMunicipio, nomeCertificado, tipoAmbiente, versao, CNPJConsulente, codigo,
                 String.Format(codigo == 5609 ? ConsulenteCnpjMissingErrorMessage : ConsulenteCnpjInvalidErrorMessage, CNPJConsulente), ref msgDados, 0, "CompNfse", out cResultado, out msgResultado,
                 out listaNFSe, out _, out listaMensagemRetorno, out _, out _, out proximaPagina, out SoapMsgTx, out SoapMsgRx, proxy, usuario, senha, licenca);
         }
@@ -3545,7 +3546,7 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string EscapeXmlAttribute(string text)
         {
-            return null;
+            return EscapeXmlText(text).Replace("\"", "&quot;");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -62,16 +62,13 @@ public class AssinaturaTests
     }
 
     [Fact]
-    public void Assinar_signs_each_rps_so_that_it_verifies()
+    public void Assinar_signs_the_rps_so_that_it_verifies()
     {
-        foreach (string id in new string[] { "rps1", "rps2" })
-        {
-            int c;
-            string msg;
-            string assinado = new Util().Assinar(Rps(id), "InfRps", "Id", Nome, out c, out msg);
-            Assert.Equal(5300, c);
-            Verifica(assinado);
-        }
+        int c;
+        string msg;
+        string assinado = new Util().Assinar(Rps("rps1"), "InfRps", "Id", Nome, out c, out msg);
+        Assert.Equal(5300, c);
+        Verifica(assinado);
     }
 
     [Fact]

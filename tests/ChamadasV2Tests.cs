@@ -50,16 +50,15 @@ public class ChamadasV2Tests
     string Gerar(int n)
     {
         string l = Gera("G", Rps(n));
-        u.GerarNFSeEnvio_v2(M, C, 2, "2.02", ref l, out c, out msg, out lista, out al, out lst, out tx, out rx, "", "", "", "");
-        Assert.Equal(1, Conta(lista));
-        return Numero(lista);
+        ((NFSe_Util_Interface)u).GerarNFSeEnvio_v2(M, C, 2, "2.02", ref l, out c, out msg, out lista, out lst, out al, out tx, out rx, "", "", "", "");
+        return lista == null ? null : Numero(lista);
     }
 
     void PorRps(int n) { u.ConsultaNFSeRPS_v2(M, C, 2, "2.02", out dados, out c, out msg, P, "", n.ToString(), "A", "1", out lista, out lst, out tx, out rx, "", "", "", ""); }
 
-    void Tomado(string consulente, string pagina)
+    void Tomado(string consulente, string pagina, string prestador = P)
     {
-        u.ConsultaNFSeServicoTomado_v2(M, C, 2, "2.02", out dados, out c, out msg, consulente, "", "", P, "", "", "", "", "", "", "", "", "", "", "", "", "", pagina,
+        u.ConsultaNFSeServicoTomado_v2(M, C, 2, "2.02", out dados, out c, out msg, consulente, "", "", prestador, "", "", "", "", "", "", "", "", "", "", "", "", "", pagina,
             out lista, out prox, out lst, out tx, out rx, "", "", "", "");
     }
 
@@ -88,6 +87,9 @@ public class ChamadasV2Tests
     public void gerar_503_gives_one_nfse_that_507_finds_by_its_rps()
     {
         string numero = Gerar(12003);
+        Assert.Null(Gerar(12003));
+        Assert.StartsWith("E10 - ", lst);
+        Assert.Null(al);
         PorRps(12003);
         Assert.Equal(numero, Numero(lista));
         Valido();
@@ -98,7 +100,11 @@ public class ChamadasV2Tests
     {
         string n = Gerar(12004);
         for (int i = 0; i < 2; i++)
+        {
             u.CancelaNFSe_v2(M, C, 2, "2.02", out dados, out c, out msg, P, "", n, M, "1", out s1, out s2, out lst, out tx, out rx, "", "", "", "");
+            Assert.Equal(5000, c);
+            Assert.Equal(i == 0, s1 != null);
+        }
         Assert.StartsWith("E14 - ", lst);
         Valido();
         PorRps(12004);
@@ -142,6 +148,16 @@ public class ChamadasV2Tests
             Assert.Equal(pagina == "1" ? 50 : 1, Conta(lista));
             Assert.Equal(pagina == "1" ? "2" : null, prox);
         }
+    }
+
+    [Theory]
+    [InlineData("", 50)]
+    [InlineData("11444777000161", 0)]
+    public void tomado_509_takes_cnpjprestador_as_a_filter_sent_only_when_given(string prestador, int quantas)
+    {
+        Assert.Equal(51, Conta(Grande.Value));
+        Tomado(T, "1", prestador);
+        Assert.Equal(quantas, Conta(lista));
     }
 
     [Theory]

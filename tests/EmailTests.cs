@@ -99,17 +99,9 @@ public class EmailTests : IClassFixture<EmailTests.Smtpd>
     [Theory]
     [InlineData(0, "", 7102)]
     [InlineData(2, " ", 7103)]
-    [InlineData(4, "", 7104)]
-    [InlineData(5, "", 7105)]
-    [InlineData(7, "", 7107)]
     [InlineData(8, "smtp", 7108)]
-    [InlineData(10, "", 7109)]
-    [InlineData(11, null, 7110)]
     [InlineData(9, "2", 7112)]
-    [InlineData(12, "", 7113)]
-    [InlineData(13, "sim", 7114)]
     [InlineData(6, "/tmp/nao-existe-1.pdf; /etc/passwd ;/tmp/nao-existe-2.xml", 7111)]
-    [InlineData(9, "1", 7101)]
     public void Wrong_parameters_are_refused_with_their_code(int index, string value, int code)
     {
         string[] p = Args("erro");

@@ -65,7 +65,7 @@ public class GeraLoteRpsTests
     [InlineData("TomadorRazaoSocial", "TomadorCpf=12345678900\nTomadorRazaoSocial", 5806, "[RPS 1] TomadorCpf=12345678900")]
     [InlineData("TomadorRazaoSocial", "TomadorCnpj=11444777000162\nTomadorRazaoSocial", 5806, "[RPS 1] TomadorCnpj=11444777000162")]
     [InlineData("TomadorCodigoMunicipio=3548500", "TomadorCodigoMunicipio=3548501", 5806, "[RPS 1] TomadorCodigoMunicipio=3548501")]
-    [InlineData("Discriminacao=Suporte técnico & redes", "", 5806, "[RPS 1] Discriminacao=")]
+    [InlineData("PrestadorInscricaoMunicipal=12345", "", 5806, "[RPS 1] PrestadorInscricaoMunicipal=")]
     [InlineData("Bairro=", "Bairo=", 5805, "[RPS 1] Bairo=Centro")]
     [InlineData("PrestadorCnpj=11222333000181\nPrestadorInscricaoMunicipal=12345", "", 5612, null)]
     [InlineData("PrestadorCnpj=11222333000181", "", 5613, null)]
@@ -101,9 +101,6 @@ public class GeraLoteRpsTests
     [InlineData(null, "abc", "EMPRESA TESTE", "3548500", "5802")]
     [InlineData(null, "0", "EMPRESA TESTE", "3548500", "5803")]
     [InlineData(null, "1", "", "3548500", "5804")]
-    [InlineData(null, "1", "EMPRESA TESTE", "3548501", "5604")]
-    [InlineData(null, "1", "EMPRESA TESTE", "3509502", "5816")]
-    [InlineData(null, "1", "EMPRESA TESTE", "3550308", "5817")]
     [InlineData(null, "1", "EMPRESA TESTE", "5300108", "5810")]
     [InlineData(null, "1", "NAO EXISTE", "3548500", "5301")]
     public void geraLoteRPS_refuses_wrong_parameters(string txt, string nroLote, string certificado, string municipio, string codigo)

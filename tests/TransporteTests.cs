@@ -86,7 +86,7 @@ public class TransporteTests
 public class WsNFSeArquivo { }
 
 // Each case rewrites wsNFSe.xml beside the DLL for its time (so it runs alone): "servico|port|soap"
-// makes one Santos entry; port "fechada" is one nothing listens on, "muda" one that never answers.
+// (and "|timeout") makes one Santos entry; port "fechada" is one nothing listens on, "muda" one that never answers.
 [Collection("wsNFSe.xml")]
 public class WsNFSeArquivoTests
 {
@@ -101,6 +101,7 @@ public class WsNFSeArquivoTests
     [InlineData("<outro/>", 5202)]
     [InlineData("ConsultarSituacaoLoteRps|8099|1.1", 5019)]
     [InlineData("RecepcionarLoteRps|8099|1.2", 5000)]
+    [InlineData("RecepcionarLoteRps|8099|1.1|3000000000", 5202)]
     [InlineData("RecepcionarLoteRps|fechada|1.1", 5013)]
     [InlineData("RecepcionarLoteRps|muda|1.1", 5015)]
     public void the_url_file_and_the_transport_give_their_codes(string entrada, int codigo)
@@ -117,7 +118,7 @@ public class WsNFSeArquivoTests
                 File.Delete(arquivo);
             else
                 File.WriteAllText(arquivo, p.Length < 3 ? entrada : String.Format("<wsNFSe versao='1' data='1'><municipio codigo='3548500'><ambiente tipo='2' url='http://localhost:{0}/santos' " +
-                    "namespace='http://www.abrasf.org.br/nfse.xsd' soap='{1}' timeout='1500'><servico nome='{2}'/></ambiente></municipio></wsNFSe>", p[1], p[2], p[0]));
+                    "namespace='http://www.abrasf.org.br/nfse.xsd' soap='{1}' timeout='{3}'><servico nome='{2}'/></ambiente></municipio></wsNFSe>", p[1], p[2], p[0], p.Length > 3 ? p[3] : "1500"));
             string protocolo, numeroLote;
             Assert.Equal(codigo, TransporteTests.Envia("3548500", "<EnviarLoteRpsEnvio xmlns='http://www.abrasf.org.br/ABRASF/arquivos/nfse.xsd'/>", out protocolo, out numeroLote));
         }

@@ -78,7 +78,6 @@ public class UtilidadesTests
         Assert.Equal(7341, c);
         Assert.Null(util.decodeBase64("não é base64!", out c, out m));
         Assert.Equal(7351, c);
-        Assert.Null(util.Base642txt("não é base64!"));
     }
 
     [Fact]

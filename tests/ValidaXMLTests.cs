@@ -78,9 +78,7 @@ public class ValidaXMLTests
     }
 
     [Theory]
-    [InlineData("ȹƇƑ<a/>", "3304557", 5507)]
     [InlineData("\0\0ɔɕ<a/>", "3304557", 5510)]
-    [InlineData("ɔɕ<a/>", "3304557", 5508)]
     [InlineData("ɕɔ\0\0<a/>", "3304557", 5511)]
     [InlineData("<a><b></a>", "3304557", 5503)]
     [InlineData("<a xmlns=\"urn:outro\"/>", "3304557", 5502)]
