@@ -169,8 +169,8 @@ namespace NFSe_Util
                                                         "[2800308-Aracaju/SE]" +
                                                         "[5214507-Nerópolis/GO]" +
                                                         "[3127107-Frutal/MG]" +
-                                                        "[300209-Araruama/RJ]" +
-                                                        "[303302-Niterói/RJ]" +
+                                                        "[3300209-Araruama/RJ]" +
+                                                        "[3303302-Niterói/RJ]" +
                                                         "[3305802-Teresópolis/RJ]" +
                                                         "[2907509-Catu/BA]" +
                                                         "[3304144-Queimados/RJ]" +

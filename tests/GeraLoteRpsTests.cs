@@ -24,12 +24,14 @@ public class GeraLoteRpsTests
         return new Util().geraLoteRPS(txt, nroLote, certificado, municipio, out resultado, out msg, out erros, licenca);
     }
 
-    [Fact]
-    public void geraLoteRPS_gives_a_signed_batch_the_schema_accepts()
+    [Theory]
+    [InlineData("3548500")]
+    [InlineData("3303302")] // Niterói/RJ, on the ABRASF list
+    public void geraLoteRPS_gives_a_signed_batch_the_schema_accepts(string municipio)
     {
         int r, qtde;
         string msg, erros, erroXml;
-        string lote = Gera(Dois, out r, out msg, out erros, "12");
+        string lote = Gera(Dois, out r, out msg, out erros, "12", municipio: municipio);
         Assert.Equal(0, r);
         Assert.StartsWith("5800", msg);
         XmlDocument doc = new XmlDocument();
