@@ -80,7 +80,7 @@ namespace NFSe_Util
         /// followed by "/UF"), then "]". Entries are joined with no other separator, and names keep
         /// their accents, so the code is the part to match on.
         /// </summary>
-        internal const string MunicipalityUrlsBatch1 = "[2507507-João Pessoa/PB]" +
+        internal const string AbrasfMunicipalities1 = "[2507507-João Pessoa/PB]" +
                                                         "[2704302-Maceió/AL]" +
                                                         "[3115300-Cataguases/MG]" +
                                                         "[3503208-Araraquara/SP]" +
@@ -135,7 +135,7 @@ namespace NFSe_Util
                                                         "[3536505-Paulínia/SP]" +
                                                         "[3543907-Rio Claro/SP]" +
                                                         "[3301900-Itaboraí/RJ]";
-        internal const string MunicipalityUrlsBatch2 = "[4219507-Xanxerê/SC]" +
+        internal const string AbrasfMunicipalities2 = "[4219507-Xanxerê/SC]" +
                                                         "[5103403-Cuiabá/MT]" +
                                                         "[5201405-Aparecida de Goiânia/GO]" +
                                                         "[5201108-Anápolis/GO]" +
@@ -160,7 +160,7 @@ namespace NFSe_Util
                                                         "[4104808-Cascavel/PR]" +
                                                         "[3551009-São Vicente/SP]" +
                                                         "[1702109-Araguaína/TO]";
-        internal const string MunicipalityUrlsBatch3 = "[3136207-João Monlevade/MG]" +
+        internal const string AbrasfMunicipalities3 = "[3136207-João Monlevade/MG]" +
                                                         "[3156700-Sabará/MG]" +
                                                         "[3303401-Nova Friburgo/RJ]" +
                                                         "[3305802-Teresópolis/RJ]" +
@@ -182,7 +182,7 @@ namespace NFSe_Util
                                                         "[3104205-Arcos/MG]" +
                                                         "[5204508-Caldas Novas/GO]" +
                                                         "[5105259-Lucas do Rio Verde/MT]";
-        internal const string MunicipalityUrlsBatch4 = "[2211001-Teresina/PI]" +
+        internal const string DsfMunicipalities = "[2211001-Teresina/PI]" +
                                                         "[2111300-São Luís/MA]" +
                                                         "[5002704-Campo Grande/MS]" +
                                                         "[3509502-Campinas/SP]" +
@@ -193,10 +193,10 @@ namespace NFSe_Util
         /// <summary>
         /// A one-entry list keeps the brackets, so it is read the same way as the longer lists.
         /// </summary>
-        internal const string MunicipalityUrlsBatch5 = "[5003207-Corumbá/MS]";
-        internal const string MunicipalityUrlsBatch6 = "[5107040-Primavera do Leste/MT]" +
+        internal const string AbrasfMunicipalities4 = "[5003207-Corumbá/MS]";
+        internal const string AbrasfMunicipalities5 = "[5107040-Primavera do Leste/MT]" +
                                                         "[4304606-Canoas/RS]";
-        internal const string MunicipalityUrlsBatch7 = "[3300100-Angra dos Reis/RJ]" +
+        internal const string AbrasfMunicipalities6 = "[3300100-Angra dos Reis/RJ]" +
                                                         "[3300407-Barra Mansa/RJ]" +
                                                         "[3301702-Duque de Caxias/RJ]" +
                                                         "[3302007-Itaguai/RJ]" +
@@ -205,7 +205,7 @@ namespace NFSe_Util
                                                         "[3304201-Resende/RJ]" +
                                                         "[3501608-Americana/SP]" +
                                                         "[3302601-Mangaratiba/RJ]";
-        internal const string MunicipalityUrlsBatch8 = "[4214805-Rio do Sul/SC]" +
+        internal const string AbrasfMunicipalities7 = "[4214805-Rio do Sul/SC]" +
                                                         "[4128203-União da Vitória/PR]" +
                                                         "[4106407-Cornélio Procópio/PR]" +
                                                         "[4107652-Fazenda Rio Grande/PR]" +
@@ -228,7 +228,7 @@ namespace NFSe_Util
                                                         "[4216602-São José/SC]" +
                                                         "[4215802-São Bento do Sul/SC]" +
                                                         "[5006200-Nova Andradina/MS]";
-        internal const string MunicipalityUrlsBatch9 = "[2925303-Porto Seguro/BA]" +
+        internal const string AbrasfMunicipalities8 = "[2925303-Porto Seguro/BA]" +
                                                         "[2208007-Picos/PI]" +
                                                         "[2304202-Crato/CE]" +
                                                         "[2312403-São Gonçalo do Amarante/CE]" +
@@ -254,7 +254,7 @@ namespace NFSe_Util
                                                         "[3131307-Ipatinga/MG]" +
                                                         "[2112209-Timon/MA]" +
                                                         "[3157807-Santa Luzia/MG]";
-        internal const string MunicipalityUrlsBatch10 = "[4107207-Dois Vizinhos/PR]" +
+        internal const string AbrasfMunicipalities9 = "[4107207-Dois Vizinhos/PR]" +
                                                         "[4109807-Ibiporã/PR]" +
                                                         "[4127700-Toledo/PR]" +
                                                         "[4108403-Francisco Beltrão/PR]" +
@@ -262,31 +262,31 @@ namespace NFSe_Util
                                                         "[4104659-Carambeí/PR]" +
                                                         "[4127700-Toledo/PR]" +
                                                         "[4120606-Prudentópolis/PR]";
-        internal const string MunicipalityUrlsBatch11 = "[3202405-Guarapari/ES]" +
+        internal const string AbrasfMunicipalities10 = "[3202405-Guarapari/ES]" +
                                                         "[3118601-Contagem/MG]" +
                                                         "[3143302-Montes Claros/MG]" +
                                                         "[3113404-Caratinga/MG]" +
                                                         "[3511102-Catanduva/SP]" +
                                                         "[3525201-Jarinu/SP]";
-        internal const string MunicipalityUrlsBatch12 = "[5102504-Cáceres/MT]" +
+        internal const string AbrasfMunicipalities11 = "[5102504-Cáceres/MT]" +
                                                         "[5107248-Santa Carmem/MT]" +
                                                         "[1100304-Vilhena/RO]" +
                                                         "[5107958-Tangará da Serra/MT]";
-        internal const string MunicipalityUrlsBatch13 = "[3127701-Governador Valadares/MG]";
-        internal const string MunicipalityUrlsBatch14 = "[3513504-Cubatão/SP]" +
+        internal const string AbrasfMunicipalities12 = "[3127701-Governador Valadares/MG]";
+        internal const string AbrasfMunicipalities13 = "[3513504-Cubatão/SP]" +
                                                         "[3205002-Serra/ES]";
-        internal const string MunicipalityUrlsBatch15 = "[3538709-Piracicaba/SP]" +
+        internal const string AbrasfMunicipalities14 = "[3538709-Piracicaba/SP]" +
                                                         "[3503307-Araras/SP]";
-        internal const string MunicipalityUrlsBatch16 = "[4108304-Foz do Iguaçu/PR]";
-        internal const string MunicipalityUrlsBatch17 = "[5102678-Campo Verde/MT]";
-        internal const string MunicipalityUrlsBatch18 = "[4119905-Ponta Grossa/PR]";
-        internal const string MunicipalityUrlsBatch19 = "[2911709-Guanambi/BA]";
-        internal const string MunicipalityUrlsBatch20 = "[4208203-Itajaí/SC]";
-        internal const string MunicipalityUrlsBatch21 = "[4318705-São Leopoldo/RS]" +
+        internal const string AbrasfMunicipalities15 = "[4108304-Foz do Iguaçu/PR]";
+        internal const string AbrasfMunicipalities16 = "[5102678-Campo Verde/MT]";
+        internal const string AbrasfMunicipalities17 = "[4119905-Ponta Grossa/PR]";
+        internal const string AbrasfMunicipalities18 = "[2911709-Guanambi/BA]";
+        internal const string AbrasfMunicipalities19 = "[4208203-Itajaí/SC]";
+        internal const string AbrasfMunicipalities20 = "[4318705-São Leopoldo/RS]" +
                                                         "[4312401-Montenegro/RS]";
-        internal const string MunicipalityUrlsBatch22 = "[3106705-Betim/MG]";
-        internal const string MunicipalityUrlsBatch23 = "[5208707-Goiânia/GO]";
-        internal const string MunicipalityUrlsBatch24 = "[4308508-Frederico Westphalen/RS]";
+        internal const string AbrasfMunicipalities21 = "[3106705-Betim/MG]";
+        internal const string AbrasfMunicipalities22 = "[5208707-Goiânia/GO]";
+        internal const string AbrasfMunicipalities23 = "[4308508-Frederico Westphalen/RS]";
 
         /// <summary>
         /// Every message begins with a four-digit code and " - "; failures add "Erro:" right after
@@ -1622,22 +1622,22 @@ namespace NFSe_Util
 
         /// <summary>
         /// The code of the job that makes batches for cMunicipio: 5817 São Paulo, 5816 the DSF
-        /// municipalities (MunicipalityUrlsBatch4), 5815 the ABRASF ones (the other
-        /// MunicipalityUrlsBatch lists, and Rio de Janeiro and Curitiba, whose own web services the
-        /// DLL calls), 5810 any other.
+        /// municipalities (DsfMunicipalities), 5815 the ABRASF ones (the AbrasfMunicipalities
+        /// lists, and Rio de Janeiro and Curitiba, whose own web services the DLL calls), 5810 any
+        /// other.
         /// </summary>
         private static int LoteRpsLayout(string cMunicipio)
         {
             string codigo = "[" + cMunicipio;
             if (cMunicipio == "3550308")
                 return 5817;
-            if (MunicipalityUrlsBatch4.Contains(codigo))
+            if (DsfMunicipalities.Contains(codigo))
                 return 5816;
-            return String.Concat(new string[] { MunicipalityUrlsBatch1, MunicipalityUrlsBatch2, MunicipalityUrlsBatch3, MunicipalityUrlsBatch5,
-                MunicipalityUrlsBatch6, MunicipalityUrlsBatch7, MunicipalityUrlsBatch8, MunicipalityUrlsBatch9, MunicipalityUrlsBatch10,
-                MunicipalityUrlsBatch11, MunicipalityUrlsBatch12, MunicipalityUrlsBatch13, MunicipalityUrlsBatch14, MunicipalityUrlsBatch15,
-                MunicipalityUrlsBatch16, MunicipalityUrlsBatch17, MunicipalityUrlsBatch18, MunicipalityUrlsBatch19, MunicipalityUrlsBatch20,
-                MunicipalityUrlsBatch21, MunicipalityUrlsBatch22, MunicipalityUrlsBatch23, MunicipalityUrlsBatch24,
+            return String.Concat(new string[] { AbrasfMunicipalities1, AbrasfMunicipalities2, AbrasfMunicipalities3, AbrasfMunicipalities4,
+                AbrasfMunicipalities5, AbrasfMunicipalities6, AbrasfMunicipalities7, AbrasfMunicipalities8, AbrasfMunicipalities9,
+                AbrasfMunicipalities10, AbrasfMunicipalities11, AbrasfMunicipalities12, AbrasfMunicipalities13, AbrasfMunicipalities14,
+                AbrasfMunicipalities15, AbrasfMunicipalities16, AbrasfMunicipalities17, AbrasfMunicipalities18, AbrasfMunicipalities19,
+                AbrasfMunicipalities20, AbrasfMunicipalities21, AbrasfMunicipalities22, AbrasfMunicipalities23,
                 "[3304557-Rio de Janeiro/RJ][4106902-Curitiba/PR]" }).Contains(codigo) ? 5815 : 5810;
         }
 
