@@ -1539,24 +1539,24 @@ namespace NFSe_Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int PrepareLoteRps(string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio, out string cabecalho, out string rps, out string msgResultado, out string erros)
+        private int PrepareLoteRps(string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio, out string cnpj, out string rps, out string msgResultado, out string erros)
         {
-            cabecalho = null;
+            cnpj = null;
             rps = null;
             msgResultado = null;
             erros = null;
             return PrepareLoteRpsLayout(LayoutRpsAbrasf1, "<Rps xmlns=\"" + NamespaceAbrasf1 + "\"><InfRps Id=\"rps{0}\">{1}</InfRps></Rps>",
-                loteRpsTxt, nroLote, nomeCertificado, cMunicipio, out cabecalho, out rps, out msgResultado, out erros);
+                loteRpsTxt, nroLote, nomeCertificado, cMunicipio, out cnpj, out rps, out msgResultado, out erros);
         }
 
         /// <summary>
         /// PrepareLoteRps and PrepareLoteRpsV2 with the field table of their layout (formato: see
-        /// BuildRpsList): the parameters, the RPS of the TXT and their Prestador; cabecalho is its Cnpj.
+        /// BuildRpsList): the parameters, the RPS of the TXT and their Prestador; cnpj is its Cnpj.
         /// </summary>
         private static int PrepareLoteRpsLayout(string[] layout, string formato, string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio,
-            out string cabecalho, out string rps, out string msgResultado, out string erros)
+            out string cnpj, out string rps, out string msgResultado, out string erros)
         {
-            cabecalho = null;
+            cnpj = null;
             rps = null;
             erros = null;
             ArrayList lista = null;
@@ -1567,16 +1567,16 @@ namespace NFSe_Util
                 codigo = BuildRpsList(lista, layout, formato, out rps, ref erros, out msgResultado);
             if (codigo != 0)
                 return codigo;
-            // cabecalho: the Cnpj of the batch, the first RPS's Prestador.
+            // cnpj: the Cnpj of the batch, the first RPS's Prestador.
             XmlDocument doc = new XmlDocument();
             doc.LoadXml("<ListaRps>" + rps + "</ListaRps>");
             foreach (XmlElement infRps in doc.DocumentElement.ChildNodes)
             {
-                string cnpj;
-                codigo = CheckPrestadorRps(infRps, out cnpj, out msgResultado);
+                string cnpjRps;
+                codigo = CheckPrestadorRps(infRps, out cnpjRps, out msgResultado);
                 if (codigo != 0)
                     return codigo;
-                cabecalho = cabecalho ?? cnpj;
+                cnpj = cnpj ?? cnpjRps;
             }
             return 0;
         }
@@ -1823,14 +1823,14 @@ namespace NFSe_Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int PrepareLoteRpsV2(string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio, out string cabecalho, out string rps, out string msgResultado, out string erros)
+        private int PrepareLoteRpsV2(string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio, out string cnpj, out string rps, out string msgResultado, out string erros)
         {
-            cabecalho = null;
+            cnpj = null;
             rps = null;
             msgResultado = null;
             erros = null;
             return PrepareLoteRpsLayout(LayoutRpsAbrasf2, "<Rps xmlns=\"" + NamespaceAbrasf2 + "\"><InfDeclaracaoPrestacaoServico Id=\"rps{0}\">{1}</InfDeclaracaoPrestacaoServico></Rps>",
-                loteRpsTxt, nroLote, nomeCertificado, cMunicipio, out cabecalho, out rps, out msgResultado, out erros);
+                loteRpsTxt, nroLote, nomeCertificado, cMunicipio, out cnpj, out rps, out msgResultado, out erros);
         }
 
         private const string NamespaceAbrasf2 = "http://www.abrasf.org.br/nfse.xsd";
