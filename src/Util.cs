@@ -1025,17 +1025,16 @@ namespace NFSe_Util
             dataRecebimento = null;
             protocolo = null;
             listaMensagemRetorno = null;
-            string ns, resposta = null, soapTx, soapRx, numero, codigo, erro;
-            int quantidade;
+            string resposta = null;
             cResultado = CheckWsCall(tipoAmbiente, licenca, CNPJPrestador, cMunicipio, "RecepcionarLoteRps", out msgResultado);
             if (cResultado == 0)
-                cResultado = CallWebService(cMunicipio, tipoAmbiente, "RecepcionarLoteRps", nomeCertificado, BuildCabecalho("RecepcionarLoteRps", versao, out ns), msgDados, proxy, usuario, senha, out resposta, out soapTx, out soapRx, out msgResultado);
+                cResultado = CallWebService(cMunicipio, tipoAmbiente, "RecepcionarLoteRps", nomeCertificado, BuildCabecalho("RecepcionarLoteRps", versao, out _), msgDados, proxy, usuario, senha, out resposta, out _, out _, out msgResultado);
             if (cResultado == 5000)
             {
                 numeroLote = GetNodeValue(resposta, "NumeroLote");
                 dataRecebimento = GetNodeValue(resposta, "DataRecebimento");
                 protocolo = GetNodeValue(resposta, "Protocolo");
-                ParseNfseRetorno(resposta, "CompNfse", out numero, out codigo, out quantidade, out listaMensagemRetorno, out erro);
+                ParseNfseRetorno(resposta, "CompNfse", out _, out _, out _, out listaMensagemRetorno, out _);
             }
             return resposta;
         }
@@ -1048,8 +1047,6 @@ namespace NFSe_Util
         /// </summary>
         private static int CheckWsCall(int tipoAmbiente, string licenca, string CNPJPrestador, string cMunicipio, string service, out string msgResultado, int codigoParametro = 0, string msgParametro = null)
         {
-            string url, action, ns;
-            bool soap12;
             msgResultado = String.Format(EnvironmentTypeErrorMessage, tipoAmbiente);
             if (tipoAmbiente != 1 && tipoAmbiente != 2)
                 return 5201;
@@ -1062,7 +1059,7 @@ namespace NFSe_Util
             msgResultado = msgParametro;
             if (codigoParametro != 0 || (codigoParametro = CheckMunicipio(cMunicipio, out msgResultado)) != 0)
                 return codigoParametro;
-            return GetMunicipioWsUrl(cMunicipio, tipoAmbiente, service, out url, out action, out ns, out msgResultado, out soap12);
+            return GetMunicipioWsUrl(cMunicipio, tipoAmbiente, service, out _, out _, out _, out msgResultado, out _);
         }
 
         /// <summary>
@@ -1307,8 +1304,7 @@ namespace NFSe_Util
         private string CallServiceV1(string service, string envio, string corpo, string assinar, string cMunicipio, string nomeCertificado, int tipoAmbiente, string versao, ref string msgDados,
             out int cResultado, out string msgResultado, string CNPJPrestador, out string listaMensagemRetorno, string proxy, string usuario, string senha, string licenca, int codigoParametro = 0, string msgParametro = null)
         {
-            string ns, resposta = null, soapTx, soapRx, numero, codigo, erro, cabecalho = BuildCabecalho(service, versao, out ns);
-            int quantidade;
+            string ns, resposta = null, cabecalho = BuildCabecalho(service, versao, out ns);
             listaMensagemRetorno = null;
             cResultado = CheckWsCall(tipoAmbiente, licenca, CNPJPrestador, cMunicipio, service, out msgResultado, codigoParametro, msgParametro);
             if (cResultado != 0)
@@ -1318,9 +1314,9 @@ namespace NFSe_Util
             if (dados == null)
                 return null;
             msgDados = dados;
-            cResultado = CallWebService(cMunicipio, tipoAmbiente, service, nomeCertificado, cabecalho, msgDados, proxy, usuario, senha, out resposta, out soapTx, out soapRx, out msgResultado);
+            cResultado = CallWebService(cMunicipio, tipoAmbiente, service, nomeCertificado, cabecalho, msgDados, proxy, usuario, senha, out resposta, out _, out _, out msgResultado);
             if (cResultado == 5000)
-                ParseNfseRetorno(resposta, "CompNfse", out numero, out codigo, out quantidade, out listaMensagemRetorno, out erro);
+                ParseNfseRetorno(resposta, "CompNfse", out _, out _, out _, out listaMensagemRetorno, out _);
             return resposta;
         }
 
@@ -1437,17 +1433,13 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string txt2Base64(string txt)
         {
-            int cResultado;
-            string msgResultado;
-            return encodeBase64(txt, out cResultado, out msgResultado);
+            return encodeBase64(txt, out _, out _);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string Base642txt(string Base64)
         {
-            int cResultado;
-            string msgResultado;
-            return decodeBase64(Base64, out cResultado, out msgResultado);
+            return decodeBase64(Base64, out _, out _);
         }
 
         /// <summary>
@@ -1590,14 +1582,13 @@ namespace NFSe_Util
         /// </summary>
         private static int CheckLoteRpsParams(string loteRpsTxt, string nroLote, string nomeCertificado, string cMunicipio, int layout, out string msgResultado)
         {
-            long numero;
             msgResultado = null;
             if (String.IsNullOrWhiteSpace(loteRpsTxt))
             {
                 msgResultado = LoteRpsTxtEmptyErrorMessage;
                 return 5801;
             }
-            if (ParseLongValue(nroLote, out numero) == null)
+            if (ParseLongValue(nroLote, out _) == null)
             {
                 msgResultado = String.Format(NroLoteNotNumericErrorMessage, nroLote);
                 return 5802;
@@ -1681,8 +1672,7 @@ namespace NFSe_Util
                 string rotulo = String.Format("[RPS {0}] ", n + 1);
                 string numero = (string)campos["Numero"];
                 int i = 0;
-                bool dado;
-                rps += String.Format(formato, numero, BuildLayoutTags(layout, ref i, campos, rotulo, ref errosCampos, out dado));
+                rps += String.Format(formato, numero, BuildLayoutTags(layout, ref i, campos, rotulo, ref errosCampos, out _));
                 foreach (DictionaryEntry campo in campos)
                     erros += String.Format("{0}{1}={2}\r\n", rotulo, campo.Key, campo.Value);
             }
@@ -1758,8 +1748,7 @@ namespace NFSe_Util
                 case 'D':
                     return BuildDataTag(required, tagName, value, errors);
                 case 'd':
-                    long ticks;
-                    string data = ParseTimestamp(value, out ticks);
+                    string data = ParseTimestamp(value, out _);
                     return BuildValueTag(required, tagName, value, data == null ? null : data.Substring(0, 10), errors);
                 case 'C':
                     return BuildCodigoTag(required, tagName, value, errors);
@@ -1927,7 +1916,7 @@ namespace NFSe_Util
             msgRetWS = null;
             msgResultado = null;
             // msgDados first: its Prestador Cnpj is the CNPJ that the licence and CheckWsCall check.
-            string cnpj = null, ns, soapTx, soapRx;
+            string cnpj = null;
             int codigo;
             try
             {
@@ -1944,8 +1933,8 @@ namespace NFSe_Util
                 codigo = CheckWsCall(tipoAmbiente, licenca, cnpj, cMunicipio, "GerarNfse", out msgResultado);
             if (codigo != 0)
                 return codigo;
-            msgCabec = BuildCabecalho("GerarNfse", "1", out ns);
-            return CallWebService(cMunicipio, tipoAmbiente, "GerarNfse", nomeCertificado, msgCabec, msgDados, proxy, usuario, senha, out msgRetWS, out soapTx, out soapRx, out msgResultado);
+            msgCabec = BuildCabecalho("GerarNfse", "1", out _);
+            return CallWebService(cMunicipio, tipoAmbiente, "GerarNfse", nomeCertificado, msgCabec, msgDados, proxy, usuario, senha, out msgRetWS, out _, out _, out msgResultado);
         }
 
         /// <summary>
@@ -2483,8 +2472,7 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildNumeroTag(bool required, string tagName, string value, string errors)
         {
-            long numero;
-            return BuildValueTag(required, tagName, value, ParseLongValue(value, out numero), errors);
+            return BuildValueTag(required, tagName, value, ParseLongValue(value, out _), errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2515,15 +2503,13 @@ namespace NFSe_Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildDataTag(bool required, string tagName, string value, string errors)
         {
-            long ticks;
-            return BuildValueTag(required, tagName, value, ParseTimestamp(value, out ticks), errors);
+            return BuildValueTag(required, tagName, value, ParseTimestamp(value, out _), errors);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string BuildCodigoTag(bool required, string tagName, string value, string errors)
         {
-            long numero;
-            bool valido = value.Length == 7 && ParseLongValue(value, out numero) != null && IsValidIbgeCode(value, tagName);
+            bool valido = value.Length == 7 && ParseLongValue(value, out _) != null && IsValidIbgeCode(value, tagName);
             return BuildValueTag(required, tagName, value, valido ? value : null, errors);
         }
 
@@ -2783,7 +2769,7 @@ namespace NFSe_Util
         {
             bool v2 = service.EndsWith("_v2");
             string[] textos = v2 ? new string[] { XmlValidationWsNFSeV2ErrorMessage, NoUrlForMunicipalityV2ErrorMessage, WsNFSeV2FileNotFoundErrorMessage } : new string[] { XmlValidationWsNFSeErrorMessage, NoUrlForMunicipalityErrorMessage, WsNFSeFileNotFoundErrorMessage };
-            string pasta = Path.GetDirectoryName(new Uri(typeof(Util).Assembly.CodeBase).LocalPath), arquivo = Path.Combine(pasta, v2 ? "wsNFSe_v2.xml" : "wsNFSe.xml"), host, path;
+            string pasta = Path.GetDirectoryName(new Uri(typeof(Util).Assembly.CodeBase).LocalPath), arquivo = Path.Combine(pasta, v2 ? "wsNFSe_v2.xml" : "wsNFSe.xml");
             int d = v2 ? 4 : 0;
             long timeout;
             valores = null;
@@ -2809,7 +2795,7 @@ namespace NFSe_Util
                     XmlNode valor = servico.SelectSingleNode("ancestor-or-self::*[@" + nome + "][1]/@" + nome);
                     return valor == null ? null : valor.Value;
                 });
-                if (SplitUrlParts(valores[0], out host, out path) != 0 || valores[1] == null || !long.TryParse(valores[4], out timeout) || timeout < 1 || timeout > Int32.MaxValue)
+                if (SplitUrlParts(valores[0], out _, out _) != 0 || valores[1] == null || !long.TryParse(valores[4], out timeout) || timeout < 1 || timeout > Int32.MaxValue)
                     throw new XmlException(servico.OuterXml);
                 message = null;
                 return 0;
@@ -3014,7 +3000,7 @@ namespace NFSe_Util
                 int codigo = FindCertificate(ref name, out message, ref certificate);
                 if (codigo != 0)
                     return codigo;
-                string documento, erro = ExtractCertificateCnpj(certificate.Subject, out documento);
+                string erro = ExtractCertificateCnpj(certificate.Subject, out _);
                 if (erro != null)
                 {
                     message = erro;
@@ -3089,7 +3075,7 @@ namespace NFSe_Util
             ref string dados, int mode, string tagName, out int cResultado, out string msgResultado, out string listaNFSe, out string listaMensagemAlertaRetorno, out string listaMensagemRetorno,
             out string listaMensagemRetornoLote, out string situacao, out string proximaPagina, out string SoapMsgTx, out string SoapMsgRx, string proxy, string usuario, string senha, string licenca, params string[] assinar)
         {
-            string ns, resposta = null;
+            string resposta = null;
             bool proxima;
             listaNFSe = listaMensagemAlertaRetorno = listaMensagemRetorno = listaMensagemRetornoLote = situacao = proximaPagina = SoapMsgTx = SoapMsgRx = null;
             servico += "_v2";
@@ -3101,7 +3087,7 @@ namespace NFSe_Util
                 cResultado = cResultado == 5300 ? 0 : cResultado;
             }
             if (cResultado == 0)
-                cResultado = CallWebService(cMunicipio, tipoAmbiente, servico, nomeCertificado, BuildCabecalho(servico, versao, out ns), dados, proxy, usuario, senha, out resposta, out SoapMsgTx, out SoapMsgRx, out msgResultado);
+                cResultado = CallWebService(cMunicipio, tipoAmbiente, servico, nomeCertificado, BuildCabecalho(servico, versao, out _), dados, proxy, usuario, senha, out resposta, out SoapMsgTx, out SoapMsgRx, out msgResultado);
             if (cResultado == 5000)
             {
                 ParseNfseListResult(resposta, mode, tagName, out listaNFSe, out listaMensagemAlertaRetorno, out listaMensagemRetorno, out listaMensagemRetornoLote, out situacao, out proxima);
