@@ -27,7 +27,7 @@ namespace NFSe_Util.WSAbacoConsultaSitucaoLote {
                 this.useDefaultCredentialsSetExplicitly = true;
         }
         
-        public string Url {
+        public new string Url {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return base.Url;
@@ -40,7 +40,7 @@ namespace NFSe_Util.WSAbacoConsultaSitucaoLote {
             }
         }
         
-        public bool UseDefaultCredentials {
+        public new bool UseDefaultCredentials {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return base.UseDefaultCredentials;

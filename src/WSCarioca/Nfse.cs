@@ -47,7 +47,7 @@ namespace NFSe_Util.WSCarioca {
                 this.useDefaultCredentialsSetExplicitly = true;
         }
         
-        public string Url {
+        public new string Url {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return base.Url;
@@ -60,7 +60,7 @@ namespace NFSe_Util.WSCarioca {
             }
         }
         
-        public bool UseDefaultCredentials {
+        public new bool UseDefaultCredentials {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return base.UseDefaultCredentials;
